@@ -1,0 +1,27 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+using UnityScript.Lang;
+
+/// <summary>
+/// Empty component: Start, Update and Main do nothing when attached.
+/// </summary>
+[Serializable]
+public class MojeZakupy : MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void Main()
+	{
+	}
+
+	public MojeZakupy()
+	{
+	}
+}

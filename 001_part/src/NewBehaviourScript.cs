@@ -1,0 +1,27 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+using UnityScript.Lang;
+
+/// <summary>
+/// Empty component: attaching it adds no behaviour.
+/// </summary>
+[Serializable]
+public class NewBehaviourScript : MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void Main()
+	{
+	}
+
+	public NewBehaviourScript()
+	{
+	}
+}

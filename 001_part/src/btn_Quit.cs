@@ -1,0 +1,23 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class btn_Quit : MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+
+	/// <summary>
+	/// Quits the application when the button is clicked.
+	/// </summary>
+	public virtual void OnClick()
+	{
+		Application.Quit();
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,52 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class btn_twitter : MonoBehaviour
+{
+	public Master MasterS;
+
+	public GameObject napisy;
+
+	public bool klikniety;
+
+	public virtual void Start()
+	{
+		var prawda = true;
+		// Uses its own key, klikniety2, so this reward is tracked apart from the Facebook one.
+		this.klikniety = Load.LoadBool("klikniety2");
+		if (!this.klikniety)
+		{
+			this.napisy.SetActive(true);
+		}
+		else
+		{
+			this.napisy.SetActive(false);
+		}
+		// After more than 32 counted launches the reward becomes available again and the counter
+		// resets.
+		if (!(Master.zliczanieOdpalen <= (int)32) && RuntimeServices.EqualityOperator(this.klikniety, prawda))
+		{
+			this.klikniety = false;
+			Master.zliczanieOdpalen = (int)0;
+		}
+	}
+
+	public virtual void OnClick()
+	{
+		EtceteraAndroid.showCustomWebView("https://twitter.com/ExampleGameStudio", true, false);
+		// Pays 250 coins and saves the flag only on the first click.
+		if (!this.klikniety)
+		{
+			this.napisy.SetActive(false);
+			this.klikniety = true;
+			Save.SaveBool("klikniety2", this.klikniety);
+			Master.Kasa += 250;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

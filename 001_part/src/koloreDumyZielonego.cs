@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds only an empty Main method and does nothing at runtime.
+/// </summary>
+public class koloreDumyZielonego : MonoBehaviour {
+	
+	
+	void Main () {
+	}
+}

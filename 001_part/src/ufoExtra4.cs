@@ -1,0 +1,283 @@
+using UnityEngine;
+using System.Collections;
+
+public class ufoExtra4 : MonoBehaviour {
+	
+	public Transform trans;
+	public Transform tarcza;
+	public GameObject Ogon;
+	public Transform ogontTrams;
+	public LookAtConstraint LookaAt;
+	public Transform Planeta;
+	public float odleglosc;
+	bool  a;
+	bool  a2;
+	bool  a3;
+	bool  a4;
+	bool  aa;
+	
+	public Transform CelTrans;
+	public Vector3  starytPos;
+	public GameObject obiekt;
+	public Transform PanelC;
+	public AudioClip audioBoom;
+	public GameObject AudioSource2;
+	public GameObject kamHolder;
+	public GameObject OrganizerO;
+	
+	public float MySpeed;
+	public GameObject partikle1;
+	public GameObject partikle2;
+	public GameObject partikle3;
+	public GameObject Boom;
+	
+	
+	
+	
+	public float speed;
+	public bool  doPrzodu;
+	public float speedd;
+	public Vector3 oldpos;
+	public  Vector3 newpos;
+	public Vector3 media;
+	public Vector3 velocity;
+	public bool  gotowyDoZabicia;
+	public GameObject boom1;
+	
+	
+	public float randomSpeed;
+	public float odlSepped;
+	
+	
+	
+	public ufoExtra4 () {
+		MySpeed = 0.5f;
+	}
+	
+	public  IEnumerator Start () {
+		
+		// Unlike the other saucers this one never adds to iloscUfoExtra, and its Dostalem never
+		// subtracts from it, so the counter stays balanced for kills; the planet path lowers
+		// iloscUfoBoss only.
+		randomSpeed = Random.Range (-0.1111f,0.1113f);
+		
+		speedd = Random.Range (-Organizer.MaxRotSpeed,Organizer.MaxRotSpeed);
+		oldpos = transform.position;
+		MySpeed = 0.7f;
+		speed = - ( Organizer.MaxSpeed  + randomSpeed) ;
+		ogontTrams = Ogon.transform;
+		AudioSource2 = GameObject.Find ("AudioSource0");
+		
+		PanelC = GameObject.Find ("PanelCenter").transform;
+		Planeta = GameObject.Find ("Ziemiaa").transform;
+		
+		trans = gameObject.transform;
+		
+		LookaAt = (LookAtConstraint)Ogon.GetComponent (typeof(LookAtConstraint));
+		
+		LookaAt.target = CelTrans;
+		kamHolder = GameObject.Find ("kamHolder");
+		OrganizerO = GameObject.Find ("Organizer");
+		
+		
+		yield return new WaitForSeconds (0.1f);
+		
+		LookaAt.enabled = false;
+		yield return new WaitForSeconds (0.2f);
+		LookaAt.enabled = true;
+		doPrzodu = true;
+		gotowyDoZabicia =true;
+	}
+	
+	public  IEnumerator ObslugaPreksoci () {
+		
+		if (CelTrans != null)
+			CelTrans.position = Vector3.Lerp (CelTrans.position, starytPos, 2 * Time.deltaTime);
+		if (!a4) {
+			a4 = true;
+			yield return new WaitForSeconds(0.2f);
+			Vector3 starePos0 = trans.position;
+			
+			yield return new WaitForSeconds(0.2f);
+			starytPos = starePos0;
+			a4 = false;
+		}
+		if (!a3) {	
+			a3 = true;
+			if (!doPrzodu == true) {
+				if (speed > -Organizer.MaxSpeed + randomSpeed)
+					speed -= 0.01f;
+			} else {
+				if (speed < Organizer.MaxSpeed + randomSpeed) {
+					if (speed < 0)
+						speed += 0.01f;
+					else
+						speed += 0.005f;
+				}
+			}
+			
+			yield return new WaitForSeconds (0.01f);
+			a3 = false;
+		}
+	}
+	
+	public virtual void Update () {
+		bool  trueone = true;
+		Odleglosc ();
+		StartCoroutine(ObslugaPreksoci());
+		
+		// The second test sits in the else of the first, so it only runs above 1.9 units where it
+		// cannot be under 1; odlSepped is never -1.
+		if (odleglosc <= 1.9)
+			odlSepped = 0.02f + odleglosc / 10;
+		else 
+		if(odleglosc < 1)
+			odlSepped = -1;
+				else
+			odlSepped = 0;
+		
+		float selfSearchDistance = Organizer.SpeedP;
+		float nowa = Mathf.Abs (speed / ((Organizer.MaxSpeed + randomSpeed)));
+		
+		var ohh = ogontTrams.localScale;
+		ohh.x = nowa;
+		ogontTrams.localScale = ohh;
+		
+		// Within 1 unit the inward move stops, so only SpeedP and the level-change push can still
+		// move the saucer, and the other divisions stay away from a zero distance.
+		if (odleglosc > 1) {
+		
+			trans.position -= trans.position * ( speed / ( odleglosc * 2) + odlSepped ) * Time.deltaTime;
+		}
+		if (selfSearchDistance <= 0)
+			trans.position -= trans.position * selfSearchDistance / (odleglosc * 2) * Time.deltaTime;
+		
+		
+		trans.RotateAround(Vector3.zero, new Vector3(0,0,1), speedd * Time.deltaTime);
+		
+		
+		if (Organizer.NowyLewel == trueone) {
+			if (odleglosc > 0.3f) {
+				
+				
+				
+				trans.position += trans.position * ((Organizer.silaOddalnia  )/1 )/(odleglosc*40)* Time.deltaTime;
+				
+			}
+		}
+		
+		
+	}
+	
+	public virtual void Dostalem () {
+		if (!a2) {	
+			
+			Organizer.trafioneBonusowe += 1;
+			GameObject boom = (GameObject)Instantiate (Boom, trans.position, trans.rotation);
+			boom.transform.parent = PanelC;	
+			boom.transform.position = trans.position;
+			
+				// Every kill of this type records its position in BoomPozycja2, without checking
+				// the name.
+				Organizer.BoomPozycja2 = trans.position;
+
+			AudioSource2.audio.clip = audioBoom;
+			AudioSource2.audio.pitch = 1;
+			AudioSource2.audio.volume = 1;
+			AudioSource2.audio.Play ();
+			a2 = true;
+			
+			kamHolder.SendMessage ("Shake");
+			
+			Instantiate(partikle3,trans.position,trans.rotation);
+			
+			// Only one capped particle effect is made here, while the planet path makes two.
+			if(Organizer.LiczbaPartikli < 30 ){
+				
+				Organizer.LiczbaPartikli +=1;
+				Instantiate(partikle1,trans.position,trans.rotation);
+			}
+			
+			if( obiekt != null){
+				
+				GameObject boss = (GameObject)Instantiate (obiekt, new Vector3 (transform.position.x, transform.position.y, transform.position.z), transform.rotation);
+				
+				boss.transform.parent = PanelC;
+				boss.transform.localScale = new Vector3 (90, 90, 1);
+			}
+			Destroy (this.gameObject);
+		}
+	}
+	
+	public virtual void Odleglosc () {
+		odleglosc = Vector3.Distance (trans.position, Planeta.position);
+	}
+	
+	public void OnTriggerEnter (Collider other) {
+		bool  trueone = true;
+		if (other.gameObject.tag == "Pocisk") {
+			// Hits count only after Start has waited 0.3 seconds and set gotowyDoZabicia.
+			if (gotowyDoZabicia == trueone) {
+				if (!a) {
+					a = true;
+					Organizer.BezPudla ++;
+					Destroy (other.gameObject);
+					Dostalem ();
+				}
+			}
+			
+		} else {
+			if (other.gameObject.tag == "Boom2") {
+				if (gotowyDoZabicia == trueone) {
+					if (!a) {
+						a = true;
+						Dostalem ();
+					}
+				}
+				
+			} else {
+				if (other.gameObject.tag == "Boom") {
+					if (gotowyDoZabicia == trueone) {
+						if (!a) {
+							a = true;
+							Dostalem ();
+						}
+					}
+				} else {
+					if (other.gameObject.tag == "DoZiemi") {
+						
+						if (!aa) {
+							Organizer.iloscUfoBoss -= 1;
+							
+							aa = true;
+							GameObject boom = (GameObject)Instantiate (Boom, trans.position, trans.rotation);				
+							boom.transform.parent = PanelC;	
+							boom.transform.position = trans.position;
+							
+							
+							
+							if(Organizer.LiczbaPartikli < 30 ){
+								
+								Organizer.LiczbaPartikli+=1;
+								Instantiate(partikle1,trans.position,trans.rotation);
+							}
+							
+							if(Organizer.LiczbaPartikli < 30 ){
+								
+								Organizer.LiczbaPartikli+=1;
+								Instantiate(partikle2,trans.position,trans.rotation);
+							}
+							
+							Destroy (this.gameObject);
+						}
+					}
+				}
+			}
+		}
+	}	
+	
+	
+	
+	public virtual void Main () {
+	}
+}
