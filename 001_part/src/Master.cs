@@ -148,9 +148,7 @@ public virtual void Awake() {
 			Achiv9 =Load.LoadBool("Achiv9");
 			Achiv10 =Load.LoadBool("Achiv10");
 			zliczanieOdpalen=Load.LoadFloat("zliczanieOdpalen");
-			// Kasa is set to the same amount on every Menu load, first run or not, so money is not
-			// loaded from saves.
-			Kasa = 8217000;
+			Kasa = Load.LoadFloat("Kasa");
 			czyPierwszyraz=Load.LoadBool("czyPierwszyraz");
 			// The first-run flag is saved so this branch runs only once per install.
 			if(czyPierwszyraz == false){

@@ -129,10 +129,7 @@ public partial class Organizer : MonoBehaviour
                     Master.bron2Unlock = true;
                     Save.SaveBool("bron2Unlock", Master.bron2Unlock);
 
-                    // At this milestone the animation is gated on Master.bron1Unlock, not on
-                    // lewelShow. Once bron1Unlock is set, the unlock is saved here without any
-                    // animation.
-                    if (Master.bron1Unlock != true)
+                    if (lewelShow != true)
                     {
                         lebel2Obj.SetActive(false);
 
@@ -190,9 +187,7 @@ public partial class Organizer : MonoBehaviour
                 {
                     Master.bron3Unlock = true;
                     Save.SaveBool("bron3Unlock", Master.bron3Unlock);
-                    // As at 10 hits, the animation is gated on Master.bron1Unlock, and the saved
-                    // unlock does not depend on it.
-                    if (Master.bron1Unlock != true)
+                    if (lewelShow != true)
                     {
                         lebel2Obj.SetActive(false);
 
@@ -251,8 +246,7 @@ public partial class Organizer : MonoBehaviour
                 {
                     Master.bron4Unlock = true;
                     Save.SaveBool("bron4Unlock", Master.bron4Unlock);
-                    // The animation depends on Master.bron1Unlock, as at 10 and 15 hits.
-                    if (Master.bron1Unlock != true)
+                    if (lewelShow != true)
                     {
                         lebel2Obj.SetActive(false);
 
@@ -305,9 +299,7 @@ public partial class Organizer : MonoBehaviour
                     korp.transform.position = Kropka[g].transform.position;
                     korp.transform.localScale = new Vector3(10, 10, 1);
                     AudioSource3.audio.clip = BezOudlaSound;
-                    // g/10 is integer division, so the pitch takes only two values: 0.7 for g =
-                    // 0..9 and 1.7 for g = 10..19.
-                    AudioSource3.audio.pitch = 0.7f + (g/10);
+                    AudioSource3.audio.pitch = 0.7f + (g/10f);
                     AudioSource3.audio.Play();
                     yield return new WaitForSeconds(0.02f);
                     // The bonus is spawned after the wait, so each bonus appears just after its
@@ -338,8 +330,7 @@ public partial class Organizer : MonoBehaviour
                 {
                     Master.bron5Unlock = true;
                     Save.SaveBool("bron5Unlock", Master.bron5Unlock);
-                    // The animation depends on Master.bron1Unlock, as at the earlier milestones.
-                    if (Master.bron1Unlock != true)
+                    if (lewelShow != true)
                     {
                         lebel2Obj.SetActive(false);
 
@@ -458,9 +449,7 @@ public partial class Organizer : MonoBehaviour
                     korp.transform.position = Kropka[g].transform.position;
                     korp.transform.localScale = new Vector3(10, 10, 1);
                     AudioSource3.audio.clip = BezOudlaSound;
-                    // Same integer division as the first burst: the pitch is 0.7 for g below 10
-                    // and 1.7 for g = 10..19.
-                    AudioSource3.audio.pitch = 0.7f + (g/10);
+                    AudioSource3.audio.pitch = 0.7f + (g/10f);
                     AudioSource3.audio.Play();
                     yield return new WaitForSeconds(0.02f);
                     SpawnBonus3Bonus(Kropka[g].transform.position);
@@ -581,9 +570,7 @@ public partial class Organizer : MonoBehaviour
                     korp.transform.position = Kropka[g].transform.position;
                     korp.transform.localScale = new Vector3(10, 10, 1);
                     AudioSource3.audio.clip = BezOudlaSound;
-                    // Same integer division as the earlier bursts: the pitch is 0.7 or 1.7, with
-                    // nothing in between.
-                    AudioSource3.audio.pitch = 0.7f + (g/10);
+                    AudioSource3.audio.pitch = 0.7f + (g/10f);
                     AudioSource3.audio.Play();
                     yield return new WaitForSeconds(0.02f);
                     SpawnBonus3Bonus(Kropka[g].transform.position);

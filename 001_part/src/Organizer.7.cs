@@ -10,6 +10,7 @@ public partial class Organizer : MonoBehaviour{
 	/// </summary>
 	IEnumerator wypuszczacz()
 	{
+		Organizer vv = this;
 		int i;
 		// Level 0 only sets the approach value and releases no ships.
 		if(Organizer.Lewel == 0)vv.PredkoscPrzyb = 5;

@@ -210,8 +210,6 @@ public class UfoBoss : MonoBehaviour
 
         if (other.gameObject.tag == "DoZiemi" && !aa)
         {
-            // iloscUfoBoss is decremented here and again before Destroy, so this path lowers it by
-            // two.
             Organizer.iloscUfoBoss--;
             aa = true;
             GameObject obielt = (GameObject)Instantiate(Boom, trans.position, trans.rotation);
@@ -229,7 +227,6 @@ public class UfoBoss : MonoBehaviour
                 Instantiate(partikle2, trans.position, trans.rotation);
             }
 
-            Organizer.iloscUfoBoss--;
             Destroy(gameObject);
         }
     }

@@ -259,15 +259,12 @@ public class Ufo_male : MonoBehaviour
         }
         else if (other.gameObject.tag == "DoZiemi")
         {
-            // Dostalem already decrements LiczbaUfo the first time, so a planet hit decrements it
-            // a second time here under a2.
             Dostalem();
             if (!a2)
             {
                 a2 = true;
                 Organizer.BezPudla = 0;
                 Organizer.BezPudlaReset = true;
-                Organizer.LiczbaUfo--;
             }
 
             magnebat = false;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class lookAt : MonoBehaviour {
+public class LookAtConstraint : MonoBehaviour {
 	
 	public Transform target;
 	

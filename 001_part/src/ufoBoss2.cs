@@ -167,7 +167,6 @@ public class ufoBoss2 : MonoBehaviour
 										Organizer.LiczbaPartikli += 1;
 										GameObject.Instantiate (partikle2, trans.position, trans.rotation);
 								}
-								Organizer.iloscUfoBoss -= 1;
 								GameObject.Destroy (this.gameObject);
 						}
 				}

@@ -44,10 +44,7 @@ public class ufoExtra1 : MonoBehaviour {
 	
 		Organizer.iloscUfoExtra += 1;
 
-		// The lower bound uses -=, so every spawn lowers Organizer.MaxRotSpeed by 1 for good; with
-		// MaxRotSpeed at 10 this draws from 9 to 9 and leaves it at 9, so later saucers orbit
-		// slower or reverse.
-		speed = Random.Range (Organizer.MaxRotSpeed-=1,Organizer.MaxRotSpeed);
+		speed = Random.Range (-Organizer.MaxRotSpeed,Organizer.MaxRotSpeed);
 		randoml = Random.Range (-50,50);
 		AudioSource2 = GameObject.Find ("AudioSource0");
 

@@ -81,16 +81,14 @@ public class ufo_m : MonoBehaviour {
 				source.audio.volume = 1;//Ustaw głośność odtwarzania
 				source.audio.Play();//odtwórz dźwięk
 			}
-		// The limit reads Organizer.LiczbaPartikli while the increments go to
-		// Organizer3.LiczbaPartikli.
-		if(Organizer.LiczbaPartikli < 30)
+		if(Organizer3.LiczbaPartikli < 30)
         {
             //sprawdza ile partikli jest na ekranie jezeli jest ich za dużo nie dodaje nowych partikli
             //wypuszczanie partikli
     		                    Organizer3.LiczbaPartikli += 1;
     		                    Instantiate(partikle1, trans.position, trans.rotation);
         }
-        if(Organizer.LiczbaPartikli < 30)
+        if(Organizer3.LiczbaPartikli < 30)
         {
             //sprawdza ile partikli jest na ekranie jezeli jest ich za dużo nie dodaje nowych partikli
             //wypuszczanie partikli
