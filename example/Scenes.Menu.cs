@@ -39,5 +39,9 @@ public static partial class Scenes
 		btn_soundFXx sound = Obj("btn_soundFXx", m.MenuStats, typeof(btn_soundFXx)).Script<btn_soundFXx>();
 		sound.MasterS = m;
 		sound.krzyzyk = Obj("krzyzykSound", sound.gameObject);
+
+		MenuShop(m);
+		MenuResults(m);
+		MenuServices(m);
 	}
 }

@@ -71,6 +71,12 @@ public static partial class Scenes
 	}
 
 	static partial void Menu();
+	// The Menu's parts that the pages' own files fill (Scenes.Shop.cs, Scenes.Services.cs).
+	static partial void MenuShop(Master m);
+	static partial void MenuResults(Master m);
+	static partial void MenuServices(Master m);
+	// The ads of the single-player scene (Scenes.Services.cs), called by Scena2.
+	static partial void Scena2Services();
 	static partial void Scena2();
 	static partial void Scena3();
 }

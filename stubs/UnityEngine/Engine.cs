@@ -199,7 +199,16 @@ namespace UnityEngine
 			if (m != null) Invoke(b, m, new object[0]);
 		}
 
+		static readonly Dictionary<Tuple<Type, string, int>, MethodInfo> methods = new Dictionary<Tuple<Type, string, int>, MethodInfo>();
+
 		static MethodInfo Find(Type type, string name, int args)
+		{
+			Tuple<Type, string, int> key = Tuple.Create(type, name, args);
+			if (!methods.TryGetValue(key, out MethodInfo m)) methods[key] = m = Lookup(type, name, args);
+			return m;
+		}
+
+		static MethodInfo Lookup(Type type, string name, int args)
 		{
 			for (Type t = type; t != null && t != typeof(MonoBehaviour); t = t.BaseType)
 				foreach (MethodInfo m in t.GetMethods(Methods | BindingFlags.DeclaredOnly))
