@@ -47,7 +47,7 @@ namespace UnityEngine
 
 		static void Fault(string where, Exception e)
 		{
-			Errors.Add(where + ": " + e.GetType().Name + ": " + e.Message + " " + e.StackTrace?.Split('\n').FirstOrDefault()?.Trim());
+			if (Errors.Count < 100) Errors.Add(where + ": " + e.GetType().Name + ": " + e.Message + " " + e.StackTrace?.Split('\n').FirstOrDefault()?.Trim());
 		}
 
 		/// <summary>Marks an object and its children as an asset: not found, not updated, only copied.</summary>
