@@ -1,0 +1,88 @@
+using UnityEngine;
+using Xunit;
+
+public class ShopTests
+{
+	// The Menu opens on the shop when it loads with page 2 (as after leaving a round from the
+	// shop); the buy buttons work once the page's coin pile is shown, 1.3 s after it opens.
+	static void OpenShop(float money)
+	{
+		Play.Start("Menu", "czyPierwszyraz", 1, "Kasa", money);
+		Player.Wait(0.5f);
+		Master.PodStrona = 2;
+		Application.LoadLevel("Menu");
+		Player.Wait(2);
+	}
+
+	static string Label(string name) { return Play.Find(name).GetComponent<UILabel>().text; }
+
+	static void Pile(int thousands, int fifties, int ones)
+	{
+		Assert.Equal(thousands, GameObject.FindGameObjectsWithTag("Tysiace").Length);
+		Assert.Equal(fifties, GameObject.FindGameObjectsWithTag("Piedziesiatki").Length);
+		Assert.Equal(ones, GameObject.FindGameObjectsWithTag("Jedynki").Length);
+	}
+
+	[Fact]
+	public void BuyingAndSellingAmmoChangesMoneyAndIsKeptAfterLeavingTheShop()
+	{
+		OpenShop(2375);
+		Pile(2, 7, 25);
+		float price = Play.Find("Master").GetComponent<Master>().Cena1;
+		Player.Click("btn_AddAmoo");
+		Player.Click("btn_AddAmoo");
+		Player.Click("btn_AddAmoo");
+		Assert.Equal(2375 - 3 * price, Master.Kasa);
+		Assert.Equal(3, Master.AmmoBron1);
+		Assert.Equal("3", Label("lebel_iloscAmmo"));
+		Assert.Equal((2375 - 3 * price).ToString(), Label("kasaLab"));
+		Assert.Equal(price.ToString(), Label("lebelCena"));
+
+		Player.Wait(2);
+		Player.Click("btnMinus");
+		Assert.Equal(2375 - 2 * price, Master.Kasa);
+		Assert.Equal(2, Master.AmmoBron1);
+		Assert.Equal("2", Label("lebel_iloscAmmo"));
+		Player.Wait(1);
+		Pile(2, 7, 25 - 2 * (int)price);
+
+		Player.Click("btnnnLOCK1");
+		Assert.True(Play.Find("napisyInfo").activeSelf);
+
+		// Leaving the page (BtnBackMenu and BtnPlayGame of the Menu send this) saves ammo and money.
+		Play.Find("MenuGameStore").SendMessage("AnimacjaWyjscie");
+		Player.Wait(1);
+		Play.NoErrors();
+		Play.Restart("Menu");
+		Assert.Equal(2, Master.AmmoBron1);
+		Assert.Equal(2375 - 2 * price, Master.Kasa);
+	}
+
+	[Fact]
+	public void ABuyNeedsTheWholePrice()
+	{
+		// Two buys at 5 leave exactly nothing; the third finds the money short and buys nothing.
+		OpenShop(10);
+		Player.Click("btn_AddAmoo");
+		Player.Click("btn_AddAmoo");
+		Player.Click("btn_AddAmoo");
+		Assert.Equal(0, Master.Kasa);
+		Assert.Equal(2, Master.AmmoBron1);
+		Play.NoErrors();
+	}
+
+	[Fact]
+	public void HoldingTheBuyButtonKeepsBuyingUntilItIsLetGo()
+	{
+		OpenShop(1000);
+		Player.Press("btn_AddAmoo");
+		Player.Wait(3);
+		Player.Release("btn_AddAmoo");
+		float bought = Master.AmmoBron1;
+		Assert.True(bought >= 5, "bought " + bought);
+		Assert.Equal(1000 - 5 * bought, Master.Kasa);
+		Player.Wait(2);
+		Assert.Equal(bought, Master.AmmoBron1);
+		Play.NoErrors();
+	}
+}
