@@ -1,7 +1,6 @@
 // The Menu's shop page (MenuGameStore, page 2) and results page (MenuEnd, page 3): the weapon rows
 // B1..B8 with their buy and sell buttons and labels, the money label, the lock notice, and the two
 // coin piles (SkarbyHolder on the shop, skarby2 on the results) found by their tags.
-using System;
 using UnityEngine;
 
 public static partial class Scenes
