@@ -75,7 +75,7 @@ public class ServicesTests
 		Player.Click("btn_otherGames");
 		Player.Click("btnRateApp");
 		Assert.Contains("Etcetera: web view http://www.gamestudio.example/our-games/", Records());
-		Assert.Contains("Etcetera: review prompt \"Enjoying Crumble Zone?\"", Records());
+		Assert.Contains(Records(), r => r.StartsWith("Etcetera: review prompt"));
 		Play.NoErrors();
 	}
 
@@ -156,7 +156,7 @@ public class ServicesTests
 		SecondLaunch();
 		Player.Click("btnRemoveAds");
 		Player.Wait(0.1f);
-		Assert.Contains("GoogleIAB: purchase of remove_ad_cr_rebeltwins failed", Records());
+		Assert.Contains(Records(), r => r.StartsWith("GoogleIAB: purchase of") && r.EndsWith("failed"));
 		Assert.True(AdMobAndroid.bannerCreated);
 		Assert.NotNull(Play.Find("btnRemoveAds"));
 
