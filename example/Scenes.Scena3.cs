@@ -134,7 +134,8 @@ public static partial class Scenes
 			Diamonds("Bonus3M2", "BPrawy3", planet2, planet1);
 		}
 
-		/// <summary>A planet: its pull on the diamonds reaches across the screen; shots count it as a hit.</summary>
+		/// <summary>A planet: its pull on the diamonds reaches past the centre of the screen; shots count
+		/// it as a hit.</summary>
 		static GameObject Planet(string name, float x, float turn)
 		{
 			GameObject planet = Obj(name, null, typeof(Collider), typeof(FauxGravityAttractor1)).At(x, 0, 0);
