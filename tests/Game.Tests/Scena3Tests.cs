@@ -104,6 +104,38 @@ public class Scena3Tests
 		Play.NoErrors();
 	}
 
+	// A player who fires when the cannon points at a saucer.
+	static bool Aimed(string launcher)
+	{
+		Transform start = Play.Find(launcher).transform;
+		RaycastHit hit;
+		if (!Physics.Raycast(new Ray(start.position, start.rotation * new Vector3(1, 0, 0)), out hit, 2.5f, -1)) return false;
+		return hit.collider.gameObject.name == "Ufo" || hit.collider.gameObject.name == "ufo_male";
+	}
+
+	[Fact]
+	public void FiveHitsInARowGiveTheNextShotTheSpecialOne()
+	{
+		Play.Start("scena3");
+		btnFireMultiplayer button = Play.Find("btnFireMultiplayer").GetComponent<btnFireMultiplayer>();
+		for (int frame = 0; frame < 60 * 60 && OrganizerM1.Wystrzal == 0; frame++)
+		{
+			if (!button.a && Aimed("dzialko1wyrzutnia")) Player.Click("btnFireMultiplayer");
+			else Player.Wait(1 / 60f);
+		}
+		Assert.Equal(1, OrganizerM1.Wystrzal);
+		Player.Wait(0.5f);
+		Assert.NotNull(Play.Find("KropkaM1_4"));
+		Assert.NotNull(Play.Find("KropkaAmmo1M1"));
+
+		Player.Wait(1);
+		Player.Click("btnFireMultiplayer");
+		Assert.NotNull(Play.Find("Pocisk3ML(Clone)"));
+		Assert.Null(Play.Find("PociskM1(Clone)"));
+		Assert.Equal(0, OrganizerM1.Wystrzal);
+		Play.NoErrors();
+	}
+
 	[Fact]
 	public void EscapeReturnsToTheMenu()
 	{
