@@ -22,6 +22,7 @@ public class MenuTests
 		Player.Click("BtnPlayGame");
 		Player.Wait(1);
 		Assert.Equal("scena2", Application.loadedLevelName);
+		Play.NoErrors();
 	}
 
 	[Theory]
@@ -46,6 +47,29 @@ public class MenuTests
 		Assert.Equal(1, Master.PodStrona);
 		Assert.True(Open("MenuGlowne"));
 		Assert.False(Open(page));
+		Play.NoErrors();
+	}
+
+	[Fact]
+	public void BackFromARoundTheMenuOpensOnTheShopPage()
+	{
+		Play.Start("Menu");
+		Player.Wait(1);
+		Player.Click("btn1");
+		Player.Wait(2);
+		Player.Click("BtnPlayGame");
+		Player.Wait(1);
+		// The round's way out (btnnExit) loads the menu again.
+		Application.LoadLevel("Menu");
+		Player.Wait(2);
+		Assert.Equal(2, Master.PodStrona);
+		Assert.True(Open("MenuGameStore"));
+		Assert.False(Open("MenuGlowne"));
+
+		Player.Click("BtnBackMenu");
+		Player.Wait(2);
+		Assert.Equal(1, Master.PodStrona);
+		Assert.True(Open("MenuGlowne"));
 		Play.NoErrors();
 	}
 
