@@ -116,8 +116,6 @@ public static partial class Scenes
 		GameObject page = m.MenuGameStore;
 		MenuGameStoreAnimPlay anim = page.Script<MenuGameStoreAnimPlay>();
 		Pages(anim, m);
-		anim.Odnoza = Row("Odnoga", page, 8);
-		anim.napisy = Row("napis", page, 8);
 		anim.BtnGora = Obj("BtnGora", page);
 		anim.BtnDol = Obj("BtnDolStore", page);
 		Blanks(anim);

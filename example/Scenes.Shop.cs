@@ -9,8 +9,7 @@ public static partial class Scenes
 	{
 		GameObject master = Get("Master");
 		GameObject store = m.MenuGameStore;
-		store.AddComponent<AudioSource>();
-		MenuGameStoreAnimPlay anim = store.AddComponent<MenuGameStoreAnimPlay>();
+		MenuGameStoreAnimPlay anim = store.Script<MenuGameStoreAnimPlay>();
 
 		// Shown by AnimacjaStart 1.3 s after the page opens; the buy buttons wait for its count.
 		GameObject holder = Obj("SkarbyHolder", store, typeof(SkarbyHolder), typeof(AudioSource)).Hidden();
@@ -44,13 +43,6 @@ public static partial class Scenes
 		anim.napisy[1] = yourGrant;
 		anim.napisy[2] = lockButton.napisyInfo;
 		for (int i = 3; i < 8; i++) anim.napisy[i] = Engine.Prefab(new GameObject("napis" + (i + 1)));
-		anim.MenuGlowne = m.MenuGlowne;
-		anim.MenuGameStore = store;
-		anim.MenuEnd = m.MenuEnd;
-		anim.MenuOthers = m.MenuOthers;
-		anim.MenuGetMorD = m.MenuGetMorD;
-		anim.MenuAchiv = m.MenuAchiv;
-		Blanks(anim);
 	}
 
 	/// <summary>Weapon n's row "Bn": its buy button, price label and the display with the ammo label

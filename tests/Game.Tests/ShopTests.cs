@@ -3,15 +3,14 @@ using Xunit;
 
 public class ShopTests
 {
-	// The Menu opens on the shop when it loads with page 2 (as after leaving a round from the
-	// shop); the buy buttons work once the page's coin pile is shown, 1.3 s after it opens.
+	// The shop opens from the main page's btn1; the buy buttons work once the page's coin pile
+	// is shown, 1.3 s after it opens.
 	static void OpenShop(float money)
 	{
 		Play.Start("Menu", "czyPierwszyraz", 1, "Kasa", money);
-		Player.Wait(0.5f);
-		Master.PodStrona = 2;
-		Application.LoadLevel("Menu");
-		Player.Wait(2);
+		Player.Wait(1);
+		Player.Click("btn1");
+		Player.Wait(2.5f);
 	}
 
 	static string Label(string name) { return Play.Find(name).GetComponent<UILabel>().text; }
@@ -49,9 +48,9 @@ public class ShopTests
 		Player.Click("btnnnLOCK1");
 		Assert.True(Play.Find("napisyInfo").activeSelf);
 
-		// Leaving the page (BtnBackMenu and BtnPlayGame of the Menu send this) saves ammo and money.
-		Play.Find("MenuGameStore").SendMessage("AnimacjaWyjscie");
-		Player.Wait(1);
+		// Leaving the page saves ammo and money.
+		Player.Click("BtnBackMenu");
+		Player.Wait(2);
 		Play.NoErrors();
 		Play.Restart("Menu");
 		Assert.Equal(2, Master.AmmoBron1);
