@@ -45,10 +45,11 @@ public static partial class Scenes
 		for (int i = 0; i < PlanetPieces; i++)
 		{
 			double angle = i * 2 * Math.PI / PlanetPieces;
-			GameObject piece = Trigger(Obj("zWziemi", ziemia, typeof(zWziemi), typeof(Rigidbody), typeof(Collider)), 0.1f).At((float)Math.Cos(angle), (float)Math.Sin(angle), 0);
+			Vector3 at = new Vector3((float)Math.Cos(angle), (float)Math.Sin(angle), 0);
+			GameObject piece = Trigger(Obj("zWziemi", ziemia, typeof(zWziemi), typeof(Rigidbody), typeof(Collider)), 0.1f).At(at.x, at.y, 0);
 			Still(piece);
 			zWziemi z = piece.Script<zWziemi>();
-			z.Zaslepka = Obj("Zaslepka", piece).Hidden();
+			z.Zaslepka = Obj("Zaslepka", ziemia).At(at.x, at.y, 0).Hidden();
 			z.part = particle;
 			z.HolderKamera = kamHolder;
 			z.aidoSource = Get("AudioSource3");
@@ -65,12 +66,12 @@ public static partial class Scenes
 		ufoGracz.transform.localRotation = Quaternion.Euler(0, 0, 90);
 		ufoGracz.Script<Collider>().radius = 0.15f;
 		Still(ufoGracz);
-		GameObject lufa = Obj("Lufa", ufoGracz, typeof(Lufa));
+		GameObject lufa = Obj("Lufa", ufoGracz, typeof(Lufa)).At(0, 0, 0);
 		GameObject wyrzutania = Obj("wyrzutania", lufa).At(0.35f, 0, 0);
-		GameObject grafika = Obj("Grafika", ufoGracz);
-		ObslugaAnimacjiUfo animacja = Obj("Postac", grafika, typeof(ObslugaAnimacjiUfo), typeof(Animation)).Script<ObslugaAnimacjiUfo>();
+		GameObject grafika = Obj("Grafika", ufoGracz).At(0, 0, 0);
+		ObslugaAnimacjiUfo animacja = Obj("Postac", grafika, typeof(ObslugaAnimacjiUfo), typeof(Animation)).At(0, 0, 0).Script<ObslugaAnimacjiUfo>();
 		foreach (string part in new[] { "LufaPivot1", "LufaPivot2", "RekaHolder1", "RekaHolder2", "TlowHolder", "GlowaHolder", "GlowaHolder2", "TwarzHolder", "OczyHolder", "fire", "czolki" })
-			typeof(ObslugaAnimacjiUfo).GetField(part).SetValue(animacja, Obj(part, animacja.gameObject));
+			typeof(ObslugaAnimacjiUfo).GetField(part).SetValue(animacja, Obj(part, animacja.gameObject).At(0, 0, 0));
 		grafika.transform.localScale = new Vector3(0.01f, 0.01f, 0.01f);
 		Obj("akcelerometr", null, typeof(akcelerometr));
 
@@ -275,10 +276,10 @@ public static partial class Scenes
 		GameObject[] ikonkaAmmo = new GameObject[8];
 		for (int i = 0; i < ikonkaAmmo.Length; i++)
 			ikonkaAmmo[i] = Obj("IkonkaAmmo" + (i + 1), unlock).Hidden();
-		GameObject pancerzObj = Obj("pancerz", ufoGracz, typeof(pancerz), typeof(AudioSource));
+		GameObject pancerzObj = Obj("pancerz", ufoGracz, typeof(pancerz), typeof(AudioSource)).At(0, 0, 0);
 		pancerz plates = pancerzObj.Script<pancerz>();
 		foreach (string part in new[] { "srodek", "g1", "g2", "g3", "d1", "d2", "d3", "kolider" })
-			typeof(pancerz).GetField(part).SetValue(plates, Obj(part, pancerzObj));
+			typeof(pancerz).GetField(part).SetValue(plates, Obj(part, pancerzObj).At(0, 0, 0));
 		plates.kolider.SetActive(false);
 		Blanks(plates);
 
