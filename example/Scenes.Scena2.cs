@@ -25,7 +25,7 @@ public static partial class Scenes
 		Obj("Camera_main", kamHolder, typeof(Camera)).At(0, 0, -10);
 		GameObject uiRoot = Obj("UIRoot", null);
 		GameObject cameraGui = Obj("CameraGui", uiRoot, typeof(Camera), typeof(touchMojaObsluga));
-		cameraGui.Script<Camera>().orthographicSize = 1;
+		cameraGui.Script<Camera>().orthographicSize = Screen.height / 2 * 0.01f;
 		GameObject panelCenter = Obj("PanelCenter", uiRoot);
 		GameObject hud = Obj("PanelHUD", uiRoot);
 
@@ -382,9 +382,12 @@ public static partial class Scenes
 		fire2.prelSkrypt = fire2.Prel.Script<UISlider>();
 		fire2.PanelC = panelCenter.transform;
 
-		GameObject lewo = Obj("btnLewo", hud, typeof(btnLewo), typeof(Collider));
-		GameObject prawo = Obj("btnPrawo", hud, typeof(btnPrawo), typeof(Collider));
+		// Left and right lie in the left half of the screen (NGUI pixels from its centre), on the
+		// layer touchMojaObsluga's ray looks for.
+		GameObject lewo = Obj("btnLewo", hud, typeof(btnLewo), typeof(Collider)).At(-540, -260, 0);
+		GameObject prawo = Obj("btnPrawo", hud, typeof(btnPrawo), typeof(Collider)).At(-390, -260, 0);
 		lewo.layer = prawo.layer = 8;
+		lewo.Script<Collider>().radius = prawo.Script<Collider>().radius = 60;
 		touchMojaObsluga touch = cameraGui.Script<touchMojaObsluga>();
 		touch.rayMask = new LayerMask { value = 1 << 8 };
 		touch.lewo = lewo;

@@ -58,56 +58,50 @@ public class Scena2Tests
 		if (held != null) Player.Release(held);
 	}
 
-	/// <summary>The turn from the muzzle's line to the target, led by its turning round the
-	/// planet (degrees a second) over the shot's flight, taken anticlockwise (from -2 to 358
-	/// degrees): the tests steer left only, so the barrel keeps the lean it takes to the left.</summary>
-	static float TurnLeftTo(GameObject target, float turning)
+	/// <summary>The turn from the muzzle's line to the target, led by its velocity over the
+	/// shot's flight, taken anticlockwise (from -3 to 357 degrees): the tests steer left only,
+	/// so the barrel keeps the lean it takes to the left.</summary>
+	static float TurnLeftTo(GameObject target, Vector3 velocity)
 	{
 		Transform muzzle = Play.Find("wyrzutania").transform;
 		Vector3 now = target.transform.position;
-		float flight = Vector3.Distance(now, muzzle.position) / 3.6f;
-		double lead = turning * flight * Math.PI / 180;
-		Vector3 aimAt = new Vector3((float)(now.x * Math.Cos(lead) - now.y * Math.Sin(lead)), (float)(now.x * Math.Sin(lead) + now.y * Math.Cos(lead)), 0);
+		Vector3 aimAt = now + velocity * (Vector3.Distance(now, muzzle.position) / 3.6f);
 		float off = Turn(Angle(muzzle.rotation * new Vector3(1, 0, 0)), Angle(aimAt - muzzle.position));
-		return off < -2 ? off + 360 : off;
+		return off < -3 ? off + 360 : off;
 	}
 
-	/// <summary>Steers left while the turn still wanted (taken as by TurnLeftTo) is over a
-	/// degree: held for a long way, in short taps near the end; done when it stays under.</summary>
+	/// <summary>Holds btnLewo until the turn still wanted (taken as by TurnLeftTo) is under a
+	/// degree, or has just been passed.</summary>
 	static void SteerLeft(Func<float> wanted)
 	{
 		bool held = false;
-		for (int steady = 0, i = 0; i < 600 && steady < 10; i++)
+		for (float last = 360, i = 0; i < 600; i++)
 		{
 			Engine.Step();
 			float off = wanted();
-			steady = off > 1 ? 0 : steady + 1;
-			if (off > 15 && !held) Player.Press("btnLewo");
-			if (off <= 15 && held) Player.Release("btnLewo");
-			held = off > 15;
-			if (off > 1 && off <= 15 && i % 3 == 0)
-			{
-				Player.Press("btnLewo");
-				Player.Release("btnLewo");
-			}
+			if (off <= 1 || last < 20 && off > 300) break;
+			last = off;
+			if (!held) Player.Press("btnLewo");
+			held = true;
 		}
 		if (held) Player.Release("btnLewo");
 	}
 
-	/// <summary>Points the muzzle at the target.</summary>
+	/// <summary>Points the muzzle at the target, led by its velocity (smoothed over the frames).</summary>
 	static void Aim(GameObject target)
 	{
-		float since = Time.time, from = Angle(target.transform.position), turning = 0;
+		float time = Time.time;
+		Vector3 at = target.transform.position, velocity = Vector3.zero;
 		SteerLeft(() =>
 		{
 			if (!target || !target.activeInHierarchy) return 0;
-			if (Time.time - since >= 0.25f)
+			if (Time.time > time)
 			{
-				turning = Turn(from, Angle(target.transform.position)) / (Time.time - since);
-				since = Time.time;
-				from = Angle(target.transform.position);
+				velocity += ((target.transform.position - at) / (Time.time - time) - velocity) * 0.2f;
+				time = Time.time;
+				at = target.transform.position;
 			}
-			return TurnLeftTo(target, turning);
+			return TurnLeftTo(target, velocity);
 		});
 	}
 
@@ -141,7 +135,7 @@ public class Scena2Tests
 		SteerLeft(() =>
 		{
 			float off = Turn(Angle(muzzle.rotation * new Vector3(1, 0, 0)), best);
-			return off < -2 ? off + 360 : off;
+			return off < -3 ? off + 360 : off;
 		});
 	}
 
@@ -171,16 +165,17 @@ public class Scena2Tests
 	/// <summary>The saucer of that kind the muzzle reaches with the least turn to the left.</summary>
 	static GameObject Nearest<T>() where T : Component
 	{
-		return CountedSaucers().Where(o => o.GetComponent<T>() != null).OrderBy(o => TurnLeftTo(o, 0)).First();
+		return CountedSaucers().Where(o => o.GetComponent<T>() != null).OrderBy(o => TurnLeftTo(o, Vector3.zero)).First();
 	}
 
-	/// <summary>A short turn to the left, so the barrel takes its lean before the aiming.</summary>
+	/// <summary>A short turn to the left, so the barrel takes its lean before the aiming; and
+	/// the level banner over, while which the saucers are pushed out.</summary>
 	static void LeanLeft()
 	{
 		Player.Press("btnLewo");
 		Player.Wait(0.1f);
 		Player.Release("btnLewo");
-		Player.Wait(1.5f);
+		Player.Wait(2.4f);
 	}
 
 	// J11
@@ -229,6 +224,14 @@ public class Scena2Tests
 		Assert.Equal(-1, Organizer.Sterowanie);
 		Assert.True(Turn(start, Angle(player.position)) > 10);
 		Player.Release("btnLewo");
+		Assert.Equal(0, Organizer.Sterowanie);
+
+		// A finger on btnPrawo (touchMojaObsluga's ray from the GUI camera) steers right.
+		Input.SetTouches(new Touch(0, new Vector2(250, 100), TouchPhase.Began, 1));
+		Engine.Step();
+		Assert.Equal(1, Organizer.Sterowanie);
+		Input.SetTouches(new Touch(0, new Vector2(250, 100), TouchPhase.Ended, 1));
+		Engine.Step();
 		Assert.Equal(0, Organizer.Sterowanie);
 
 		// The first reload ends 0.7 s after the start; a shot leaves the muzzle and flies out.
@@ -425,6 +428,24 @@ public class Scena2Tests
 		Assert.Equal(1, Organizer.pudla);
 		Player.Wait(1);
 		Assert.Null(Play.Find("Kropka1"));
+	}
+
+	[Fact]
+	public void FiveHitsInARowGiveASpecialShot()
+	{
+		StartRound();
+		Player.Wait(1);
+		// Each saucer a shot hits raises BezPudla by one (as the J13 and J14 tests see).
+		Organizer.BezPudla = 5;
+		Player.Wait(0.3f);
+		Assert.True(Play.Find("Kropka5").activeSelf);
+		Assert.True(Play.Find("Kropka5e").activeSelf);
+		Assert.Equal(1, Organizer.Wystrzal);
+
+		Fire();
+		Assert.NotNull(Play.Find("Pocisk2"));
+		Assert.Equal(0, Organizer.Wystrzal);
+		Play.NoErrors();
 	}
 
 	[Fact]
