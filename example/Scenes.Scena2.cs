@@ -1,9 +1,10 @@
 // The scene "scena2" (single player): Organizer on the object "Organizer", the planet at the world's
 // origin with the player's saucer going round it, the saucers coming from UfoSpawnery, the pools of
 // small saucers, diamonds and explosions, the shots and explosions the scripts copy, and the HUD
-// (buttons, labels, streak dots, banners). Sizes: the planet is 1 unit across its radius, the
-// spawners stand 4 units out; PanelCenter scales its children by 0.01 (NGUI's pixel units), so the
-// sphere radii below are given in each object's own units to make the world radii fit.
+// (buttons, labels, streak dots, banners). Sizes: the planet's radius is 1 unit, the spawners stand
+// 4 units out; UIRoot scales what is under it (PanelCenter, the HUD) by 0.01, NGUI's pixel units, so
+// the sphere radii below are given in each object's own units to make the world radii fit: shots
+// about 0.08, saucers 0.1 to 0.2, blasts 0.25 to 0.4.
 using System;
 using UnityEngine;
 
@@ -64,7 +65,7 @@ public static partial class Scenes
 		GameObject ufoGracz = Obj("UfoGracz", gracz, typeof(Rigidbody), typeof(Collider)).At(0, 1.15f, 0);
 		ufoGracz.tag = "Player";
 		ufoGracz.transform.localRotation = Quaternion.Euler(0, 0, 90);
-		ufoGracz.Script<Collider>().radius = 0.15f;
+		ufoGracz.Script<Collider>().radius = 0.14f;
 		Still(ufoGracz);
 		GameObject lufa = Obj("Lufa", ufoGracz, typeof(Lufa)).At(0, 0, 0);
 		GameObject wyrzutania = Obj("wyrzutania", lufa).At(0.35f, 0, 0);
@@ -185,7 +186,10 @@ public static partial class Scenes
 		Particles(extra4);
 		Engine.Prefab(ufoExtra4);
 
-		// The shots of btnFire (pocisk1..9) and btnFire2 (pocisk2..9).
+		// The shots of btnFire (pocisk1..9 for Organizer.Wystrzal 0..8) and btnFire2 (pocisk2..9):
+		// the plain shot; the one that splits into two Pocisk2a on a saucer; the fire bomb
+		// (Pocisk10, leaving Kulafire, which ends in BooMM); bullets circling the muzzle
+		// (pocisk3mm, pocisl3_male); buu (ending in BooMM); pocisk4a circling the planet; strzla5.
 		GameObject pocisk1 = Shot(Prefab("Pocisk1", typeof(Pocisk1), typeof(Rigidbody), typeof(Collider), typeof(TrailRenderer)), 8);
 		pocisk1.tag = "Pocisk";
 		pocisk1.Script<TrailRenderer>().time = 0.5f;
@@ -242,7 +246,9 @@ public static partial class Scenes
 		blacha.Script<bonusBlacha>().parikle = particle;
 		Blanks(blacha.Script<bonusBlacha>());
 
-		// The pool of small saucers, copies of Ufo_male that Organizer switches on.
+		// The pool of small saucers, copies of Ufo_male that Organizer switches on. Copied from the
+		// prefab while it is off, so that, as scene objects that start inactive, they wake when
+		// first switched on (so also the diamonds above).
 		GameObject[] maleUfo = new GameObject[SmallSaucers];
 		Ufo_male[] maleUfoS = new Ufo_male[SmallSaucers];
 		ufoMale.SetActive(false);
@@ -257,7 +263,8 @@ public static partial class Scenes
 		ufoMale.SetActive(true);
 
 		// The HUD: level banner, achievement banner, combo popup, streak dots, labels, armour.
-		GameObject menu = Obj("Menu", uiRoot);
+		// Organizer.Menu: the curtain over the round as it starts and ends, with its circle mask.
+		GameObject menu = Obj("Kurtyna", uiRoot);
 		GameObject maska = Obj("MaskaKolo", menu);
 		GameObject lebel2Obj = Obj("lebel2Obj", hud);
 		Counter("Label2_score", lebel2Obj);

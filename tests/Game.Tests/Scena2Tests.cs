@@ -39,7 +39,7 @@ public class Scena2Tests
 	}
 
 	/// <summary>Steers with btnLewo / btnPrawo until the turn still wanted (degrees, + is
-	/// anticlockwise) stays under a degree while the barrel settles.</summary>
+	/// anticlockwise) stays under a degree for a third of a second.</summary>
 	static void Steer(Func<float> wanted)
 	{
 		string held = null;
@@ -197,8 +197,7 @@ public class Scena2Tests
 		Assert.Equal(Organizer.LiczbaUfo, CountedSaucers().Count);
 		Assert.True(Organizer.LiczbaUfo >= 12);
 
-		// Level 2 sends a boss or the magnet saucer within its first seconds, and the speed of
-		// the extras rises with the level.
+		// Within seconds the level's boss or magnet saucer (ufoExtra4) comes too.
 		for (int i = 0; i < 40 && Organizer.iloscUfoBoss == 0 && !Engine.SceneObjects.Any(o => o.GetComponent<ufoExtra4>() != null); i++) Player.Wait(0.25f);
 		Assert.True(Organizer.iloscUfoBoss > 0 || Engine.SceneObjects.Any(o => o.GetComponent<ufoExtra4>() != null));
 		Play.NoErrors();
@@ -467,9 +466,13 @@ public class Scena2Tests
 		Player.Wait(1);
 		Assert.Equal(6, Organizer.Life);
 		Assert.Equal(12, Engine.SceneObjects.Count(o => o.GetComponent<zWziemi>() != null));
-		Player.Wait(15);
+
+		// 15 s after the pickup the armour folds in.
+		for (int i = 0; i < 80 && Organizer.zbroja; i++) Player.Wait(0.25f);
 		Assert.False(Organizer.zbroja);
 		Assert.Equal(15, Organizer.czasPancerza);
+		Player.Wait(0.6f);
+		Assert.False(Named("srodek").activeSelf);
 	}
 
 	[Fact]
