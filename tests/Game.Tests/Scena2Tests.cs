@@ -245,7 +245,7 @@ public class Scena2Tests
 		Assert.True(shot.transform.position.magnitude > muzzle.magnitude + 0.5f);
 		Assert.True(Play.Find("btnFire").GetComponent<btnFire>().preolader.sliderValue > 0);
 
-		// The space key fires while there are diamonds.
+		// The space key fires while there are diamonds (one as a collected diamond gives).
 		Player.Wait(1);
 		Organizer.Ammo = 1;
 		int shots = Engine.SceneObjects.Count(o => o.name == "Pocisk1(Clone)");
