@@ -11,7 +11,9 @@ public class Scena2Tests
 	static void StartRound(params object[] saved)
 	{
 		Play.Start("Menu", saved);
-		Application.LoadLevel("scena2");
+		// The round's own random numbers, whatever the Menu drew before it.
+		UnityEngine.Random.seed = 7;
+		Engine.LoadScene("scena2");
 		Player.Wait(0.1f);
 		Assert.Equal("scena2", Application.loadedLevelName);
 	}
@@ -377,7 +379,7 @@ public class Scena2Tests
 		for (int i = 0; i < 120 && Application.loadedLevelName == "scena2"; i++) Player.Wait(0.25f);
 		Assert.Equal("Menu", Application.loadedLevelName);
 		Assert.Equal(3, Master.PodStrona);
-		Assert.Equal(Organizer.Ammo, Master.Wynik);
+		Assert.Equal(Organizer.wynik, Master.Wynik);
 		Assert.Equal(Organizer.Lewel, Master.LastLewelAchive);
 		Assert.Equal(100 - Organizer.pudla / Organizer.OddanyStrzal * 100, Master.LastAccuracy);
 		Assert.True(Play.Find("MenuEnd").activeSelf);
