@@ -147,6 +147,7 @@ public static partial class Scenes
 		GameObject ufoBoss2 = Saucer(Prefab("ufoBoss2", typeof(ufoBoss2), typeof(Rigidbody), typeof(Collider)), 0.12f);
 		ufoBoss2 boss2 = ufoBoss2.Script<ufoBoss2>();
 		boss2.Ogon = Tail(ufoBoss2);
+		ufoBoss2.AddComponent<UFOBB>().target = ziemia.transform;
 		boss2.tarcza = Obj("tarcza", ufoBoss2).transform;
 		boss2.UfoDuze = ufoDuze;
 		boss2.Boom = boom2;
@@ -412,6 +413,18 @@ public static partial class Scenes
 		exit.Kolko = Obj("Kolko", exit.gameObject);
 		exit.Menu = menu;
 		exit.maska = maska;
+
+		// The ring of dots round the fire button that grows while it is held.
+		GameObject ring = Obj("Kulkotron", fire.gameObject, typeof(okrag));
+		ring.Script<okrag>().kulkiOb = Row("KulkaOkrag", ring, 20);
+		fire.gameObject.AddComponent<obslugaKropeczek>().Kulkotron = ring;
+
+		// Smoke turning over the planet, that btnSkasuj switches on and off, and a puff of cloud.
+		GameObject[] smoke = Row("dym", ziemia, 2);
+		foreach (GameObject puff in smoke) puff.AddComponent<dym>().speed = 20;
+		Obj("btnSkasuj", hud, typeof(btnSkasuj)).Script<btnSkasuj>().dymo = smoke;
+		chmurka cloud = Obj("chmurka", panelCenter, typeof(UISprite), typeof(chmurka)).Script<chmurka>();
+		cloud.pozycja = ziemia.transform;
 
 		// NGUI's root scale, set last: what was made under it keeps its local sizes.
 		uiRoot.transform.localScale = new Vector3(0.01f, 0.01f, 0.01f);
