@@ -196,7 +196,7 @@ namespace UnityEngine
 		internal readonly List<Transform> children = new List<Transform>();
 
 		public Vector3 localPosition;
-		public Quaternion localRotation = Quaternion.identity;
+		Quaternion localRotationQ = Quaternion.identity;
 		public Vector3 localScale = Vector3.one;
 
 		public Transform parent
@@ -240,6 +240,13 @@ namespace UnityEngine
 		{
 			get { return parentT == null ? localPosition : parentT.TransformPoint(localPosition); }
 			set { localPosition = parentT == null ? value : parentT.InverseTransformPoint(value); }
+		}
+
+		/// <summary>Normalised on assignment, as a script may set one component alone.</summary>
+		public Quaternion localRotation
+		{
+			get { return localRotationQ; }
+			set { localRotationQ = Quaternion.Normalize(value); }
 		}
 
 		public Quaternion rotation

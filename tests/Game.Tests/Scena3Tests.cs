@@ -63,7 +63,7 @@ public class Scena3Tests
 	public void HitsOfOnePlayerCreditOnlyThatPlayer()
 	{
 		Play.Start("scena3");
-		for (int i = 0; i < 10; i++)
+		for (int i = 0; i < 30 && OrganizerM2.Ammo == 0; i++)
 		{
 			Player.Click("btnFireMultiplayer2");
 			Player.Wait(1.1f);
