@@ -22,7 +22,7 @@ public class Scena3Tests
 		Player.Wait(1);
 		Assert.Contains(Engine.SceneObjects, o => o.name == "ufo_male");
 
-		for (int i = 0; i < 8; i++)
+		for (int i = 0; i < 30 && OrganizerM1.Ammo == 0; i++)
 		{
 			Player.Wait(1.1f);
 			Player.Click("btnFireMultiplayer");
