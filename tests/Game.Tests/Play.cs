@@ -17,9 +17,9 @@ public static class Play
 	public static void Start(string scene, params object[] saved)
 	{
 		Restore();
-		PlayerPrefs.FilePath = Path.Combine(Path.GetTempPath(), "game-tests-" + Environment.ProcessId + ".prefs");
-		File.Delete(PlayerPrefs.FilePath);
-		PlayerPrefs.FilePath = PlayerPrefs.FilePath;
+		string file = Path.Combine(Path.GetTempPath(), "game-tests-" + Environment.ProcessId + ".prefs");
+		File.Delete(file);
+		PlayerPrefs.FilePath = file;
 		for (int i = 0; i + 1 < saved.Length; i += 2)
 			PlayerPrefs.SetFloat((string)saved[i], Convert.ToSingle(saved[i + 1]));
 		UnityEngine.Random.seed = 7;
