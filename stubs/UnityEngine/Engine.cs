@@ -254,7 +254,7 @@ namespace UnityEngine
 			return co;
 		}
 
-		internal static void StopCoroutinesUnder(GameObject go)
+		internal static void StopInactiveCoroutines()
 		{
 			coroutines.RemoveAll(c => !c.owner.gameObject.live);
 		}

@@ -119,7 +119,7 @@ namespace UnityEngine
 			active = value;
 			if (Engine.building || asset) return;
 			if (value) Engine.Wake(this);
-			else Engine.StopCoroutinesUnder(this);
+			else Engine.StopInactiveCoroutines();
 		}
 
 		/// <summary>Calls the method on every script of the object, by reflection; a method that
