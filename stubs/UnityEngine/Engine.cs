@@ -108,7 +108,9 @@ namespace UnityEngine
 		{
 			frame++;
 			Time.BeginFrame();
-			foreach (MonoBehaviour b in Behaviours())
+			// Scripts made during this frame start on the next one, so one list serves the frame.
+			List<MonoBehaviour> scripts = Behaviours();
+			foreach (MonoBehaviour b in scripts)
 				if (!b.started && b.enabled && b.gameObject.live) Begin(b);
 			fixedAccumulator += Time.deltaTime;
 			int steps = 0;
@@ -116,13 +118,13 @@ namespace UnityEngine
 			{
 				fixedAccumulator -= Time.fixedDeltaTime;
 				Time.inFixedStep = true;
-				CallAll("FixedUpdate");
+				CallAll(scripts, "FixedUpdate");
 				Physics.Step(Time.fixedDeltaTime);
 				Time.inFixedStep = false;
 			}
-			CallAll("Update");
+			CallAll(scripts, "Update");
 			RunCoroutines();
-			CallAll("LateUpdate");
+			CallAll(scripts, "LateUpdate");
 			EndFrame();
 		}
 
@@ -166,9 +168,9 @@ namespace UnityEngine
 			return list;
 		}
 
-		static void CallAll(string method)
+		static void CallAll(List<MonoBehaviour> scripts, string method)
 		{
-			foreach (MonoBehaviour b in Behaviours())
+			foreach (MonoBehaviour b in scripts)
 			{
 				if (b.destroyed || !b.enabled || !b.started || !b.gameObject.live) continue;
 				MethodInfo m = Find(b.GetType(), method, 0);
