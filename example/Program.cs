@@ -78,11 +78,13 @@ public static class Player
 	}
 
 	// NGUI's messages for a touch on a widget: OnPress(true) when it goes down, OnPress(false) and
-	// OnClick when it lifts.
+	// OnClick when it lifts. A widget whose collider is off gets no touch.
 	static string Touch(string name, bool down, bool up)
 	{
 		GameObject go = GameObject.Find(name);
 		if (go == null) return "no active object " + name + "\n";
+		Collider collider = go.GetComponent<Collider>();
+		if (collider != null && !collider.enabled) return name + " is not pressable now\n";
 		if (down) go.SendMessage("OnPress", true);
 		if (up)
 		{

@@ -155,6 +155,7 @@ public virtual void Awake() {
 				Kasa = 8217000;
 				czyPierwszyraz=true;
 				Save.SaveBool("czyPierwszyraz", czyPierwszyraz);
+				Save.SaveFloat("Kasa", Kasa);
 			}
 		}
 		Glownykolor = new Color(0,0.9f,1,1);

@@ -148,6 +148,19 @@ public class MenuTests
 	}
 
 	[Fact]
+	public void TheFirstRunMoneyIsKeptWhenTheProgramEndsAtOnce()
+	{
+		Play.Start("Menu");
+		Player.Key("escape");
+		Player.Click("btn_Quit");
+		Assert.True(Engine.QuitRequested);
+
+		Play.Restart("Menu");
+		Assert.Equal(8217000, Master.Kasa);
+		Play.NoErrors();
+	}
+
+	[Fact]
 	public void EscapeOpensTheQuitPanelNoClosesItAndQuitEndsTheProgram()
 	{
 		Play.Start("Menu");

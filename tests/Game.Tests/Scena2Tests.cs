@@ -263,6 +263,20 @@ public class Scena2Tests
 		Play.NoErrors();
 	}
 
+	[Fact]
+	public void APressOnBtnFire2WhileItLoadsNeitherFiresNorSpendsAmmo()
+	{
+		StartRound("AmmoBron1", 3);
+		Player.Wait(4);
+		Player.Press("btnFire2");
+		Assert.Equal(2, Master.AmmoBron1);
+		int shots = Engine.SceneObjects.Count(o => o.name.EndsWith("(Clone)") && o.name.StartsWith("Pocisk"));
+		Assert.Throws<InvalidOperationException>(() => Player.Press("btnFire2"));
+		Assert.Equal(2, Master.AmmoBron1);
+		Assert.Equal(shots, Engine.SceneObjects.Count(o => o.name.EndsWith("(Clone)") && o.name.StartsWith("Pocisk")));
+		Play.NoErrors();
+	}
+
 	// J13
 	[Fact]
 	public void AShotDownSaucerIsGoneAndCounted()
