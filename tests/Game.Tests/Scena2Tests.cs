@@ -270,10 +270,11 @@ public class Scena2Tests
 		Player.Wait(4);
 		Player.Press("btnFire2");
 		Assert.Equal(2, Master.AmmoBron1);
-		int shots = Engine.SceneObjects.Count(o => o.name.EndsWith("(Clone)") && o.name.StartsWith("Pocisk"));
+		Func<int> shots = () => Engine.SceneObjects.Count(o => o.name.StartsWith("Pocisk") && o.name.EndsWith("(Clone)"));
+		int fired = shots();
 		Assert.Throws<InvalidOperationException>(() => Player.Press("btnFire2"));
 		Assert.Equal(2, Master.AmmoBron1);
-		Assert.Equal(shots, Engine.SceneObjects.Count(o => o.name.EndsWith("(Clone)") && o.name.StartsWith("Pocisk")));
+		Assert.Equal(fired, shots());
 		Play.NoErrors();
 	}
 
