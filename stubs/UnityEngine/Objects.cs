@@ -206,9 +206,7 @@ namespace UnityEngine
 			{
 				Vector3 p = position, s = lossyScale;
 				Quaternion r = rotation;
-				if (parentT != null) parentT.children.Remove(this);
-				parentT = value;
-				if (value != null) value.children.Add(this);
+				SetParentLocal(value);
 				position = p;
 				rotation = r;
 				localScale = value == null ? s : Vector3.InverseScale(s, value.lossyScale);
