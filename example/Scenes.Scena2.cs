@@ -191,33 +191,33 @@ public static partial class Scenes
 		// the plain shot; the one that splits into two Pocisk2a on a saucer; the fire bomb
 		// (Pocisk10, leaving Kulafire, which ends in BooMM); bullets circling the muzzle
 		// (pocisk3mm, pocisl3_male); buu (ending in BooMM); pocisk4a circling the planet; strzla5.
-		GameObject pocisk1 = Shot(Prefab("Pocisk1", typeof(Pocisk1), typeof(Rigidbody), typeof(Collider), typeof(TrailRenderer)), 8);
+		GameObject pocisk1 = Floating(Prefab("Pocisk1", typeof(Pocisk1), typeof(Rigidbody), typeof(Collider), typeof(TrailRenderer)), 8);
 		pocisk1.tag = "Pocisk";
 		pocisk1.Script<TrailRenderer>().time = 0.5f;
 		Blanks(pocisk1.Script<Pocisk1>());
-		GameObject fragment = Shot(Prefab("Pocisk2a", typeof(Pocisk2a), typeof(Rigidbody), typeof(Collider), typeof(FauxGravityBody)), 1);
+		GameObject fragment = Floating(Prefab("Pocisk2a", typeof(Pocisk2a), typeof(Rigidbody), typeof(Collider), typeof(FauxGravityBody)), 1);
 		fragment.transform.localScale = new Vector3(0.1f, 0.1f, 0.1f);
 		fragment.Script<Rigidbody>().isKinematic = true;
 		fragment.Script<FauxGravityBody>().enabled = false;
-		GameObject pocisk2 = Shot(Prefab("Pocisk2", typeof(Pocisk2), typeof(Rigidbody), typeof(Collider)), 0.8f);
+		GameObject pocisk2 = Floating(Prefab("Pocisk2", typeof(Pocisk2), typeof(Rigidbody), typeof(Collider)), 0.8f);
 		pocisk2.tag = "Pocisk";
 		pocisk2.Script<Pocisk2>().pocisk1a = fragment;
 		pocisk2.Script<Pocisk2>().pocisk1b = fragment;
 		Blanks(pocisk2.Script<Pocisk2>());
-		GameObject pocisk10 = Shot(Prefab("Pocisk10", typeof(Pocisk10), typeof(Rigidbody), typeof(Collider)), 1.5f);
+		GameObject pocisk10 = Floating(Prefab("Pocisk10", typeof(Pocisk10), typeof(Rigidbody), typeof(Collider)), 1.5f);
 		pocisk10.tag = "Pocisk";
 		pocisk10.Script<Pocisk10>().bombaFire = kulafire;
 		Blanks(pocisk10.Script<Pocisk10>());
 		GameObject pocisk3ML = Orbiting("Pocisk3ML", typeof(pocisk3mm));
 		GameObject pocisk3MR = Orbiting("Pocisk3MR", typeof(pocisk3mm));
 		GameObject pocisk3 = Orbiting("Pocisk3", typeof(pocisl3_male));
-		GameObject buuShot = Shot(Prefab("buu", typeof(buu), typeof(Rigidbody), typeof(Collider)), 10);
+		GameObject buuShot = Floating(Prefab("buu", typeof(buu), typeof(Rigidbody), typeof(Collider)), 10);
 		buuShot.Script<Rigidbody>().isKinematic = true;
 		buuShot.Script<buu>().boo = booMM;
-		GameObject pocisk4a = Shot(Prefab("pocisk4a", typeof(pocisk4a), typeof(Rigidbody), typeof(Collider), typeof(TrailRenderer)), 8);
+		GameObject pocisk4a = Floating(Prefab("pocisk4a", typeof(pocisk4a), typeof(Rigidbody), typeof(Collider), typeof(TrailRenderer)), 8);
 		pocisk4a.Script<Rigidbody>().isKinematic = true;
 		pocisk4a.Script<TrailRenderer>().time = 1.5f;
-		GameObject strzala = Shot(Prefab("strzla5", typeof(strzla5), typeof(Rigidbody), typeof(Collider), typeof(TrailRenderer)), 16);
+		GameObject strzala = Floating(Prefab("strzla5", typeof(strzla5), typeof(Rigidbody), typeof(Collider), typeof(TrailRenderer)), 16);
 		strzala.transform.localScale = new Vector3(0.005f, 0.005f, 0.005f);
 		strzala.Script<TrailRenderer>().time = 1;
 
@@ -227,41 +227,19 @@ public static partial class Scenes
 		for (int k = 0; k < 3; k++)
 		{
 			string name = "Bonus" + (k + 1);
-			GameObject prefab = Diamond(Prefab(name, typeof(Bonus1), typeof(Rigidbody), typeof(Collider), typeof(FauxGravityBody)), 1);
+			GameObject prefab = Floating(Prefab(name, typeof(Bonus1), typeof(Rigidbody), typeof(Collider), typeof(FauxGravityBody)), 1);
 			prefab.transform.localScale = new Vector3(10, 10, 10);
 			Blanks(prefab.Script<Bonus1>());
 			diamondPrefabs[k] = prefab;
-			diamonds[k] = new GameObject[DiamondPool];
-			prefab.SetActive(false);
-			for (int i = 0; i < DiamondPool; i++)
-			{
-				GameObject diamond = (GameObject)UnityEngine.Object.Instantiate(prefab, Vector3.zero, Quaternion.identity);
-				diamond.name = name;
-				diamond.transform.parent = panelCenter.transform;
-				diamond.transform.localScale = prefab.transform.localScale;
-				diamonds[k][i] = diamond;
-			}
-			prefab.SetActive(true);
+			diamonds[k] = Pool(prefab, DiamondPool, panelCenter);
 		}
-		GameObject blacha = Diamond(Prefab("bonusBlacha", typeof(bonusBlacha), typeof(Rigidbody), typeof(Collider), typeof(FauxGravityBody)), 15);
+		GameObject blacha = Floating(Prefab("bonusBlacha", typeof(bonusBlacha), typeof(Rigidbody), typeof(Collider), typeof(FauxGravityBody)), 15);
 		blacha.Script<bonusBlacha>().parikle = particle;
 		Blanks(blacha.Script<bonusBlacha>());
 
-		// The pool of small saucers, copies of Ufo_male that Organizer switches on. Copied from the
-		// prefab while it is off, so that, as scene objects that start inactive, they wake when
-		// first switched on (so also the diamonds above).
-		GameObject[] maleUfo = new GameObject[SmallSaucers];
-		Ufo_male[] maleUfoS = new Ufo_male[SmallSaucers];
-		ufoMale.SetActive(false);
-		for (int i = 0; i < SmallSaucers; i++)
-		{
-			maleUfo[i] = (GameObject)UnityEngine.Object.Instantiate(ufoMale, Vector3.zero, Quaternion.identity);
-			maleUfo[i].name = "Ufo_male";
-			maleUfo[i].transform.parent = panelCenter.transform;
-			maleUfo[i].transform.localScale = Vector3.one;
-			maleUfoS[i] = maleUfo[i].Script<Ufo_male>();
-		}
-		ufoMale.SetActive(true);
+		// The pool of small saucers, copies of Ufo_male that Organizer switches on.
+		GameObject[] maleUfo = Pool(ufoMale, SmallSaucers, panelCenter);
+		Ufo_male[] maleUfoS = Array.ConvertAll(maleUfo, u => u.Script<Ufo_male>());
 
 		// The HUD: level banner, achievement banner, combo popup, streak dots, labels, armour.
 		// Organizer.Menu: the curtain over the round as it starts and ends, with its circle mask.
@@ -351,16 +329,9 @@ public static partial class Scenes
 
 		// The buttons: fire (the current weapon), fire 2 (a special weapon paid from the shop's
 		// ammo), left and right, pause with its reset button, and exit.
+		GameObject[] shots = { pocisk1, pocisk2, pocisk10, pocisk3ML, pocisk3, buuShot, pocisk4a, strzala, pocisk3MR };
 		btnFire fire = Obj("btnFire", hud, typeof(btnFire)).Script<btnFire>();
-		fire.pocisk1 = pocisk1;
-		fire.pocisk2 = pocisk2;
-		fire.pocisk3 = pocisk10;
-		fire.pocisk4 = pocisk3ML;
-		fire.pocisk5 = pocisk3;
-		fire.pocisk6 = buuShot;
-		fire.pocisk7 = pocisk4a;
-		fire.pocisk8 = strzala;
-		fire.pocisk9 = pocisk3MR;
+		Shots(fire, shots);
 		fire.Ikonki = new GameObject[9];
 		for (int i = 0; i < fire.Ikonki.Length; i++)
 			fire.Ikonki[i] = Obj("Ikonka" + i, fire.gameObject);
@@ -374,15 +345,7 @@ public static partial class Scenes
 		fire2Obj.Script<Collider>().enabled = false;
 		btnFire2 fire2 = fire2Obj.Script<btnFire2>();
 		fire2.wyrzutanaKont = wyrzutania.transform;
-		fire2.pocisk1 = pocisk1;
-		fire2.pocisk2 = pocisk2;
-		fire2.pocisk3 = pocisk10;
-		fire2.pocisk4 = pocisk3ML;
-		fire2.pocisk5 = pocisk3;
-		fire2.pocisk6 = buuShot;
-		fire2.pocisk7 = pocisk4a;
-		fire2.pocisk8 = strzala;
-		fire2.pocisk9 = pocisk3MR;
+		Shots(fire2, shots);
 		fire2.AmooIcon = new GameObject[8];
 		for (int i = 0; i < fire2.AmooIcon.Length; i++)
 			fire2.AmooIcon[i] = Obj("AmooIcon" + (i + 1), fire2Obj);
@@ -463,6 +426,30 @@ public static partial class Scenes
 		return Obj("Ogon", saucer, typeof(LookAtConstraint));
 	}
 
+	/// <summary>Copies of the prefab under parent, with its name and scale, made while it is off so
+	/// that they wake when first switched on.</summary>
+	static GameObject[] Pool(GameObject prefab, int count, GameObject parent)
+	{
+		GameObject[] pool = new GameObject[count];
+		prefab.SetActive(false);
+		for (int i = 0; i < count; i++)
+		{
+			pool[i] = (GameObject)UnityEngine.Object.Instantiate(prefab, Vector3.zero, Quaternion.identity);
+			pool[i].name = prefab.name;
+			pool[i].transform.parent = parent.transform;
+			pool[i].transform.localScale = prefab.transform.localScale;
+		}
+		prefab.SetActive(true);
+		return pool;
+	}
+
+	/// <summary>A fire button's shots, pocisk1..9 for weapons 1..9.</summary>
+	static void Shots(Component button, GameObject[] shots)
+	{
+		for (int i = 0; i < shots.Length; i++)
+			button.GetType().GetField("pocisk" + (i + 1)).SetValue(button, shots[i]);
+	}
+
 	static void Particles(Component saucer)
 	{
 		GameObject particle = Get("partikle");
@@ -471,18 +458,10 @@ public static partial class Scenes
 		Blanks(saucer);
 	}
 
-	/// <summary>A shot: a body with no world gravity and a solid sphere (the saucers' triggers
-	/// catch it).</summary>
-	static GameObject Shot(GameObject go, float radius)
-	{
-		go.Script<Rigidbody>().useGravity = false;
-		go.Script<Collider>().radius = radius;
-		return go;
-	}
-
-	/// <summary>A falling pickup: FauxGravityBody pulls it to the planet, a solid sphere meets
-	/// the player's saucer.</summary>
-	static GameObject Diamond(GameObject go, float radius)
+	/// <summary>A body with no world gravity and a solid sphere: a shot (the saucers' triggers
+	/// catch it) or a falling pickup (FauxGravityBody pulls it to the planet, the sphere meets the
+	/// player's saucer).</summary>
+	static GameObject Floating(GameObject go, float radius)
 	{
 		go.Script<Rigidbody>().useGravity = false;
 		go.Script<Collider>().radius = radius;
