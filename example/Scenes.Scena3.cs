@@ -203,11 +203,7 @@ public static partial class Scenes
 		/// <summary>A saucer prefab: a trigger sphere of that radius in UI units, moved by its script.</summary>
 		static GameObject Saucer(string name, float radius, params Type[] scripts)
 		{
-			GameObject saucer = Prefab(name, typeof(Rigidbody), typeof(Collider));
-			saucer.Script<Rigidbody>().isKinematic = true;
-			saucer.Script<Rigidbody>().useGravity = false;
-			saucer.Script<Collider>().radius = radius;
-			saucer.Script<Collider>().isTrigger = true;
+			GameObject saucer = Trigger(Still(Prefab(name, typeof(Rigidbody), typeof(Collider))), radius);
 			foreach (Type t in scripts) saucer.AddComponent(t);
 			return saucer;
 		}
