@@ -346,9 +346,7 @@ public static partial class Scenes
 		btnFire2 fire2 = fire2Obj.Script<btnFire2>();
 		fire2.wyrzutanaKont = wyrzutania.transform;
 		Shots(fire2, shots);
-		fire2.AmooIcon = new GameObject[8];
-		for (int i = 0; i < fire2.AmooIcon.Length; i++)
-			fire2.AmooIcon[i] = Obj("AmooIcon" + (i + 1), fire2Obj);
+		fire2.AmooIcon = Row("AmooIcon", fire2Obj, 8);
 		fire2.Prel = Obj("prelFire2", fire2Obj, typeof(UISlider));
 		fire2.prelSkrypt = fire2.Prel.Script<UISlider>();
 		fire2.PanelC = panelCenter.transform;
