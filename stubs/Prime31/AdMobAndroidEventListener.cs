@@ -15,14 +15,9 @@ public class AdMobAndroidEventListener : MonoBehaviour
         AdMobAndroid.receivedAdEvent += receivedAd;
     }
 
-    private void OnDestroy()
-    {
-        AdMobAndroid.receivedAdEvent -= receivedAd;
-    }
-
     private void receivedAd()
     {
-        // OnDestroy is not promised, so a destroyed listener leaves on the next event.
+        // The engine stand-in calls no OnDestroy, so a destroyed listener leaves on the next event.
         if (this == null || gameObject == null)
         {
             AdMobAndroid.receivedAdEvent -= receivedAd;

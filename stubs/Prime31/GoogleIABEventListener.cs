@@ -15,11 +15,6 @@ public class GoogleIABEventListener : MonoBehaviour
         GoogleIAB.purchaseSucceededEvent += purchaseSucceeded;
     }
 
-    private void OnDestroy()
-    {
-        Unsubscribe();
-    }
-
     private void Unsubscribe()
     {
         GoogleIAB.billingSupportedEvent -= billingSupported;
@@ -28,7 +23,7 @@ public class GoogleIABEventListener : MonoBehaviour
 
     private void billingSupported()
     {
-        // OnDestroy is not promised, so a destroyed listener leaves on the next event.
+        // The engine stand-in calls no OnDestroy, so a destroyed listener leaves on the next event.
         if (this == null || gameObject == null)
         {
             Unsubscribe();
