@@ -112,16 +112,14 @@ public class MenuTests
 		Player.Click("btnnStats");
 		Player.Wait(1);
 
-		Assert.Equal("1520", Label("lebelBestScore"));
-		Assert.Equal("347", Label("lebelTotalDestroyEnemy"));
-		Assert.Equal("12", Label("lebelHighLewel"));
-		Assert.Equal("9", Label("LebelTheHDwithOneShoott"));
-		Assert.Equal("2H", Label("hauerL"));
-		Assert.Equal("03MIN", Label("lebTime"));
+		Assert.Equal("1520", Play.Label("lebelBestScore"));
+		Assert.Equal("347", Play.Label("lebelTotalDestroyEnemy"));
+		Assert.Equal("12", Play.Label("lebelHighLewel"));
+		Assert.Equal("9", Play.Label("LebelTheHDwithOneShoott"));
+		Assert.Equal("2H", Play.Label("hauerL"));
+		Assert.Equal("03MIN", Play.Label("lebTime"));
 		Play.NoErrors();
 	}
-
-	static string Label(string name) { return Play.Find(name).GetComponent<UILabel>().text; }
 
 	[Fact]
 	public void MoneyAmmoAndLaunchCountThatTheMenuSavesAreLoadedOnTheNextStart()

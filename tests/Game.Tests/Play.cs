@@ -37,6 +37,9 @@ public static class Play
 
 	public static GameObject Find(string name) { return GameObject.Find(name); }
 
+	/// <summary>The text of the active label of that name.</summary>
+	public static string Label(string name) { return Find(name).GetComponent<UILabel>().text; }
+
 	/// <summary>Fails on any exception the scripts threw since the scene started.</summary>
 	public static void NoErrors() { Assert.Empty(Engine.Errors); }
 

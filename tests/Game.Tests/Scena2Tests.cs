@@ -189,7 +189,7 @@ public class Scena2Tests
 		Assert.True(Organizer.LiczbaUfo >= 12);
 		Assert.Equal(Organizer.LiczbaUfo, CountedSaucers().Count);
 		Player.Wait(2);
-		Assert.Equal("1", Play.Find("levelN").GetComponent<UILabel>().text);
+		Assert.Equal("1", Play.Label("levelN"));
 
 		// Cleared: every big saucer splits into seven small ones, and they go too.
 		HitAll();
@@ -417,7 +417,7 @@ public class Scena2Tests
 		Player.Wait(0.1f);
 		Assert.True(Master.Achiv1);
 		Assert.True(Play.Find("AchivObj").activeSelf);
-		Assert.Equal(Master.Achiv1T, Play.Find("AchivTytul").GetComponent<UILabel>().text);
+		Assert.Equal(Master.Achiv1T, Play.Label("AchivTytul"));
 
 		Play.Restart("Menu");
 		Assert.True(Master.Achiv1);

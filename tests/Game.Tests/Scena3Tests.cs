@@ -6,8 +6,6 @@ public class Scena3Tests
 {
 	static Organizer3 Match() { return Play.Find("Organizer").GetComponent<Organizer3>(); }
 
-	static string Label(string name) { return Play.Find(name).GetComponent<UILabel>().text; }
-
 	static void RunOutTheClock()
 	{
 		while (Match().czas > 0) Player.Wait(1);
@@ -30,7 +28,7 @@ public class Scena3Tests
 		Player.Wait(3);
 		Assert.True(OrganizerM1.Ammo > 0);
 		Assert.Equal(0, OrganizerM2.Ammo);
-		Assert.Equal(OrganizerM1.Ammo.ToString(), Label("pukntyG1"));
+		Assert.Equal(OrganizerM1.Ammo.ToString(), Play.Label("pukntyG1"));
 
 		RunOutTheClock();
 		Assert.True(Organizer3.Koniec);
@@ -54,7 +52,7 @@ public class Scena3Tests
 		Assert.Null(Play.Find("PociskM1(Clone)"));
 		Player.Wait(3.5f);
 		Assert.Equal(97, Match().czas);
-		Assert.Equal("97", Label("czass"));
+		Assert.Equal("97", Play.Label("czass"));
 		Assert.Null(Play.Find("napisP2"));
 		Play.NoErrors();
 	}
@@ -70,9 +68,9 @@ public class Scena3Tests
 		}
 		Player.Wait(3);
 		Assert.True(OrganizerM2.Ammo > 0);
-		Assert.Equal(OrganizerM2.Ammo.ToString(), Label("pukntyGracz2"));
+		Assert.Equal(OrganizerM2.Ammo.ToString(), Play.Label("pukntyGracz2"));
 		Assert.Equal(0, OrganizerM1.Ammo);
-		Assert.Equal("0", Label("pukntyG1"));
+		Assert.Equal("0", Play.Label("pukntyG1"));
 		Assert.Equal(0, OrganizerM1.ZliczaneStrzaly.Sum());
 		Play.NoErrors();
 	}

@@ -90,7 +90,7 @@ public class ServicesTests
 		Player.Wait(2.1f);
 		Assert.Equal(kasa + 300, Master.Kasa);
 		Assert.Equal(Master.Kasa, PlayerPrefs.GetFloat("Kasa"));
-		Assert.Equal("300", Play.Find("tapJoyMyJ").GetComponent<UILabel>().text);
+		Assert.Equal("300", Play.Label("tapJoyMyJ"));
 		Assert.Contains("Tapjoy: offer wall shown", Records());
 		Assert.Contains("Tapjoy: spent 300, balance 0", Records());
 

@@ -13,8 +13,6 @@ public class ShopTests
 		Player.Wait(2.5f);
 	}
 
-	static string Label(string name) { return Play.Find(name).GetComponent<UILabel>().text; }
-
 	static void Pile(int thousands, int fifties, int ones)
 	{
 		Assert.Equal(thousands, GameObject.FindGameObjectsWithTag("Tysiace").Length);
@@ -33,15 +31,15 @@ public class ShopTests
 		Player.Click("btn_AddAmoo");
 		Assert.Equal(2375 - 3 * price, Master.Kasa);
 		Assert.Equal(3, Master.AmmoBron1);
-		Assert.Equal("3", Label("lebel_iloscAmmo"));
-		Assert.Equal((2375 - 3 * price).ToString(), Label("kasaLab"));
-		Assert.Equal(price.ToString(), Label("lebelCena"));
+		Assert.Equal("3", Play.Label("lebel_iloscAmmo"));
+		Assert.Equal((2375 - 3 * price).ToString(), Play.Label("kasaLab"));
+		Assert.Equal(price.ToString(), Play.Label("lebelCena"));
 
 		Player.Wait(2);
 		Player.Click("btnMinus");
 		Assert.Equal(2375 - 2 * price, Master.Kasa);
 		Assert.Equal(2, Master.AmmoBron1);
-		Assert.Equal("2", Label("lebel_iloscAmmo"));
+		Assert.Equal("2", Play.Label("lebel_iloscAmmo"));
 		Player.Wait(1);
 		Pile(2, 7, 25 - 2 * (int)price);
 
