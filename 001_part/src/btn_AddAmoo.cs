@@ -59,6 +59,12 @@ public class btn_AddAmoo : MonoBehaviour
     /// </summary>
     public bool a3;
 
+    /// <summary>
+    /// a4 is true once the counter circle has been shrunk for another weapon's selection. It keeps
+    /// that shrink from restarting every frame; selecting this button clears it.
+    /// </summary>
+    public bool a4;
+
     public GameObject cena;
 
     public GameObject PasekOdButtona1;
@@ -248,9 +254,8 @@ public class btn_AddAmoo : MonoBehaviour
     
     /// <summary>
     /// Keeps this button's look in step with the shared selection MasterSkrypt.Klikniety, where 1
-    /// to 8 stands for B1 to B8 and 0 for none. Every tween here is guarded by a flag or a scale
-    /// check, because the method runs every frame and would otherwise restart the same tween each
-    /// frame.
+    /// to 8 stands for B1 to B8 and 0 for none. Every tween here is guarded by a flag, because
+    /// the method runs every frame and would otherwise restart the same tween each frame.
     /// </summary>
     public virtual void sprawdzanieKlikniecia() 
     {
@@ -260,6 +265,7 @@ public class btn_AddAmoo : MonoBehaviour
             if (MasterSkrypt.Klikniety == 1 && a2 != true)
             {
                 a2 = true;
+                a4 = false;
                 iTween.ScaleTo(PasekOdButtona1, iTween.Hash("x", 0.19f, "y", 0.19f, "z", 1, "time", 0.2f, "islocal", true, "easetype",
                     "easeInQuad"));
 
@@ -289,13 +295,12 @@ public class btn_AddAmoo : MonoBehaviour
 
 
             // While another weapon is selected but this one still has ammo, shrink the counter
-            // circle to 0.4 and hide the minus button. The exact float compare against 0.4 stops
-            // the tween only once iTween has landed on that value. While the tween is running, the
-            // scale differs from 0.4 and the tween is issued again.
+            // circle to 0.4 and hide the minus button. a4 latches the shrink so it is issued once
+            // per deselection; selecting this button again clears a4.
             if (MasterSkrypt.Klikniety != 1 && global::Master.AmmoBron1 > 0)
-                if (wyswOkrag.transform.localScale.x != 0.4f)
+                if (a4 != true)
                 {
-
+                    a4 = true;
                     iTween.ScaleTo(wyswOkrag, iTween.Hash("x", 0.4f, "y", 0.4f, "z", 1f, "time", 0.2f, "islocal", true,
                         "easetype", "easeInQuad"));
                     iTween.ScaleTo(btnMinus, iTween.Hash("x", 0, "y", 0, "z", 0, "time", 0.2f, "islocal", true, "easetype",
@@ -311,6 +316,7 @@ public class btn_AddAmoo : MonoBehaviour
             if (MasterSkrypt.Klikniety == 2 && a2 != true)
             {
                 a2 = true;
+                a4 = false;
                 iTween.ScaleTo(PasekOdButtona1, iTween.Hash("x", 0.19f, "y", 0.19f, "z", 1, "time", 0.2f, "islocal", true, "easetype",
                     "easeInQuad"));
             }
@@ -333,9 +339,9 @@ public class btn_AddAmoo : MonoBehaviour
 
 
             if (MasterSkrypt.Klikniety != 2 && global::Master.AmmoBron2 > 0)
-                if (wyswOkrag.transform.localScale.x != 0.4f)
+                if (a4 != true)
                 {
-
+                    a4 = true;
                     iTween.ScaleTo(wyswOkrag, iTween.Hash("x", 0.4f, "y", 0.4f, "z", 1f, "time", 0.2f, "islocal", true,
                         "easetype", "easeInQuad"));
                     iTween.ScaleTo(btnMinus, iTween.Hash("x", 0, "y", 0, "z", 0, "time", 0.2f, "islocal", true, "easetype",
@@ -351,6 +357,7 @@ public class btn_AddAmoo : MonoBehaviour
             if (MasterSkrypt.Klikniety == 3 && a2 != true)
             {
                 a2 = true;
+                a4 = false;
                 iTween.ScaleTo(PasekOdButtona1, iTween.Hash("x", 0.19f, "y", 0.19f, "z", 1, "time", 0.2f, "islocal", true, "easetype",
                     "easeInQuad"));
 
@@ -374,9 +381,9 @@ public class btn_AddAmoo : MonoBehaviour
 
 
             if (MasterSkrypt.Klikniety != 3 && global::Master.AmmoBron3 > 0)
-                if (wyswOkrag.transform.localScale.x != 0.4f)
+                if (a4 != true)
                 {
-
+                    a4 = true;
                     iTween.ScaleTo(wyswOkrag, iTween.Hash("x", 0.4f, "y", 0.4f, "z", 1f, "time", 0.2f, "islocal", true,
                         "easetype", "easeInQuad"));
                     iTween.ScaleTo(btnMinus, iTween.Hash("x", 0, "y", 0, "z", 0, "time", 0.2f, "islocal", true, "easetype",
@@ -392,6 +399,7 @@ public class btn_AddAmoo : MonoBehaviour
             if (MasterSkrypt.Klikniety == 4 && a2 != true)
             {
                 a2 = true;
+                a4 = false;
                 iTween.ScaleTo(PasekOdButtona1, iTween.Hash("x", 0.19f, "y", 0.19f, "z", 1, "time", 0.2f, "islocal", true, "easetype",
                     "easeInQuad"));
 
@@ -416,9 +424,9 @@ public class btn_AddAmoo : MonoBehaviour
 
 
             if (MasterSkrypt.Klikniety != 4 && global::Master.AmmoBron4 > 0)
-                if (wyswOkrag.transform.localScale.x != 0.4f)
+                if (a4 != true)
                 {
-
+                    a4 = true;
                     iTween.ScaleTo(wyswOkrag, iTween.Hash("x", 0.4f, "y", 0.4f, "z", 1f, "time", 0.2f, "islocal", true,
                         "easetype", "easeInQuad"));
                     iTween.ScaleTo(btnMinus, iTween.Hash("x", 0, "y", 0, "z", 0, "time", 0.2f, "islocal", true, "easetype",
@@ -437,6 +445,7 @@ public class btn_AddAmoo : MonoBehaviour
             if (MasterSkrypt.Klikniety == 5 && a2 != true)
             {
                 a2 = true;
+                a4 = false;
                 iTween.ScaleTo(PasekOdButtona1, iTween.Hash("x", 0.19f, "y", 0.19f, "z", 1, "time", 0.2f, "islocal", true, "easetype",
                     "easeInQuad"));
             }
@@ -459,9 +468,9 @@ public class btn_AddAmoo : MonoBehaviour
 
 
             if (MasterSkrypt.Klikniety != 5 && global::Master.AmmoBron5 > 0)
-                if (wyswOkrag.transform.localScale.x != 0.4f)
+                if (a4 != true)
                 {
-
+                    a4 = true;
                     iTween.ScaleTo(wyswOkrag, iTween.Hash("x", 0.4f, "y", 0.4f, "z", 1f, "time", 0.2f, "islocal", true,
                         "easetype", "easeInQuad"));
                     iTween.ScaleTo(btnMinus, iTween.Hash("x", 0, "y", 0, "z", 0, "time", 0.2f, "islocal", true, "easetype",
@@ -477,6 +486,7 @@ public class btn_AddAmoo : MonoBehaviour
             if (MasterSkrypt.Klikniety == 6 && a2 != true)
             {
                 a2 = true;
+                a4 = false;
                 iTween.ScaleTo(PasekOdButtona1, iTween.Hash("x", 0.19f, "y", 0.19f, "z", 1, "time", 0.2f, "islocal", true, "easetype",
                     "easeInQuad"));
 
@@ -500,9 +510,9 @@ public class btn_AddAmoo : MonoBehaviour
 
 
             if (MasterSkrypt.Klikniety != 6 && global::Master.AmmoBron6 > 0)
-                if (wyswOkrag.transform.localScale.x != 0.4f)
+                if (a4 != true)
                 {
-
+                    a4 = true;
                     iTween.ScaleTo(wyswOkrag, iTween.Hash("x", 0.4f, "y", 0.4f, "z", 1f, "time", 0.2f, "islocal", true,
                         "easetype", "easeInQuad"));
                     iTween.ScaleTo(btnMinus, iTween.Hash("x", 0, "y", 0, "z", 0, "time", 0.2f, "islocal", true, "easetype",
@@ -518,6 +528,7 @@ public class btn_AddAmoo : MonoBehaviour
             if (MasterSkrypt.Klikniety == 7 && a2 != true)
             {
                 a2 = true;
+                a4 = false;
                 iTween.ScaleTo(PasekOdButtona1, iTween.Hash("x", 0.19f, "y", 0.19f, "z", 1, "time", 0.2f, "islocal", true, "easetype",
                     "easeInQuad"));
 
@@ -541,9 +552,9 @@ public class btn_AddAmoo : MonoBehaviour
 
 
             if (MasterSkrypt.Klikniety != 7 && global::Master.AmmoBron7 > 0)
-                if (wyswOkrag.transform.localScale.x != 0.4f)
+                if (a4 != true)
                 {
-
+                    a4 = true;
                     iTween.ScaleTo(wyswOkrag, iTween.Hash("x", 0.4f, "y", 0.4f, "z", 1f, "time", 0.2f, "islocal", true,
                         "easetype", "easeInQuad"));
                     iTween.ScaleTo(btnMinus, iTween.Hash("x", 0, "y", 0, "z", 0, "time", 0.2f, "islocal", true, "easetype",
@@ -559,6 +570,7 @@ public class btn_AddAmoo : MonoBehaviour
             if (MasterSkrypt.Klikniety == 8 && a2 != true)
             {
                 a2 = true;
+                a4 = false;
                 iTween.ScaleTo(PasekOdButtona1, iTween.Hash("x", 0.19f, "y", 0.19f, "z", 1, "time", 0.2f, "islocal", true, "easetype",
                     "easeInQuad"));
             }
@@ -582,9 +594,9 @@ public class btn_AddAmoo : MonoBehaviour
 
 
             if (MasterSkrypt.Klikniety != 8 && global::Master.AmmoBron8 > 0)
-                if (wyswOkrag.transform.localScale.x != 0.4f)
+                if (a4 != true)
                 {
-
+                    a4 = true;
                     iTween.ScaleTo(wyswOkrag, iTween.Hash("x", 0.4f, "y", 0.4f, "z", 1f, "time", 0.2f, "islocal", true,
                         "easetype", "easeInQuad"));
                     iTween.ScaleTo(btnMinus, iTween.Hash("x", 0, "y", 0, "z", 0, "time", 0.2f, "islocal", true, "easetype",
@@ -615,10 +627,10 @@ public class btn_AddAmoo : MonoBehaviour
                     "easeInQuad", "delay", 0.1f));
 
                 // After the wait the state is checked again. Wyswietlacz is turned off only if
-                // ammo is still not above zero and a has been cleared in the meantime. A buy
-                // during the wait puts ammo above zero, which keeps the display shown.
+                // ammo is still not above zero and no purchase has cleared a in the meantime. A
+                // buy during the wait puts ammo above zero, which keeps the display shown.
                 yield return new WaitForSeconds(0.3f);
-                if (!(global::Master.AmmoBron1 > 0) && a != true)
+                if (!(global::Master.AmmoBron1 > 0) && a == true)
                 {
                     Wyswietlacz.SetActive(false);
                 }
@@ -638,7 +650,7 @@ public class btn_AddAmoo : MonoBehaviour
 
                 // For B2 to B8 the wait before the second check is 3 s; for B1 it is 0.3 s.
                 yield return new WaitForSeconds(3f);
-                if (!(global::Master.AmmoBron2 > 0) && a != true)
+                if (!(global::Master.AmmoBron2 > 0) && a == true)
                 {
                     Wyswietlacz.SetActive(false);
                 }
@@ -657,7 +669,7 @@ public class btn_AddAmoo : MonoBehaviour
                     "easeInQuad", "delay", 0.1f));
 
                 yield return new WaitForSeconds(3f);
-                if (!(global::Master.AmmoBron3 > 0) && a != true)
+                if (!(global::Master.AmmoBron3 > 0) && a == true)
                 {
                     Wyswietlacz.SetActive(false);
                 }
@@ -676,7 +688,7 @@ public class btn_AddAmoo : MonoBehaviour
                     "easeInQuad", "delay", 0.1f));
 
                 yield return new WaitForSeconds(3f);
-                if (!(global::Master.AmmoBron4 > 0) && a != true)
+                if (!(global::Master.AmmoBron4 > 0) && a == true)
                 {
                     Wyswietlacz.SetActive(false);
                 }
@@ -695,7 +707,7 @@ public class btn_AddAmoo : MonoBehaviour
                     "easeInQuad", "delay", 0.1f));
 
                 yield return new WaitForSeconds(3f);
-                if (!(global::Master.AmmoBron5 > 0) && a != true)
+                if (!(global::Master.AmmoBron5 > 0) && a == true)
                 {
                     Wyswietlacz.SetActive(false);
                 }
@@ -714,7 +726,7 @@ public class btn_AddAmoo : MonoBehaviour
                     "easeInQuad", "delay", 0.1f));
 
                 yield return new WaitForSeconds(3f);
-                if (!(global::Master.AmmoBron6 > 0) && a != true)
+                if (!(global::Master.AmmoBron6 > 0) && a == true)
                 {
                     Wyswietlacz.SetActive(false);
                 }
@@ -733,7 +745,7 @@ public class btn_AddAmoo : MonoBehaviour
                     "easeInQuad", "delay", 0.1f));
 
                 yield return new WaitForSeconds(3f);
-                if (!(global::Master.AmmoBron7 > 0) && a != true)
+                if (!(global::Master.AmmoBron7 > 0) && a == true)
                 {
                     Wyswietlacz.SetActive(false);
                 }
@@ -752,7 +764,7 @@ public class btn_AddAmoo : MonoBehaviour
                     "easeInQuad", "delay", 0.1f));
 
                 yield return new WaitForSeconds(3f);
-                if (!(global::Master.AmmoBron8 > 0) && a != true)
+                if (!(global::Master.AmmoBron8 > 0) && a == true)
                 {
                     Wyswietlacz.SetActive(false);
                 }

@@ -82,4 +82,23 @@ public class ShopTests
 		Assert.Equal(bought, Master.AmmoBron1);
 		Play.NoErrors();
 	}
+
+	[Fact]
+	public void SellingTheLastAmmoHidesTheCounterAndAnotherWeaponShrinksItOnce()
+	{
+		OpenShop(100);
+		Player.Click("btn_AddAmoo");
+		Player.Wait(1.1f);
+		Player.Click("btnMinus");
+		Player.Wait(0.5f);
+		Assert.Null(Play.Find("lebel_iloscAmmo"));
+
+		// A weapon with ammo shrinks its counter to 0.4 in 0.2 s once another weapon is chosen.
+		Player.Click("btn_AddAmoo");
+		Player.Wait(1.1f);
+		Player.Click("btn_AddAmoo2");
+		Player.Wait(0.3f);
+		Assert.Equal(0.4f, Play.Find("btn_AddAmoo").GetComponent<btn_AddAmoo>().wyswOkrag.transform.localScale.x, 3);
+		Play.NoErrors();
+	}
 }
