@@ -609,8 +609,8 @@ public class btn_AddAmoo : MonoBehaviour
     
     /// <summary>
     /// Hides the counter for this weapon once its ammo is no longer above zero. It also clears the
-    /// shared selection, so no button stays selected for an empty weapon. The minus button starts
-    /// shrinking 0.1 s after the circle.
+    /// shared selection if it is this weapon's, so no button stays selected for an empty weapon.
+    /// The minus button starts shrinking 0.1 s after the circle.
     /// </summary>
     public virtual IEnumerator SprawdzanieChowania() 
     {
@@ -620,7 +620,8 @@ public class btn_AddAmoo : MonoBehaviour
             // purchase clears a again.
             if (!(global::Master.AmmoBron1 > 0) && a != true)
             {
-                MasterSkrypt.Klikniety = 0;
+                if (MasterSkrypt.Klikniety == 1)
+                    MasterSkrypt.Klikniety = 0;
                 a = true;
                 iTween.ScaleTo(wyswOkrag, iTween.Hash("x", 0, "y", 0, "z", 0, "time", 0.2f, "islocal", true, "easetype", "easeInQuad"));
                 iTween.ScaleTo(btnMinus, iTween.Hash("x", 0, "y", 0, "z", 0, "time", 0.2f, "islocal", true, "easetype",
@@ -642,7 +643,8 @@ public class btn_AddAmoo : MonoBehaviour
         {
             if (!(global::Master.AmmoBron2 > 0) && a != true)
             {
-                MasterSkrypt.Klikniety = 0;
+                if (MasterSkrypt.Klikniety == 2)
+                    MasterSkrypt.Klikniety = 0;
                 a = true;
                 iTween.ScaleTo(wyswOkrag, iTween.Hash("x", 0, "y", 0, "z", 0, "time", 0.2f, "islocal", true, "easetype", "easeInQuad"));
                 iTween.ScaleTo(btnMinus, iTween.Hash("x", 0, "y", 0, "z", 0, "time", 0.2f, "islocal", true, "easetype",
@@ -662,7 +664,8 @@ public class btn_AddAmoo : MonoBehaviour
         {
             if (!(global::Master.AmmoBron3 > 0) && a != true)
             {
-                MasterSkrypt.Klikniety = 0;
+                if (MasterSkrypt.Klikniety == 3)
+                    MasterSkrypt.Klikniety = 0;
                 a = true;
                 iTween.ScaleTo(wyswOkrag, iTween.Hash("x", 0, "y", 0, "z", 0, "time", 0.2f, "islocal", true, "easetype", "easeInQuad"));
                 iTween.ScaleTo(btnMinus, iTween.Hash("x", 0, "y", 0, "z", 0, "time", 0.2f, "islocal", true, "easetype",
@@ -681,7 +684,8 @@ public class btn_AddAmoo : MonoBehaviour
         {
             if (!(global::Master.AmmoBron4 > 0) && a != true)
             {
-                MasterSkrypt.Klikniety = 0;
+                if (MasterSkrypt.Klikniety == 4)
+                    MasterSkrypt.Klikniety = 0;
                 a = true;
                 iTween.ScaleTo(wyswOkrag, iTween.Hash("x", 0, "y", 0, "z", 0, "time", 0.2f, "islocal", true, "easetype", "easeInQuad"));
                 iTween.ScaleTo(btnMinus, iTween.Hash("x", 0, "y", 0, "z", 0, "time", 0.2f, "islocal", true, "easetype",
@@ -700,7 +704,8 @@ public class btn_AddAmoo : MonoBehaviour
         {
             if (!(global::Master.AmmoBron5 > 0) && a != true)
             {
-                MasterSkrypt.Klikniety = 0;
+                if (MasterSkrypt.Klikniety == 5)
+                    MasterSkrypt.Klikniety = 0;
                 a = true;
                 iTween.ScaleTo(wyswOkrag, iTween.Hash("x", 0, "y", 0, "z", 0, "time", 0.2f, "islocal", true, "easetype", "easeInQuad"));
                 iTween.ScaleTo(btnMinus, iTween.Hash("x", 0, "y", 0, "z", 0, "time", 0.2f, "islocal", true, "easetype",
@@ -719,7 +724,8 @@ public class btn_AddAmoo : MonoBehaviour
         {
             if (!(global::Master.AmmoBron6 > 0) && a != true)
             {
-                MasterSkrypt.Klikniety = 0;
+                if (MasterSkrypt.Klikniety == 6)
+                    MasterSkrypt.Klikniety = 0;
                 a = true;
                 iTween.ScaleTo(wyswOkrag, iTween.Hash("x", 0, "y", 0, "z", 0, "time", 0.2f, "islocal", true, "easetype", "easeInQuad"));
                 iTween.ScaleTo(btnMinus, iTween.Hash("x", 0, "y", 0, "z", 0, "time", 0.2f, "islocal", true, "easetype",
@@ -738,7 +744,8 @@ public class btn_AddAmoo : MonoBehaviour
         {
             if (!(global::Master.AmmoBron7 > 0) && a != true)
             {
-                MasterSkrypt.Klikniety = 0;
+                if (MasterSkrypt.Klikniety == 7)
+                    MasterSkrypt.Klikniety = 0;
                 a = true;
                 iTween.ScaleTo(wyswOkrag, iTween.Hash("x", 0, "y", 0, "z", 0, "time", 0.2f, "islocal", true, "easetype", "easeInQuad"));
                 iTween.ScaleTo(btnMinus, iTween.Hash("x", 0, "y", 0, "z", 0, "time", 0.2f, "islocal", true, "easetype",
@@ -757,7 +764,8 @@ public class btn_AddAmoo : MonoBehaviour
         {
             if (!(global::Master.AmmoBron8 > 0) && a != true)
             {
-                MasterSkrypt.Klikniety = 0;
+                if (MasterSkrypt.Klikniety == 8)
+                    MasterSkrypt.Klikniety = 0;
                 a = true;
                 iTween.ScaleTo(wyswOkrag, iTween.Hash("x", 0, "y", 0, "z", 0, "time", 0.2f, "islocal", true, "easetype", "easeInQuad"));
                 iTween.ScaleTo(btnMinus, iTween.Hash("x", 0, "y", 0, "z", 0, "time", 0.2f, "islocal", true, "easetype",
