@@ -194,10 +194,10 @@ public class MenuGameStoreAnimPlay : UnityEngine.MonoBehaviour
 		}
 		// The delays run in reverse of the opening order: BtnDol first at 0, then BtnGora at 0.02
 		// s, TloSzare at 0.05 s, TloBiale at 0.1 s and TloMniejSzare at 0.15 s.
-		iTween.ScaleTo(TloMniejSzare, new Boo.Lang.Hash { { "x", 0 }, { "y", 0 }, { "z", 1 }, { "time", 0.6f }, { "islocal", true }, { "spring", "easeInQuad" }, { "delay", 0.15f } });
-		iTween.ScaleTo(TloBiale, new Boo.Lang.Hash { { "x", 0 }, { "y", 0 }, { "z", 1 }, { "time", 0.6f }, { "islocal", true }, { "spring", "easeInQuad" }, { "delay", 0.1f } });
-		iTween.ScaleTo(TloSzare, new Boo.Lang.Hash { { "x", 0 }, { "y", 0 }, { "z", 1 }, { "time", 0.6f }, { "islocal", true }, { "spring", "easeInQuad" }, { "delay", 0.05f } });
-		iTween.ScaleTo(BtnGora, new Boo.Lang.Hash { { "x", 0 }, { "y", 0 }, { "z", 1 }, { "time", 0.6f }, { "islocal", true }, { "spring", "easeInQuad" }, { "delay", 0.02f } });
-		iTween.ScaleTo(BtnDol, new Boo.Lang.Hash { { "x", 0 }, { "y", 0 }, { "z", 1 }, { "time", 0.6f }, { "islocal", true }, { "spring", "easeInQuad" }, { "delay", 0 } });
+		iTween.ScaleTo(TloMniejSzare, new Boo.Lang.Hash { { "x", 0 }, { "y", 0 }, { "z", 1 }, { "time", 0.6f }, { "islocal", true }, { "easetype", "easeInQuad" }, { "delay", 0.15f } });
+		iTween.ScaleTo(TloBiale, new Boo.Lang.Hash { { "x", 0 }, { "y", 0 }, { "z", 1 }, { "time", 0.6f }, { "islocal", true }, { "easetype", "easeInQuad" }, { "delay", 0.1f } });
+		iTween.ScaleTo(TloSzare, new Boo.Lang.Hash { { "x", 0 }, { "y", 0 }, { "z", 1 }, { "time", 0.6f }, { "islocal", true }, { "easetype", "easeInQuad" }, { "delay", 0.05f } });
+		iTween.ScaleTo(BtnGora, new Boo.Lang.Hash { { "x", 0 }, { "y", 0 }, { "z", 1 }, { "time", 0.6f }, { "islocal", true }, { "easetype", "easeInQuad" }, { "delay", 0.02f } });
+		iTween.ScaleTo(BtnDol, new Boo.Lang.Hash { { "x", 0 }, { "y", 0 }, { "z", 1 }, { "time", 0.6f }, { "islocal", true }, { "easetype", "easeInQuad" }, { "delay", 0 } });
 	}
 }
