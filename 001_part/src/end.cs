@@ -703,9 +703,9 @@ public class End : MonoBehaviour
     public virtual void value1(float i)
     {
         float num = Mathf.Ceil(i);
-        // z steps up by 10 only when the rounded tween value lands on it, so a tick sounds at
+        // z steps up by 10 once the rounded tween value reaches or passes it, so a tick sounds at
         // every 10% of accuracy. Its pitch rises as 0.1 + z/100, for example 0.6 at 50.
-        if (z == num)
+        if (z <= num)
         {
             z += 10f;
             PlaySound2(z);
