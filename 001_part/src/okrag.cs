@@ -26,13 +26,13 @@ public class okrag : MonoBehaviour {
 	
 	/// <summary>
 	/// Grows dots in index order 0 to 19, one every 0.01 s, and skips the whole pass once dot 19
-	/// already sits at local z 30; wlacz is checked again after each wait so a release stops
+	/// already sits at local z 40; wlacz is checked again after each wait so a release stops
 	/// further dots.
 	/// </summary>
 	public virtual IEnumerator Do () {
 		bool z = true ;
 		if( wlacz == z ){
-			if( ( kulkiOb[19].transform.localPosition.z != 30 ) ){
+			if( ( kulkiOb[19].transform.localPosition.z != 40 ) ){
 				robiony = 0;
 				// robiony counts dots started so Od knows how many to pull back; it assumes
 				// exactly 20 entries in kulkiOb.
