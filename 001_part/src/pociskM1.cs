@@ -74,7 +74,7 @@ public class pociskm1 : MonoBehaviour
 
     public virtual IEnumerator OdbieranieOgonaIZycia()
     {
-        if (!this.aa && !(this.trial.time <= 0))
+        if (!this.a && !(this.trial.time <= 0))
         {
             this.a = true;
             this.trial.time = this.trial.time - 0.001f;

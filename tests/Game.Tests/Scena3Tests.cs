@@ -127,10 +127,22 @@ public class Scena3Tests
 		Assert.NotNull(Play.Find("KropkaAmmo1M1"));
 
 		Player.Wait(1);
+		int shots = Engine.SceneObjects.Count(o => o.name == "PociskM1(Clone)");
 		Player.Click("btnFireMultiplayer");
 		Assert.NotNull(Play.Find("Pocisk3ML(Clone)"));
-		Assert.Null(Play.Find("PociskM1(Clone)"));
+		Assert.Equal(shots, Engine.SceneObjects.Count(o => o.name == "PociskM1(Clone)"));
 		Assert.Equal(0, OrganizerM1.Wystrzal);
+		Play.NoErrors();
+	}
+
+	[Fact]
+	public void AShotsTrailShortensOnceATenthOfASecond()
+	{
+		Play.Start("scena3");
+		Player.Click("btnFireMultiplayer");
+		TrailRenderer trail = Play.Find("PociskM1(Clone)").GetComponent<TrailRenderer>();
+		Player.Wait(0.25f);
+		Assert.InRange(trail.time, 0.1165f, 0.1185f);
 		Play.NoErrors();
 	}
 
