@@ -41,14 +41,16 @@ public class btn_facebookShare : MonoBehaviour
 		if (!(Master.zliczanieOdpalen <= (int)32) && RuntimeServices.EqualityOperator(this.klikniety, prawda))
 		{
 			this.klikniety = false;
+			this.doZnikniecia.SetActive(true);
 			Master.zliczanieOdpalen = (int)0;
 		}
 	}
 
 	public virtual IEnumerator OnClick()
 	{
-		// The screenshot is read before login, so it shows the screen as it was at the moment of
-		// the click.
+		// The screenshot is read once the click's frame is drawn and before login, so it shows the
+		// screen as it was at the moment of the click.
+		yield return new WaitForEndOfFrame();
 		this.tex = new Texture2D(Screen.width, Screen.height, TextureFormat.RGB24, false);
 		this.tex.ReadPixels(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), 0, 0, false);
 		if (!FacebookBinding.isSessionValid())

@@ -1,5 +1,6 @@
 // Stand-in for Unity's static services: Application, Time, Input (set by the host), PlayerPrefs
-// (kept in one file), Debug, Screen, WaitForSeconds. Written from the scripts' calls; not Unity's code.
+// (kept in one file), Debug, Screen, WaitForSeconds, WaitForEndOfFrame. Written from the scripts' calls;
+// not Unity's code.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -61,6 +62,11 @@ namespace UnityEngine
 		internal readonly float seconds;
 
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
+	}
+
+	/// <summary>A coroutine that yields it goes on in the next frame.</summary>
+	public class WaitForEndOfFrame
+	{
 	}
 
 	public enum KeyCode { Escape }
