@@ -30,6 +30,7 @@ public class btn_facebook : MonoBehaviour
 		if (!(Master.zliczanieOdpalen <= (int)32) && RuntimeServices.EqualityOperator(this.klikniety, prawda))
 		{
 			this.klikniety = false;
+			this.napisy.SetActive(true);
 			Master.zliczanieOdpalen = (int)0;
 		}
 	}
