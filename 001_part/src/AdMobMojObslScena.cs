@@ -17,6 +17,7 @@ public class AdMobMojObslScena : MonoBehaviour
 	public AdMobAndroidEventListener SkryptAd;
 	public bool wylacznik;
 	public bool banerShow;
+	public bool reklamyGotowe;
 	public GameObject kulka1;
 	public GameObject kulka2;
 	public GameObject kulka3;
@@ -59,6 +60,7 @@ public class AdMobMojObslScena : MonoBehaviour
 			myString[2] = "TEST_DEVICE_ID_3";
 			AdMobAndroid.setTestDevices(myString);
 			yield return new WaitForSeconds(1);
+			reklamyGotowe = true;
 		}
 	}
 	public virtual void Update()
@@ -69,9 +71,9 @@ public class AdMobMojObslScena : MonoBehaviour
 			SkryptAd.klikniety = false;
 			WylaczBaner();
 		}
-		// banerShow makes this fire once per scene, on level 1. Once the banner is clicked,
-		// wylacznik stops it coming back.
-		if (Organizer.Lewel == 1 && !(naliczanie2 < 4) && !wylacznik && !banerShow)
+		// banerShow makes this fire once per scene, on level 1, once Start has set up the plugin.
+		// Once the banner is clicked, wylacznik stops it coming back.
+		if (Organizer.Lewel == 1 && !(naliczanie2 < 4) && !wylacznik && !banerShow && reklamyGotowe)
 		{
 			banerShow = true;
 			// banerShow is set even when ads are switched off, so later refreshes do not depend on
