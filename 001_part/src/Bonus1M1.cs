@@ -134,7 +134,7 @@ public class Bonus1M1 : MonoBehaviour
             }
         }
         else if ((other.gameObject.tag) == "Planeta") {
-            AudioSourceObj.audio.clip = AudioClip2;
+            AudioSourceObj.audio.clip = AudioClip3;
             AudioSourceObj.audio.volume = UnityEngine.Random.Range(0.2f, 0.6f);
             AudioSourceObj.audio.Play();
         }
