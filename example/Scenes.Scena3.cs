@@ -176,7 +176,7 @@ public static partial class Scenes
 			shot.tag = tag;
 			shot.transform.localScale = new Vector3(0.06f, 0.06f, 0.06f);
 			shot.Script<Rigidbody>().useGravity = false;
-			shot.Script<TrailRenderer>().time = 0.12f;
+			shot.Script<TrailRenderer>().time = 0.02f;
 			shot.Script<pociskm1>().boom = new AudioClip { name = "boom" };
 			return shot;
 		}

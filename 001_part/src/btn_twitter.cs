@@ -29,6 +29,7 @@ public class btn_twitter : MonoBehaviour
 		if (!(Master.zliczanieOdpalen <= (int)32) && RuntimeServices.EqualityOperator(this.klikniety, prawda))
 		{
 			this.klikniety = false;
+			this.napisy.SetActive(true);
 			Master.zliczanieOdpalen = (int)0;
 		}
 	}

@@ -142,7 +142,7 @@ public class Scena3Tests
 		Player.Click("btnFireMultiplayer");
 		TrailRenderer trail = Play.Find("PociskM1(Clone)").GetComponent<TrailRenderer>();
 		Player.Wait(0.25f);
-		Assert.InRange(trail.time, 0.1165f, 0.1185f);
+		Assert.InRange(trail.time, 0.0165f, 0.0185f);
 		Play.NoErrors();
 	}
 
