@@ -8,9 +8,9 @@ public partial class Organizer : MonoBehaviour {
 	public void PrzkeazCzas () {StartCoroutine( ObslugaObnizaniaCzas());}
 
 	public IEnumerator FSpawnowanieUfo (){
-		// The check and the reset below both run in the same frame with no yield between them, so
-		// spawnowanieUfo is false again by the time the next Update starts this coroutine.
+		// spawnowanieUfo holds off the next Update's start until this wave's 0.1 s wait is over.
 		if (spawnowanieUfo == false){
+			spawnowanieUfo = true;
 			Lewel += 1;
 			StartCoroutine(LevelShow(Lewel));
 			int c = 0;
@@ -43,13 +43,12 @@ public partial class Organizer : MonoBehaviour {
 			// The per-wave count resets after every pass, so licznUfodoStworzenia caps each wave,
 			// not the game total.
 			WysraneUfoLicz = 0;
-			spawnowanieUfo = false;
 			
 			// The wave cap grows by one per wave and stops at 30.
 			if (! (licznUfodoStworzenia >= 30))  licznUfodoStworzenia += 1;
 			
 			yield return new WaitForSeconds (0.1f);
-			
+			spawnowanieUfo = false;
 		}
 		
 	}

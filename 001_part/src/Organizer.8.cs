@@ -46,6 +46,7 @@ public partial class Organizer : MonoBehaviour
 	            case 1:
 	                return false;
 	            case 2:
+	                this.organizer.spawnowanieUfo = false;
 	                this.YieldDefault(1);
 	                return false;
 	            }
@@ -53,6 +54,7 @@ public partial class Organizer : MonoBehaviour
 	            // without spawning.
 	            if (!this.organizer.spawnowanieUfo)
 	            {
+	                this.organizer.spawnowanieUfo = true;
 	                Organizer.Lewel += 1;
 	                this.organizer.StartCoroutine_Auto(this.organizer.LevelShow(Organizer.Lewel));
 	                for (this.spawnerIndex = 0; this.spawnerIndex <= ((Array)this.organizer.UfoSpawnery).Length - 1; this.spawnerIndex++)
@@ -82,15 +84,14 @@ public partial class Organizer : MonoBehaviour
 	                // The counter is cleared so the next wave starts from zero against the new
 	                // limit.
 	                this.organizer.WysraneUfoLicz = 0;
-	                this.organizer.spawnowanieUfo = false;
 	                // The limit grows by one per wave and stops at 30, so after a wave with limit
 	                // 29 it becomes 30 and stays there.
 	                if (!(this.organizer.licznUfodoStworzenia >= 30))
 	                {
 	                    this.organizer.licznUfodoStworzenia += 1;
 	                }
-	                // State 2 makes the next MoveNext finish, so each run spawns one wave and ends
-	                // after a 0.1 second wait.
+	                // State 2 makes the next MoveNext clear spawnowanieUfo and finish, so each run
+	                // spawns one wave and ends after a 0.1 second wait.
 	                return this.Yield(2, new UnityEngine.WaitForSeconds(0.1f));
 	            }
 	            this.YieldDefault(1);

@@ -520,4 +520,14 @@ public class Scena2Tests
 		Engine.Step();
 		Assert.Equal(2, Organizer.Lewel);
 	}
+
+	[Fact]
+	public void ASkyClearedAgainAtOnceWaitsForTheWavesTenthOfASecond()
+	{
+		StartRound();
+		for (int i = 0; i < 4; i++) HitAll();
+		Assert.Equal(2, Organizer.Lewel);
+		Player.Wait(0.1f);
+		Assert.Equal(3, Organizer.Lewel);
+	}
 }
