@@ -480,8 +480,6 @@ public partial class Organizer : MonoBehaviour {
         }
         if (nr == 3) {
             Save.SaveBool("Achiv3", Master.Achiv3);
-            // Only achievement 3 waits 3 s before its title is set.
-            yield return new WaitForSeconds(3f);
             AchivTytul.text = Master.Achiv3T;
         }
         if (nr == 4) {

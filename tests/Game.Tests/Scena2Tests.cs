@@ -425,6 +425,15 @@ public class Scena2Tests
 	}
 
 	[Fact]
+	public void ThirtyLaunchesShowTheirTitleForThreeSeconds()
+	{
+		StartRound("zliczanieOdpalen", 30);
+		Assert.Equal(Master.Achiv3T, Play.Label("AchivTytul"));
+		Player.Wait(3.5f);
+		Assert.False(Named("AchivObj").activeSelf);
+	}
+
+	[Fact]
 	public void AMissClearsTheStreak()
 	{
 		StartRound();
