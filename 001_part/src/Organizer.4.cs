@@ -143,10 +143,9 @@ public partial class Organizer : MonoBehaviour {
 		}
 		// koniec licznika zycia
 		
-		if (blokada1 > 0 && blokada2 != 0 && bnaliczanie == false || blokada2 > 0 && blokada2 != 0 && bnaliczanie == true) {
+		if (blokada1 > 0 && blokada2 != 0 && bnaliczanie == false || blokada2 > 0 && blokada2 != 0 && bnaliczanie == false) {
 			
-			// bnaliczanie keeps the first branch from starting a second timer while one is
-			// waiting; once set, only blokada2 keeps the countdown running.
+			// bnaliczanie keeps a second timer from starting while one is waiting.
 			bnaliczanie = true;
 			
 			yield return new WaitForSeconds(1);

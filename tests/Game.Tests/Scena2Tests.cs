@@ -433,6 +433,17 @@ public class Scena2Tests
 		Assert.False(Named("AchivObj").activeSelf);
 	}
 
+	// The zoom-outs that Bonus3 and Bonus2 ask for wear off one a second.
+	[Fact]
+	public void TheZoomOutCountsFallOnceASecond()
+	{
+		StartRound();
+		GameObject organizer = Play.Find("Organizer");
+		foreach (string zoom in new[] { "Oddalanie", "Oddalanie2", "Oddalanie2", "Oddalanie2" }) organizer.SendMessage(zoom);
+		Player.Wait(1.5f);
+		Assert.Equal(2, organizer.GetComponent<Organizer>().blokada2);
+	}
+
 	[Fact]
 	public void AMissClearsTheStreak()
 	{
