@@ -784,6 +784,7 @@ public IEnumerator ObslugaObnizaniaCzas()
 				// With the cap at rr2, extras spawn only when rr2 is 3 (one) or 4 (two). With rr2
 				// of 1 or 2 none do.
 				float wysraneBoss3 = 2;			//generuje dodatkow ufos
+				float wysraneBoss2 = 0;
 				// Keeps passing until rr2 boss slots are used. It needs at least one spawner to
 				// reach a yield.
 				while (wysraneBoss < iloscUB)
@@ -817,11 +818,9 @@ public IEnumerator ObslugaObnizaniaCzas()
 							}
 						}
 					}
-					// This boss2 phase sits inside the outer boss loop, so wysraneBoss2 restarts
-					// at 0 on every outer pass. If the boss loop needs k passes, up to k * rr2
-					// boss2 spawns are attempted. For example, with rr2 = 3 and two passes that is
-					// 6.
-					float wysraneBoss2 = 0;
+					// This boss2 phase sits inside the outer boss loop, but wysraneBoss2 is counted
+					// across the passes, so rr2 boss2 slots are used on the first pass and later
+					// passes skip it.
 					while (wysraneBoss2 < iloscUb2)
 					{
 						for (int d = 0; d <= UfoSpawnery.Length - 1; d++)

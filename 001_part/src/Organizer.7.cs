@@ -738,6 +738,7 @@ public partial class Organizer : MonoBehaviour{
 				// Starting at 2 means at most limoi minus 2 extra ships, and none when the roll
 				// was 1 or 2. For example, a roll of 4 allows two.
 				int losu31 = 2;
+				var j11 = 0;
 				while(losu21 < limoi)
 				{
 					for(i = 0; i <= vv.UfoSpawnery.Length - 1; i++)
@@ -767,10 +768,9 @@ public partial class Organizer : MonoBehaviour{
 							}
 						}
 					}
-					// This wave sits inside the outer while loop, so it runs again after every
-					// sweep that leaves the boss count short. The total of ufoBoss2_ ships can
-					// therefore be a multiple of roz_oi.
-					var j11 = 0;
+					// This wave sits inside the outer while loop, but j11 is counted across the
+					// sweeps, so roz_oi ufoBoss2_ slots are used on the first sweep and later
+					// sweeps skip it.
 					while(j11 < roz_oi)
 					{
 						for(i = 0; i <= vv.UfoSpawnery.Length - 1; i++)
