@@ -79,7 +79,7 @@ public partial class Organizer
                         {
                             Master.bron2Unlock = true;
                             Save.SaveBool("bron2Unlock", Master.bron2Unlock);
-                            if (!Master.bron1Unlock)
+                            if (!xc.lewelShow)
                                 foreach (WaitForSeconds wait in ShowUnlock(1)) yield return wait;
                         }
                         foreach (WaitForSeconds wait in ShowStreakMark(xc.Kropka10e, 2, 1.2f)) yield return wait;
@@ -91,7 +91,7 @@ public partial class Organizer
                         {
                             Master.bron3Unlock = true;
                             Save.SaveBool("bron3Unlock", Master.bron3Unlock);
-                            if (!Master.bron1Unlock)
+                            if (!xc.lewelShow)
                                 foreach (WaitForSeconds wait in ShowUnlock(2)) yield return wait;
                         }
                         foreach (WaitForSeconds wait in ShowStreakMark(xc.Kropka15e, 3, 1.4f)) yield return wait;
@@ -103,7 +103,7 @@ public partial class Organizer
                         {
                             Master.bron4Unlock = true;
                             Save.SaveBool("bron4Unlock", Master.bron4Unlock);
-                            if (!Master.bron1Unlock)
+                            if (!xc.lewelShow)
                                 foreach (WaitForSeconds wait in ShowUnlock(3)) yield return wait;
                         }
                         // At hit 20, all 20 dots burst before the marker appears.
@@ -118,7 +118,7 @@ public partial class Organizer
                         {
                             Master.bron5Unlock = true;
                             Save.SaveBool("bron5Unlock", Master.bron5Unlock);
-                            if (!Master.bron1Unlock)
+                            if (!xc.lewelShow)
                                 foreach (WaitForSeconds wait in ShowUnlock(4)) yield return wait;
                         }
                         foreach (WaitForSeconds wait in ShowStreakMark(xc.Kropka5e, 5, 0.9f)) yield return wait;
@@ -304,7 +304,7 @@ public partial class Organizer
                     boom.transform.position = dot.position;
                     boom.transform.localScale = new Vector3(10f, 10f, 1f);
                     xc.AudioSource3.audio.clip = xc.BezOudlaSound;
-                    xc.AudioSource3.audio.pitch = 0.7f + i / 10;
+                    xc.AudioSource3.audio.pitch = 0.7f + i / 10f;
                     xc.AudioSource3.audio.Play();
                     yield return new WaitForSeconds(0.02f);
                     // The bonus is spawned after the wait, so it follows its dot's effect by 0.02
