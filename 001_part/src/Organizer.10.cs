@@ -24,8 +24,7 @@ SpeedP = 0.3f;
 
 IEnumerator ZliczanieCombo () {
 
-	// puszczamAnim stops a second popup from starting during the 0.7 s wait. It is cleared before
-	// the shrink, so a new popup can begin while the old one is still shrinking.
+	// puszczamAnim stops a second popup from starting until this one has shrunk and is hidden.
 	if(theHComboHit != theHComboHitTemp && !puszczamAnim)
 	{
 		puszczamAnim = true;
@@ -65,7 +64,6 @@ IEnumerator ZliczanieCombo () {
 		AudioSource2.audio.clip = AudioCombo;
 		AudioSource2.audio.pitch = 0.3f + theHComboHitTemp / 20;
 		AudioSource2.audio.Play();
-		puszczamAnim = false;
 
 		yield return new WaitForSeconds(0.6f);
 
@@ -80,6 +78,7 @@ IEnumerator ZliczanieCombo () {
 
 		yield return new WaitForSeconds(0.3f);
 		combo.SetActive(false);
+		puszczamAnim = false;
 	}
 
 	// Shot IDs run through 0..10, so IDStrzalu must stay within the 11 slots of both arrays.

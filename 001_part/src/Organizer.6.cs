@@ -107,11 +107,11 @@ public partial class Organizer : MonoBehaviour
 			// 1.3.
 			AudioSource2.audio.pitch=0.3f+theHComboHitTemp/20;
 			AudioSource2.audio.Play();
-			puszczamAnim=false;
 			yield return new WaitForSeconds(0.6f);
 			iTween.ScaleTo(comboSrodek, iTween.Hash("x",0,"y",0,"z",0, "islocal", true, "time", 0.3f, "easetype", "easeInQuad"));
 			yield return new WaitForSeconds(0.3f);
 			combo.SetActive(false);
+			puszczamAnim=false;
 		}
 		
 		// Shot ID 10 marks that the 0..10 cycle has gone round once; totals are flushed only when
