@@ -425,6 +425,26 @@ public class Scena2Tests
 	}
 
 	[Fact]
+	public void ThirtyLaunchesShowTheirTitleForThreeSeconds()
+	{
+		StartRound("zliczanieOdpalen", 30);
+		Assert.Equal(Master.Achiv3T, Play.Label("AchivTytul"));
+		Player.Wait(3.5f);
+		Assert.False(Named("AchivObj").activeSelf);
+	}
+
+	// The zoom-outs that Bonus3 and Bonus2 ask for wear off one a second.
+	[Fact]
+	public void TheZoomOutCountsFallOnceASecond()
+	{
+		StartRound();
+		GameObject organizer = Play.Find("Organizer");
+		foreach (string zoom in new[] { "Oddalanie", "Oddalanie2", "Oddalanie2", "Oddalanie2" }) organizer.SendMessage(zoom);
+		Player.Wait(1.5f);
+		Assert.Equal(2, organizer.GetComponent<Organizer>().blokada2);
+	}
+
+	[Fact]
 	public void AMissClearsTheStreak()
 	{
 		StartRound();
@@ -519,5 +539,15 @@ public class Scena2Tests
 		CountedSaucers().First(o => o.GetComponent<Ufo_male>() != null).SendMessage("Dostalem");
 		Engine.Step();
 		Assert.Equal(2, Organizer.Lewel);
+	}
+
+	[Fact]
+	public void ASkyClearedAgainAtOnceWaitsForTheWavesTenthOfASecond()
+	{
+		StartRound();
+		for (int i = 0; i < 4; i++) HitAll();
+		Assert.Equal(2, Organizer.Lewel);
+		Player.Wait(0.1f);
+		Assert.Equal(3, Organizer.Lewel);
 	}
 }
