@@ -129,9 +129,9 @@ public static partial class Scenes
 			Diamonds("Bonus1M1", "BLewy", planet1, planet2);
 			Diamonds("Bonus2M1", "BLewy2", planet1, planet2);
 			Diamonds("Bonus3M1", "BLewy3", planet1, planet2);
-			Diamonds("Bonus1M2", "BPrawy", planet2, planet1);
-			Diamonds("Bonus2M2", "BPrawy2", planet2, planet1);
-			Diamonds("Bonus3M2", "BPrawy3", planet2, planet1);
+			Diamonds("Bonus1M2", "BPrawy", planet1, planet2);
+			Diamonds("Bonus2M2", "BPrawy2", planet1, planet2);
+			Diamonds("Bonus3M2", "BPrawy3", planet1, planet2);
 		}
 
 		/// <summary>A planet: its pull on the diamonds reaches past the centre of the screen; shots count
@@ -252,8 +252,9 @@ public static partial class Scenes
 			Blanks(organizer);
 		}
 
-		/// <summary>A pool of 20 diamonds of one size for one player, pulled to that player's planet.</summary>
-		static void Diamonds(string name, string tag, GameObject planet, GameObject other)
+		/// <summary>A pool of 20 diamonds of one size for one player, given both planets: the body takes
+		/// its player's planet by the name the diamond gets (L or R).</summary>
+		static void Diamonds(string name, string tag, GameObject left, GameObject right)
 		{
 			for (int i = 0; i < 20; i++)
 			{
@@ -264,8 +265,8 @@ public static partial class Scenes
 				bonus.AudioClip2 = new AudioClip { name = "AudioClip2" };
 				bonus.AudioClip3 = new AudioClip { name = "AudioClip3" };
 				FauxGravityBody1 body = diamond.Script<FauxGravityBody1>();
-				body.planetaLewa = planet;
-				body.planetaPrawa = other;
+				body.planetaLewa = left;
+				body.planetaPrawa = right;
 			}
 		}
 	}

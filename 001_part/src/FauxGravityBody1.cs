@@ -16,22 +16,22 @@ public class FauxGravityBody1:MonoBehaviour
 	{
 		attractor = new FauxGravityAttractor1[1];
 
-			// Only the six bonus names get an attractor here, and both the L and R ones use
-			// planetaLewa. Any other body starts with a null slot and gets no pull until it enters
-			// a gravity trigger.
+			// Only the six bonus names get an attractor here: the L ones use planetaLewa and the R
+			// ones planetaPrawa. Any other body starts with a null slot and gets no pull until it
+			// enters a gravity trigger.
 			if(name == "Bonus1L" || name == "Bonus2L" || name == "Bonus3L" ||
 			   name == "Bonus1R" || name == "Bonus2R" || name == "Bonus3R")
-				attractor[0] = (FauxGravityAttractor1)planetaLewa.GetComponent(typeof(FauxGravityAttractor1));
+				attractor[0] = (FauxGravityAttractor1)(name.EndsWith("R") ? planetaPrawa : planetaLewa).GetComponent(typeof(FauxGravityAttractor1));
 
 	}
 
 	// Use this for initialization
 	public virtual void Start ()
 	{
-		// Bonus objects whose slot is still null after Awake get a second lookup on planetaLewa.
+		// Bonus objects whose slot is still null after Awake get a second lookup on their planet.
 		if(name == "Bonus1L" && attractor[0] == null || name == "Bonus2L" && attractor[0] == null || name == "Bonus3L" && attractor[0] == null||
 		   name == "Bonus1R" && attractor[0] == null || name == "Bonus2R" && attractor[0] == null || name == "Bonus3R" && attractor[0] == null)
-			attractor[0] = (FauxGravityAttractor1)planetaLewa.GetComponent(typeof(FauxGravityAttractor1));
+			attractor[0] = (FauxGravityAttractor1)(name.EndsWith("R") ? planetaPrawa : planetaLewa).GetComponent(typeof(FauxGravityAttractor1));
 
 		rigidbody.WakeUp();
 		rigidbody.useGravity = false;

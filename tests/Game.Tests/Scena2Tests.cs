@@ -520,4 +520,16 @@ public class Scena2Tests
 		Engine.Step();
 		Assert.Equal(2, Organizer.Lewel);
 	}
+
+	// J18: the two-player game's diamonds, each pulled to its player's planet.
+	[Fact]
+	public void PlayerTwosDiamondFallsToTheRightPlanet()
+	{
+		Play.Start("scena3");
+		Player.Wait(0.1f);
+		Play.Find("OrganizerM2").GetComponent<OrganizerM2>().SpawnBonus1(new Vector3(0.4f, 0, 0));
+		GameObject diamond = Play.Find("Bonus1R");
+		Player.Wait(0.5f);
+		Assert.True(diamond.transform.position.x > 0.6f);
+	}
 }
