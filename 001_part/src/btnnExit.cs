@@ -13,6 +13,8 @@ public class btnnExit : MonoBehaviour
 
 	public GameObject maska;
 
+	private bool pauzaPrzedWcisnieciem;
+
 	public virtual void Start()
 	{
 	}
@@ -28,6 +30,8 @@ public class btnnExit : MonoBehaviour
 	public virtual void OnPress(object isPressed)
 	{
 		var prawda = true;
+		if (RuntimeServices.EqualityOperator(isPressed, true))
+			pauzaPrzedWcisnieciem = Organizer3.Pauza;
 		// The grow check runs before pausing, so the press that pauses does not also grow the
 		// circle.
 		if (RuntimeServices.EqualityOperator(isPressed, true) && RuntimeServices.EqualityOperator(Organizer3.Pauza, prawda))
@@ -64,9 +68,9 @@ public class btnnExit : MonoBehaviour
 	public virtual IEnumerator OnClick()
 	{
 		var prawda = true;
-		// While paused and the round is not over, the exit leads to the Menu scene. When the round
-		// is over, it goes to scena3 instead.
-		if (RuntimeServices.EqualityOperator(Organizer3.Pauza, prawda) && !Organizer3.Koniec)
+		// While paused since before this press and the round is not over, the exit leads to the
+		// Menu scene. When the round is over, it goes to scena3 instead.
+		if (pauzaPrzedWcisnieciem && RuntimeServices.EqualityOperator(Organizer3.Pauza, prawda) && !Organizer3.Koniec)
 		{
 			this.Menu.SetActive(true);
 			iTween.ScaleTo(maska, new Hash
@@ -83,7 +87,7 @@ public class btnnExit : MonoBehaviour
 			yield return new WaitForSeconds((int)1);
 			Application.LoadLevel("Menu");
 		}
-		if (RuntimeServices.EqualityOperator(Organizer3.Pauza, prawda) && RuntimeServices.EqualityOperator(Organizer3.Koniec, prawda))
+		if (pauzaPrzedWcisnieciem && RuntimeServices.EqualityOperator(Organizer3.Pauza, prawda) && RuntimeServices.EqualityOperator(Organizer3.Koniec, prawda))
 		{
 			this.Menu.SetActive(true);
 			iTween.ScaleTo(maska, new Hash

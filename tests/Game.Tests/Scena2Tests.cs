@@ -369,6 +369,10 @@ public class Scena2Tests
 	{
 		StartRound();
 		Player.Wait(1);
+		// The first tap only pauses; the second leaves.
+		Player.Click("btnnExit");
+		Player.Wait(1.2f);
+		Assert.Equal("scena2", Application.loadedLevelName);
 		Player.Click("btnnExit");
 		Player.Wait(1.2f);
 		Assert.Equal("Menu", Application.loadedLevelName);
