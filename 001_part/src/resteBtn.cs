@@ -6,6 +6,7 @@ public class resteBtn : MonoBehaviour
 {
     public Transform trans;
     public GameObject resetHolder;
+    bool wraca;
 
     public resteBtn() 
     {
@@ -18,17 +19,19 @@ public class resteBtn : MonoBehaviour
 
     /// <summary>
     /// While unpaused, the holder is eased back to local x 175 using unscaled time so it animates
-    /// even when time is stopped.
+    /// even when time is stopped; one tween per resume, started again after the next pause.
     /// </summary>
     public virtual void  Update () 
     {
         if (!Organizer.pauza)
         {
-            if (this.trans.localPosition.x != 175)
+            if (this.trans.localPosition.x != 175 && !this.wraca)
             {
+                this.wraca = true;
                 iTween.MoveTo(this.resetHolder, (new Hashtable(){ { "x", 175 }, { "time", 1.5f }, { "islocal", true }, { "easetype", "easeOutElastic" }, { "ignoretimescale", true } }) as Hashtable);
             }
         }
+        else this.wraca = false;
     }
 
     /// <summary>

@@ -354,6 +354,9 @@ public class Scena2Tests
 		Assert.Equal(played, Play.Find("Organizer").GetComponent<Organizer>().PlayTime);
 		Player.Click("btnPauza");
 		Assert.Equal(1, Time.timeScale);
+		// The reset button slides back out of sight once.
+		Player.Wait(2);
+		Assert.Equal(175, Play.Find("resteBtn").transform.localPosition.x);
 
 		Player.Click("btnPauza");
 		Player.Click("resteBtn");
