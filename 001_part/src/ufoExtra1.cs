@@ -224,12 +224,10 @@ public class ufoExtra1 : MonoBehaviour {
 				} else {
 					if (other.gameObject.tag == "DoZiemi") {
 						
-						// Reaching the planet lowers iloscUfoBoss as well as iloscUfoExtra, and
-						// plays no sound or shake.
+						// Reaching the planet lowers iloscUfoExtra, which Start raised, and plays
+						// no sound or shake.
 						if (!aa) {
 							
-							Organizer.iloscUfoBoss -= 1;
-
 							aa =true;
 							GameObject boom = (GameObject)Instantiate (Boom, trans.position, trans.rotation);							
 							boom.transform.parent = PanelC;	

@@ -256,8 +256,6 @@ public class ufoExtra2 : MonoBehaviour {
 					if (other.gameObject.tag == "DoZiemi") {
 						
 						if (!aa) {
-							Organizer.iloscUfoBoss -= 1;
-							
 							aa = true;
 							GameObject boom = (GameObject)Instantiate (Boom, trans.position, trans.rotation);				
 							boom.transform.parent = PanelC;	

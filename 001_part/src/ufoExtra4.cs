@@ -56,9 +56,8 @@ public class ufoExtra4 : MonoBehaviour {
 	
 	public  IEnumerator Start () {
 		
-		// Unlike the other saucers this one never adds to iloscUfoExtra, and its Dostalem never
-		// subtracts from it, so the counter stays balanced for kills; the planet path lowers
-		// iloscUfoBoss only.
+		// Unlike the other saucers this one never adds to iloscUfoExtra, and neither its Dostalem
+		// nor its planet path subtracts from it, so the counter stays balanced.
 		randomSpeed = Random.Range (-0.1111f,0.1113f);
 		
 		speedd = Random.Range (-Organizer.MaxRotSpeed,Organizer.MaxRotSpeed);
@@ -247,8 +246,6 @@ public class ufoExtra4 : MonoBehaviour {
 					if (other.gameObject.tag == "DoZiemi") {
 						
 						if (!aa) {
-							Organizer.iloscUfoBoss -= 1;
-							
 							aa = true;
 							GameObject boom = (GameObject)Instantiate (Boom, trans.position, trans.rotation);				
 							boom.transform.parent = PanelC;	

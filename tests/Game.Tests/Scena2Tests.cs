@@ -528,6 +528,24 @@ public class Scena2Tests
 		Assert.Equal(2, Organizer.Lewel);
 	}
 
+	[Fact]
+	public void AnExtraSaucerOnThePlanetLeavesTheBossCount()
+	{
+		// The extra saucers (ufoExtra1, ufoExtra4 and the ufoExtra2 it leaves) crash on the planet;
+		// Organizer.iloscUfoBoss counts only the bosses.
+		StartRound();
+		Organizer organizer = Play.Find("Organizer").GetComponent<Organizer>();
+		foreach (GameObject prefab in new[] { organizer.ufoExtra, organizer.ufoExtra4, organizer.ufoExtra4.GetComponent<ufoExtra4>().obiekt })
+		{
+			GameObject extra = (GameObject)UnityEngine.Object.Instantiate(prefab, new Vector3(0, 1.5f, 0), Quaternion.identity);
+			Player.Wait(1);
+			extra.transform.position = new Vector3(0, 0.8f, 0);
+			Player.Wait(0.5f);
+			Assert.False(extra);
+		}
+		Assert.Equal(Engine.SceneObjects.Count(o => o.GetComponent<UfoBoss>() != null || o.GetComponent<ufoBoss2>() != null), Organizer.iloscUfoBoss);
+	}
+
 	// J18: the two-player game's diamonds, each pulled to its player's planet.
 	[Fact]
 	public void PlayerTwosDiamondFallsToTheRightPlanet()
