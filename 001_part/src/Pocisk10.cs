@@ -20,8 +20,6 @@ public class Pocisk10 : MonoBehaviour
 	{
 		this.name = "Pocisk2";
 		AudioSource1o = GameObject.Find("AudioSource1");
-		AudioSource1o.audio.pitch = 1;
-		AudioSource1o.audio.PlayOneShot(boom, 0.4f);
 		trans = this.gameObject.transform;
 	}
 
