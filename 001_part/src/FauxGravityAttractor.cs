@@ -27,10 +27,13 @@ public class FauxGravityAttractor : MonoBehaviour
 
 		gravityUp.Normalize();
 
-		// Radii are recomputed from scale on every call, so values set in the inspector are
-		// overwritten at runtime.
-		gravityRadius = transform.localScale.x * radiusProportion;
-		gravityRadiusFade = transform.localScale.x * radiusFadeProportion;
+		// With RadiiProportionateToScale the radii follow the scale on every call, as in the gizmo
+		// code; otherwise the values set in the inspector stay.
+		if(RadiiProportionateToScale == true)
+		{
+			gravityRadius = transform.localScale.x * radiusProportion;
+			gravityRadiusFade = transform.localScale.x * radiusFadeProportion;
+		}
 
 		if(snapToSurface == true)
 		{

@@ -23,9 +23,12 @@ public class FauxGravityAttractor1 : MonoBehaviour
 		float dist = Vector3.Distance(transform.position, body.transform.position);
 		gravityUp = (body.transform.position - transform.position);
 		gravityUp.Normalize();
-		// Both radii follow localScale.x on every call, whatever RadiiProportionateToScale says.
-		gravityRadius = transform.localScale.x * radiusProportion;
-		gravityRadiusFade = transform.localScale.x * radiusFadeProportion;
+		// With RadiiProportionateToScale both radii follow localScale.x on every call.
+		if(RadiiProportionateToScale == true)
+		{
+			gravityRadius = transform.localScale.x * radiusProportion;
+			gravityRadiusFade = transform.localScale.x * radiusFadeProportion;
+		}
 		if(snapToSurface == true)
 		{
 			if(body.rigidbody.freezeRotation != true)
