@@ -45,6 +45,7 @@ public class Ufo_dodatkowy : MonoBehaviour
         if (this.boom == prawda)
         {
             this.boom = false;
+            speed = 0.97f;
             rigidbody.isKinematic = false;
             rigidbody.useGravity = false;
             // The integer overload gives -5 to 179; a negative force pulls instead of pushing.
@@ -84,8 +85,8 @@ public class Ufo_dodatkowy : MonoBehaviour
 
         if (!zronionr)
         {
-            // Damping strengthens by 0.01 per frame from 0.97 down to about 0.88. It is never
-            // reset, so a second blast starts at the lower value.
+            // Damping strengthens by 0.01 per frame from 0.97 down to about 0.88. Each blast
+            // starts it at 0.97 again.
             if (!(speed <= 0.88f))
             {
                 speed -= 0.01f;
