@@ -354,6 +354,9 @@ public class Scena2Tests
 		Assert.Equal(played, Play.Find("Organizer").GetComponent<Organizer>().PlayTime);
 		Player.Click("btnPauza");
 		Assert.Equal(1, Time.timeScale);
+		// The reset button slides back out of sight once.
+		Player.Wait(2);
+		Assert.Equal(175, Play.Find("resteBtn").transform.localPosition.x);
 
 		Player.Click("btnPauza");
 		Player.Click("resteBtn");
@@ -369,6 +372,10 @@ public class Scena2Tests
 	{
 		StartRound();
 		Player.Wait(1);
+		// The first tap only pauses; the second leaves.
+		Player.Click("btnnExit");
+		Player.Wait(1.2f);
+		Assert.Equal("scena2", Application.loadedLevelName);
 		Player.Click("btnnExit");
 		Player.Wait(1.2f);
 		Assert.Equal("Menu", Application.loadedLevelName);
@@ -549,5 +556,35 @@ public class Scena2Tests
 		Assert.Equal(2, Organizer.Lewel);
 		Player.Wait(0.1f);
 		Assert.Equal(3, Organizer.Lewel);
+	}
+
+	[Fact]
+	public void AnExtraSaucerOnThePlanetLeavesTheBossCount()
+	{
+		// The extra saucers (ufoExtra1, ufoExtra4 and the ufoExtra2 it leaves) crash on the planet;
+		// Organizer.iloscUfoBoss counts only the bosses.
+		StartRound();
+		Organizer organizer = Play.Find("Organizer").GetComponent<Organizer>();
+		foreach (GameObject prefab in new[] { organizer.ufoExtra, organizer.ufoExtra4, organizer.ufoExtra4.GetComponent<ufoExtra4>().obiekt })
+		{
+			GameObject extra = (GameObject)UnityEngine.Object.Instantiate(prefab, new Vector3(0, 1.5f, 0), Quaternion.identity);
+			Player.Wait(1);
+			extra.transform.position = new Vector3(0, 0.8f, 0);
+			Player.Wait(0.5f);
+			Assert.False(extra);
+		}
+		Assert.Equal(Engine.SceneObjects.Count(o => o.GetComponent<UfoBoss>() != null || o.GetComponent<ufoBoss2>() != null), Organizer.iloscUfoBoss);
+	}
+
+	// J18: the two-player game's diamonds, each pulled to its player's planet.
+	[Fact]
+	public void PlayerTwosDiamondFallsToTheRightPlanet()
+	{
+		Play.Start("scena3");
+		Player.Wait(0.1f);
+		Play.Find("OrganizerM2").GetComponent<OrganizerM2>().SpawnBonus1(new Vector3(0.4f, 0, 0));
+		GameObject diamond = Play.Find("Bonus1R");
+		Player.Wait(0.5f);
+		Assert.True(diamond.transform.position.x > 0.6f);
 	}
 }
