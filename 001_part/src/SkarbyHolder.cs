@@ -444,11 +444,12 @@ public class SkarbyHolder : MonoBehaviour
     }
 
     // 20949 is the cap on what the piles show; above it only the difference from the shown amount
-    // is spawned once, and SprawdzamKase is pinned at the cap so this does not repeat.
+    // is spawned once, and SprawdzamKase is pinned at the cap so this does not repeat. A count-up
+    // that took SprawdzamKase past the cap is only pinned back, with nothing spawned.
     if (Master.Kasa >= 20949 && SprawdzamKase != 20949)
     {
         float kasadoDodania2 = 20949 - SprawdzamKase;
-        WydawanieKasy(kasadoDodania2);
+        if (kasadoDodania2 > 0) WydawanieKasy(kasadoDodania2);
         SprawdzamKase = 20949;
     }
 
@@ -608,14 +609,14 @@ public class SkarbyHolder : MonoBehaviour
     }
 
     /// <summary>
-    /// Runs only when the displayed total already matches Master.Kasa, so the winnings are counted
-    /// on top of a settled pile. Saving waits a fixed 3 seconds, which assumes the coin coroutines
-    /// finish adding to Master.Kasa by then.
+    /// Runs only when the displayed total already matches Master.Kasa (or is pinned at the 20949 cap
+    /// above it), so the winnings are counted on top of a settled pile. Saving waits until the coin coroutines have added all of the
+    /// winnings to Master.Kasa, that is until KasaWynik is down to 0.
     /// </summary>
     public virtual IEnumerator PrzeliczanieWyniku() {
-        if (SprawdzamKase == Master.Kasa){
+        if (SprawdzamKase == Master.Kasa || SprawdzamKase == 20949 && Master.Kasa > 20949){
             StartCoroutine_Auto (WydawanieKasyWyniku(KasaWynik));
-            yield return new WaitForSeconds (3);
+            while (KasaWynik != 0) yield return null;
             Save.SaveFloat("Kasa", Master.Kasa);}
     }
 

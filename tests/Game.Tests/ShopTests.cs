@@ -82,4 +82,22 @@ public class ShopTests
 		Assert.Equal(bought, Master.AmmoBron1);
 		Play.NoErrors();
 	}
+
+	[Fact]
+	public void WinningsAreCountedIntoTheMoneyAndSavedOnceTheCountEnds()
+	{
+		// 149 is 2 fifties and 49 ones: the ones alone take longer than 3 s to count. Above the
+		// 20949 that the piles show at most, the count runs on the full piles.
+		foreach (float money in new float[] { 500, 30000 })
+		{
+			Play.Start("Menu", "czyPierwszyraz", 1, "Kasa", money);
+			Master.Wynik = 149;
+			Player.Wait(1);
+			Player.Click("btn1");
+			Player.Wait(10);
+			Play.NoErrors();
+			Play.Restart("Menu");
+			Assert.Equal(money + 149, Master.Kasa);
+		}
+	}
 }
