@@ -104,9 +104,9 @@ if(jedynka>0)OdejmowanieJedynek2(jedynka);
 }
 
 /// <summary>
-/// This counts inactive ones, the free slots. When at least 50 are free, whole groups of 50 ones
-/// are switched on and one fifty is removed per group, e.g. 120 free gives 100 ones and 2 fifties
-/// removed.
+/// This counts inactive ones, the free slots. When at least 50 are free, one fifty is removed per
+/// whole group of 50 and 50 ones are switched on for each fifty really removed, e.g. 120 free with
+/// one fifty shown removes that fifty and gives 50 ones.
 /// </summary>
 public virtual void SprawdzCzyMamTyleJedynek2()
 {
@@ -124,11 +124,10 @@ if(MojeJed>=50){
 print("MojeJed"+MojeJed);
 var obliczeneJed = MojeJed / 50;
 var obliczeneJedz = Mathf.Floor(obliczeneJed);
-var odejtoteJed = obliczeneJedz * 50;
+// ODEJMIJ ODPOWIENIA ILOSC KOLOCKOW
+var odejtoteJed = OdejmowaniePiedziesiatek1(obliczeneJedz) * 50;
 // WYDAJ ODPOWIDNIA ILOSC KLOCKOW
 DodawanieJedynek2(odejtoteJed);
-// ODEJMIJ ODPOWIENIA ILOSC KOLOCKOW
-OdejmowaniePiedziesiatek1(obliczeneJedz);
 }
 }
 
@@ -151,7 +150,7 @@ DJedynki[x].SetActive(true);
 }
 }
 //RUCH KLOCKOW PRZY WYDAWANIU RESZTY
-public virtual void OdejmowaniePiedziesiatek1(float iloscPiedz)
+public virtual float OdejmowaniePiedziesiatek1(float iloscPiedz)
 {
 var moge = true;
 float odejmowanePiedz = 0;
@@ -169,6 +168,7 @@ Master.miejsceEkspolozji=DPiedziesiatki[x].transform.position;
 Master.Boom=true;
 }
 }
+return odejmowanePiedz;
 }
 //RUCH KLOCKOW PRZY WYDAWANIU RESZTY
 public virtual void OdejmowanieJedynek2(float iloscJedynek)
@@ -176,6 +176,7 @@ public virtual void OdejmowanieJedynek2(float iloscJedynek)
 var moge = true;
 float odejmowanePiedz = 0;
 var x = 0;
+SprawdzCzyMamTyleJedynek2();
 for (x = 0; x <= DJedynki.Length-1; x++)
 {
 	if (DJedynki[x].activeSelf == moge && odejmowanePiedz<iloscJedynek)
@@ -190,8 +191,8 @@ for (x = 0; x <= DJedynki.Length-1; x++)
 }
 
 /// <summary>
-/// This counts inactive fifties. When at least 20 are free, one thousand is removed and 20 fifties
-/// are switched on for each group of 20.
+/// This counts inactive fifties. When at least 20 are free, one thousand is removed for each group
+/// of 20, and 20 fifties are switched on for each thousand really removed.
 /// </summary>
 public virtual void SprawdzCzyMamTylePiec2()
 {
@@ -208,14 +209,13 @@ for (var x = 0; x <= DPiedziesiatki.Length-1; x++)
 if(MojePiec>=20){
 	var obliczenueTYS = MojePiec / 20;
 	var obliczeneTysz = Mathf.Floor(obliczenueTYS);
-	var odejteTysiace = obliczeneTysz * 20;
-	OdejmowanieTysiecy1(obliczeneTysz);
+	var odejteTysiace = OdejmowanieTysiecy1(obliczeneTysz) * 20;
 	DodawaniePiedziesiatek2(odejteTysiace);
 }
 }
 
 //RUCH KLOCKOW PRZY WYDAWANIU RESZTY
-public virtual void OdejmowanieTysiecy1(float iloscPiedz)
+public virtual float OdejmowanieTysiecy1(float iloscPiedz)
 {
 var moge = true;
 float odejmowanePiedz = 0;
@@ -231,12 +231,13 @@ Master.miejsceEkspolozji=DTysiace[x].transform.position;
 Master.Boom=true;
 }
 }
+return odejmowanePiedz;
 }
 //RUCH KLOCKOW PRZY WYDAWANIU RESZTY
 public virtual void DodawaniePiedziesiatek2(float iloscJedynek)
 {
-	// Fifties are only handed out here while the balance is above 50.
-	if(Master.Kasa>50 ){
+	// Fifties are only handed out here for thousands that were really removed.
+	if(iloscJedynek>0 ){
 	float wydaneJed = 0;
 	for (var x = 0; x <= DPiedziesiatki.Length-1; x++)
 	{
@@ -256,6 +257,7 @@ var moge = true;
 float odejmowanePiedz = 0;
 var x = 0;
 print("lllllllllllllllll"+iloscPiedz+"");
+SprawdzCzyMamTylePiec2();
 for (x = 0; x <= DPiedziesiatki.Length-1; x++)
 {
 if (DPiedziesiatki[x].activeSelf == moge && odejmowanePiedz<iloscPiedz)
