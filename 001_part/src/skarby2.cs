@@ -593,10 +593,10 @@ while (wydaneJed<=iloscJedynek-1)
 
 	public virtual System.Collections.IEnumerator PrzeliczanieWyniku(){
 // The final count only starts once the display already matches the balance. The balance is saved
-// after 3 seconds, while the final count may still be running.
+// once the final count has moved all of KasaWynik into it.
 if(SprawdzamKase==Master.Kasa){
 StartCoroutine(WydawanieKasyWyniku(KasaWynik));
-yield return new WaitForSeconds(3);Save.SaveFloat("Kasa",Master.Kasa);
+while(KasaWynik!=0)yield return null;Save.SaveFloat("Kasa",Master.Kasa);
 }
 	}
 	public virtual void Update()
