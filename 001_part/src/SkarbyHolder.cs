@@ -610,8 +610,8 @@ public class SkarbyHolder : MonoBehaviour
 
     /// <summary>
     /// Runs only when the displayed total already matches Master.Kasa (or is pinned at the 20949 cap
-    /// above it), so the winnings are counted on top of a settled pile. Saving waits until the coin coroutines have added all of the
-    /// winnings to Master.Kasa, that is until KasaWynik is down to 0.
+    /// above it), so the winnings are counted on top of a settled pile. Saving waits until the coin
+    /// coroutines have added all of the winnings to Master.Kasa, that is until KasaWynik is 0.
     /// </summary>
     public virtual IEnumerator PrzeliczanieWyniku() {
         if (SprawdzamKase == Master.Kasa || SprawdzamKase == 20949 && Master.Kasa > 20949){
