@@ -127,10 +127,9 @@ public class Scena3Tests
 		Assert.NotNull(Play.Find("KropkaAmmo1M1"));
 
 		Player.Wait(1);
-		int shots = Engine.SceneObjects.Count(o => o.name == "PociskM1(Clone)");
 		Player.Click("btnFireMultiplayer");
 		Assert.NotNull(Play.Find("Pocisk3ML(Clone)"));
-		Assert.Equal(shots, Engine.SceneObjects.Count(o => o.name == "PociskM1(Clone)"));
+		Assert.Null(Play.Find("PociskM1(Clone)"));
 		Assert.Equal(0, OrganizerM1.Wystrzal);
 		Play.NoErrors();
 	}
