@@ -178,8 +178,4 @@ public class ObslugaAnimacjiUfo : MonoBehaviour
 	public virtual void Move()
 	{
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -17,8 +17,4 @@ public class akcelerometr : MonoBehaviour
         rotation.z = z;
         trans.rotation = rotation;
     }
-
-    public virtual void Main()
-    {
-    }
 }

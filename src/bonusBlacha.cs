@@ -87,8 +87,4 @@ public class bonusBlacha : MonoBehaviour
             }
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

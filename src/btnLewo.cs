@@ -35,7 +35,4 @@ public class btnLewo : MonoBehaviour {
 			MonoBehaviour.print("nadLewyn");
 		}
 	}
-	
-	public virtual void Main (  )  {
-	}
 }

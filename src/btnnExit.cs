@@ -103,8 +103,4 @@ public class btnnExit : MonoBehaviour
 			Application.LoadLevel("scena3");
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -71,7 +71,4 @@ public class chmurka : MonoBehaviour {
 
 
 		} 
-	
-	void Main () {
-	}
 }

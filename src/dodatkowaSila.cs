@@ -13,7 +13,4 @@ public class dodatkowaSila : MonoBehaviour {
 	void Update () {
 		
 	}
-	
-	void Main () {
-	}
 }

@@ -16,7 +16,4 @@ public class dym : MonoBehaviour {
 	void Update () {
 		trans.Rotate(0,0,speed *Time.deltaTime);
 	}
-	
-	void Main () {
-	}
 }

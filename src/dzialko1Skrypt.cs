@@ -51,7 +51,4 @@ public class dzialko1Skrypt : MonoBehaviour {
 		yield return new WaitForSeconds(1);
 		stopp=false;
 	}
-	
-	void Main () {
-	}
 }

@@ -16,7 +16,4 @@ public class dzwiekBoom : MonoBehaviour {
 	void Update () {
 		
 	}
-	
-	void Main () {
-	}
 }

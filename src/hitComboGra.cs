@@ -45,7 +45,4 @@ public class hitComboGra : MonoBehaviour
 		trans2.position=targetPos;  
 	} 
   	}
-    
-	void Main () {
-	}
 }

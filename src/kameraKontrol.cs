@@ -212,7 +212,4 @@ trans.rotation = Quaternion.Lerp(trans.rotation, rotation, Time.deltaTime * 20);
 						{"easetype","easeOutQuad"},
 						}); 
 	}
-	
-	void Main () {
-	}
 }

@@ -15,7 +15,4 @@ public class kropkaBoom : MonoBehaviour {
 	void Update () {
 		
 	}
-	
-	void Main () {
-	}
 }

@@ -68,7 +68,4 @@ public class kulka : MonoBehaviour {
 		
 		
 	}
-	
-	void Main () {
-	}
 }
