@@ -1,5 +1,4 @@
 using Boo.Lang;
-using Boo.Lang.Runtime;
 using System;
 using System.Collections;
 using UnityEngine;
@@ -29,12 +28,11 @@ public class btnnExit : MonoBehaviour
 	/// </summary>
 	public virtual void OnPress(object isPressed)
 	{
-		var prawda = true;
-		if (RuntimeServices.EqualityOperator(isPressed, true))
+		if (isPressed is true)
 			pauzaPrzedWcisnieciem = Organizer3.Pauza;
 		// The grow check runs before pausing, so the press that pauses does not also grow the
 		// circle.
-		if (RuntimeServices.EqualityOperator(isPressed, true) && RuntimeServices.EqualityOperator(Organizer3.Pauza, prawda))
+		if (isPressed is true && Organizer3.Pauza)
 		{
 			iTween.ScaleTo(Kolko, new Hash
 			{
@@ -46,11 +44,11 @@ public class btnnExit : MonoBehaviour
 				{ "easetype", "easeOutElastic" }
 			});
 		}
-		if (RuntimeServices.EqualityOperator(isPressed, true) && !Organizer3.Pauza)
+		if (isPressed is true && !Organizer3.Pauza)
 		{
 			Organizer3.Pauza = true;
 		}
-		if (RuntimeServices.EqualityOperator(isPressed, false))
+		if (isPressed is false)
 		{
 			// The circle returns to 182 on every release, whether or not the game is paused.
 			iTween.ScaleTo(Kolko, new Hash
@@ -67,10 +65,9 @@ public class btnnExit : MonoBehaviour
 
 	public virtual IEnumerator OnClick()
 	{
-		var prawda = true;
 		// While paused since before this press and the round is not over, the exit leads to the
 		// Menu scene. When the round is over, it goes to scena3 instead.
-		if (pauzaPrzedWcisnieciem && RuntimeServices.EqualityOperator(Organizer3.Pauza, prawda) && !Organizer3.Koniec)
+		if (pauzaPrzedWcisnieciem && Organizer3.Pauza && !Organizer3.Koniec)
 		{
 			this.Menu.SetActive(true);
 			iTween.ScaleTo(maska, new Hash
@@ -84,10 +81,10 @@ public class btnnExit : MonoBehaviour
 			});
 			// The wait of 1 second is longer than the 0.6-second mask close, so the scene changes
 			// only after the screen is covered.
-			yield return new WaitForSeconds((int)1);
+			yield return new WaitForSeconds(1);
 			Application.LoadLevel("Menu");
 		}
-		if (pauzaPrzedWcisnieciem && RuntimeServices.EqualityOperator(Organizer3.Pauza, prawda) && RuntimeServices.EqualityOperator(Organizer3.Koniec, prawda))
+		if (pauzaPrzedWcisnieciem && Organizer3.Pauza && Organizer3.Koniec)
 		{
 			this.Menu.SetActive(true);
 			iTween.ScaleTo(maska, new Hash
@@ -99,7 +96,7 @@ public class btnnExit : MonoBehaviour
 				{ "islocal", true },
 				{ "easetype", "easeInOutQuad" }
 			});
-			yield return new WaitForSeconds((int)1);
+			yield return new WaitForSeconds(1);
 			Application.LoadLevel("scena3");
 		}
 	}

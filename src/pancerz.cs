@@ -130,15 +130,14 @@ public class pancerz : MonoBehaviour {
 	/// a2 remembers the last applied state so each change of a starts exactly one Rozwin or Zwin.
 	/// </summary>
 	public virtual void Update () {
-		bool b = true ;
-		if( ( a == b ) ){
+		if( a ){
 			if( a2 == false ){
 				a2 = true;
 				StartCoroutine (Rozwin ());
 			}
 		}
 		if( ( a == false ) ){
-			if( a2 == b ){
+			if( a2 ){
 				a2 = false;
 				StartCoroutine (Zwin ());
 			}
