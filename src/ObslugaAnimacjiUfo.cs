@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Boo.Lang;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Drives the UFO's blinking, firing recoil and reactions to empty shots and pickups from static
@@ -162,13 +161,13 @@ public class ObslugaAnimacjiUfo : MonoBehaviour
 			ruchUfo.Add("time", 0.8f);
 			ruchUfo.Add("islocal", true);
 			ruchUfo.Add("easetype", "easeOutElastic");
-			iTween.MoveTo(gameObject, (Hashtable)ruchUfo);
+			iTween.MoveTo(gameObject, ruchUfo);
 			Hash ruchTwarzy = new Hash();
 			ruchTwarzy.Add("y", 0);
 			ruchTwarzy.Add("time", 1);
 			ruchTwarzy.Add("islocal", true);
 			ruchTwarzy.Add("easetype", "easeOutElastic");
-			iTween.MoveTo(TwarzHolder, (Hashtable)ruchTwarzy);
+			iTween.MoveTo(TwarzHolder, ruchTwarzy);
 			pozycjaLufy = LufaPivot1.transform.localPosition;
 			pozycjaLufy.y = 0;
 			LufaPivot1.transform.localPosition = pozycjaLufy;

@@ -34,7 +34,7 @@ public class bonusBlacha : MonoBehaviour
         if ((Organizer.LiczbaPartikli >= 30) == false)
         {
             Organizer.LiczbaPartikli = Organizer.LiczbaPartikli + 1;
-            GameObject particle = ((UnityEngine.GameObject)UnityEngine.Object.Instantiate(parikle, this.transform.position, this.transform.rotation));
+            GameObject particle = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(parikle, this.transform.position, this.transform.rotation);
             // The particle is parented under PanelCenter, so its scale is reset to one in that
             // parent's space afterwards.
             particle.transform.parent = (Panel2.transform);

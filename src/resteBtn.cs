@@ -28,7 +28,7 @@ public class resteBtn : MonoBehaviour
             if (this.trans.localPosition.x != 175 && !this.wraca)
             {
                 this.wraca = true;
-                iTween.MoveTo(this.resetHolder, (new Hashtable(){ { "x", 175 }, { "time", 1.5f }, { "islocal", true }, { "easetype", "easeOutElastic" }, { "ignoretimescale", true } }) as Hashtable);
+                iTween.MoveTo(this.resetHolder, new Hashtable(){ { "x", 175 }, { "time", 1.5f }, { "islocal", true }, { "easetype", "easeOutElastic" }, { "ignoretimescale", true } });
             }
         }
         else this.wraca = false;

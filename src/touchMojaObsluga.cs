@@ -43,7 +43,7 @@ public class touchMojaObsluga : MonoBehaviour {
             if (touchPhase [id] == TouchPhase.Moved && touchPos [id].x <= Screen.width / 2 || touchPhase [id] == TouchPhase.Began && !(touchPos [id].x > Screen.width / 2)) {
                 idFinger = id;
                 // The ray reaches 50 units and only hits layers in rayMask.
-                if (Physics.Raycast (ray, out hit, 50, ((rayMask)))) {
+                if (Physics.Raycast (ray, out hit, 50, rayMask)) {
                     if (hit.collider.gameObject == lewo) {
                         Organizer.wciskanybyn = true;
                         Organizer.Sterowanie = -1;
