@@ -43,16 +43,14 @@ public virtual IEnumerator ZebraNyDD() {
 			// start another recoil.
 			OrganizerM1.StrzelaPustymi = false;
 			czolki.SetActive(true);
-			float lufaX = 0.01f;
 			UnityEngine.Vector3 lufaPos = LufaPivot1.transform.localPosition;
-			lufaPos.x = lufaX;
+			lufaPos.x = 0.01f;
 			LufaPivot1.transform.localPosition = lufaPos;
 			// The barrel holds at 0.01 for 0.3 s, then returns to its rest x of 0.032.
 			yield return new WaitForSeconds(0.3f);
 			czolki.SetActive(false);
-			float lufaX2 = 0.032f;
 			UnityEngine.Vector3 lufaPos2 = LufaPivot1.transform.localPosition;
-			lufaPos2.x = lufaX2;
+			lufaPos2.x = 0.032f;
 			LufaPivot1.transform.localPosition = lufaPos2;
 		}
 		
@@ -62,14 +60,12 @@ public virtual IEnumerator ZebraNyDD() {
 			// Cleared before the yield for the same reason as StrzelaPustymi.
 			OrganizerM1.ZebranyD = false;
 			czolki.SetActive(true);
-			float glowaX = 0.08f;
 			UnityEngine.Vector3 glowaPos = GlowaHolder.transform.localPosition;
-			glowaPos.x = glowaX;
+			glowaPos.x = 0.08f;
 			GlowaHolder.transform.localPosition = glowaPos;
 			yield return new WaitForSeconds(0.1f);
-			float glowaX2 = 0.05f;
 			UnityEngine.Vector3 glowaPos2 = GlowaHolder.transform.localPosition;
-			glowaPos2.x = glowaX2;
+			glowaPos2.x = 0.05f;
 			GlowaHolder.transform.localPosition = glowaPos2;
 			czolki.SetActive(false);
 		}
@@ -116,17 +112,14 @@ public virtual IEnumerator Srzaly() {
 			StartCoroutine(MrogniecieOczami2());
 			OrganizerM1.Strzal = false;
 			UnityEngine.Vector3 kontPos = KontKont.transform.localPosition;
-			float kontX = -0.3f;
-			kontPos.x = kontX;
+			kontPos.x = -0.3f;
 			KontKont.transform.localPosition = kontPos;
 			UnityEngine.Vector3 twarzPos = TwarzHolder.transform.localPosition;
-			int twarzY = -2;
-			twarzPos.y = twarzY;
+			twarzPos.y = -2;
 			TwarzHolder.transform.localPosition = twarzPos;
 
-			float lufaX = 0.01f;
 			UnityEngine.Vector3 lufaPos = LufaPivot1.transform.localPosition;
-			lufaPos.x = lufaX;
+			lufaPos.x = 0.01f;
 			LufaPivot1.transform.localPosition = lufaPos;
 
 
@@ -136,8 +129,7 @@ public virtual IEnumerator Srzaly() {
 			fire.SetActive(false);
 
 			UnityEngine.Vector3 twarzPos2 = TwarzHolder.transform.localPosition;
-			int twarzY2 = 2;
-			twarzPos2.y = twarzY2;
+			twarzPos2.y = 2;
 			TwarzHolder.transform.localPosition = twarzPos2;
 
 			iTween.MoveTo(KontKont, iTween.Hash("x",0.05f, "time",0.8f, "islocal",true, "easetype","easeOutElastic"));
@@ -146,9 +138,8 @@ public virtual IEnumerator Srzaly() {
 
 
 			// The barrel snaps back to its rest x without easing, unlike the body and the face.
-			float lufaX2 = 0.032f;
 			UnityEngine.Vector3 lufaPos2 = LufaPivot1.transform.localPosition;
-			lufaPos2.x = lufaX2;
+			lufaPos2.x = 0.032f;
 			LufaPivot1.transform.localPosition = lufaPos2;
 		}
 	}

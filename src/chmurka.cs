@@ -41,9 +41,8 @@ public class chmurka : MonoBehaviour {
                     trans.localRotation = rotation;		    
 					trans.position = pozycja.position;
 					trans.localScale = Vector3.zero;					
-					int alpha = 1;
                     Color color1 = UISp.color;
-	                color1.a=alpha;
+	                color1.a=1;
 	                UISp.color = color1;
 				}
 				trans.Translate(0, rand2 * Time.deltaTime, 0);

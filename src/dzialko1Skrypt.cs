@@ -24,18 +24,16 @@ public class dzialko1Skrypt : MonoBehaviour {
 		if(trans.localEulerAngles.z>70) {
 			if(trans.localEulerAngles.z<100){
             kierunek=-30;
-					int angles = 70;
                     Vector3 newPos = dzialko.localEulerAngles;
-                    newPos.z = angles;
+                    newPos.z = 70;
                     dzialko.localEulerAngles = newPos;
 		}}
 		// Between 200 and 300 degrees the swing turns positive again and the barrel snaps to 110.
 		if(trans.localEulerAngles.z<300) {
 			if(trans.localEulerAngles.z>200){
 				kierunek=30;				
-					int angles2 = 110;
                     Vector3 newPos2 = dzialko.localEulerAngles;
-                    newPos2.z = angles2;
+                    newPos2.z = 110;
                     dzialko.localEulerAngles = newPos2;
 		}}
 

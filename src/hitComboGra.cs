@@ -38,10 +38,9 @@ public class hitComboGra : MonoBehaviour
 	   // World to viewport and back through the GUI camera converts between the two camera spaces.
 	   pos =  guiCamera.ViewportToWorldPoint(pos);
 	   trans2.position = pos;
-	   	int t = 0;
 		Vector3 targetPos = trans2.position;
 		// Forces z to 0 so the tracking element stays on the GUI plane.
-		targetPos.z = t ;
+		targetPos.z = 0;
 		trans2.position=targetPos;  
 	} 
   	}
