@@ -71,8 +71,7 @@ public class btnFire : MonoBehaviour {
 		{
 
 			outAmmo = true;
-			GameObject itemToMove5 = Ikonki[pomniejszId];
-			iTween.ScaleTo(itemToMove5, iTween.Hash("x", 0, "y", 0, "z", 0, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
+			iTween.ScaleTo(Ikonki[pomniejszId], iTween.Hash("x", 0, "y", 0, "z", 0, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
 			print("pomniejszam");
 		}
 		if (ladowanie == true)preolader.sliderValue = liczbaF;
@@ -84,63 +83,54 @@ public class btnFire : MonoBehaviour {
 			if(zmiana == false)
 			{
 				zmiana = true;
-				GameObject itemToMove = Ikonki[0];
-				iTween.ScaleTo(itemToMove, iTween.Hash("x", 0, "y", 0, "z",0, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
+				iTween.ScaleTo(Ikonki[0], iTween.Hash("x", 0, "y", 0, "z",0, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
 				if(Organizer.Wystrzal == 1)
 				{
-					GameObject itemToMove2 = Ikonki[1];
-					iTween.ScaleTo(itemToMove2, iTween.Hash("x", 1, "y", 1, "z",1, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
+					iTween.ScaleTo(Ikonki[1], iTween.Hash("x", 1, "y", 1, "z",1, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
 					pomniejszId = 1;
 					Organizer.Strzal = true;
 
 				}
 				if(Organizer.Wystrzal == 2)
 				{
-					GameObject itemToMove3 = Ikonki[2];
-					iTween.ScaleTo(itemToMove3, iTween.Hash("x", 1, "y", 1, "z",1, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
+					iTween.ScaleTo(Ikonki[2], iTween.Hash("x", 1, "y", 1, "z",1, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
 					pomniejszId = 2;
 					Organizer.Strzal = true;
 
 				}
 				if(Organizer.Wystrzal == 3)
 				{
-					GameObject itemToMove4 = Ikonki[3];
-					iTween.ScaleTo(itemToMove4, iTween.Hash("x", 1, "y", 1, "z",1, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
+					iTween.ScaleTo(Ikonki[3], iTween.Hash("x", 1, "y", 1, "z",1, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
 					pomniejszId = 3;
 					Organizer.Strzal = true;
 				}
 				// Unlike the other types, choosing type 4 does not set Organizer.Strzal.
 				if(Organizer.Wystrzal == 4)
 				{
-					GameObject itemToMove5 = Ikonki[4];
-					iTween.ScaleTo(itemToMove5, iTween.Hash("x", 1, "y", 1, "z",1, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
+					iTween.ScaleTo(Ikonki[4], iTween.Hash("x", 1, "y", 1, "z",1, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
 					pomniejszId = 4;
 				}
 				if(Organizer.Wystrzal == 5)
 				{
-					GameObject itemToMove5 = Ikonki[5];
-					iTween.ScaleTo(itemToMove5, iTween.Hash("x", 1, "y", 1, "z",1, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
+					iTween.ScaleTo(Ikonki[5], iTween.Hash("x", 1, "y", 1, "z",1, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
 					pomniejszId = 5;
 					Organizer.Strzal = true;
 				}
 				if(Organizer.Wystrzal == 6)
 				{
-					GameObject itemToMove6 = Ikonki[6];
-					iTween.ScaleTo(itemToMove6, iTween.Hash("x", 1, "y", 1, "z",1, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
+					iTween.ScaleTo(Ikonki[6], iTween.Hash("x", 1, "y", 1, "z",1, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
 					pomniejszId = 6;
 					Organizer.Strzal = true;
 				}
 				if(Organizer.Wystrzal == 7)
 				{
-					GameObject itemToMove7 = Ikonki[7];
-					iTween.ScaleTo(itemToMove7, iTween.Hash("x", 1, "y", 1, "z",1, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
+					iTween.ScaleTo(Ikonki[7], iTween.Hash("x", 1, "y", 1, "z",1, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
 					pomniejszId = 7;
 					Organizer.Strzal = true;
 				}
 				if(Organizer.Wystrzal == 8)
 				{
-					GameObject itemToMove8 = Ikonki[8];
-					iTween.ScaleTo(itemToMove8, iTween.Hash("x", 1, "y", 1, "z",1, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
+					iTween.ScaleTo(Ikonki[8], iTween.Hash("x", 1, "y", 1, "z",1, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
 					pomniejszId = 8;
 					Organizer.Strzal = true;
 				}
@@ -325,21 +315,18 @@ public class btnFire : MonoBehaviour {
 		IEnumerator OdliczanieReload(){
 		
 		ladowanie = true;
-				GameObject itemToMove = Ikonki[pomniejszId];
-				iTween.ScaleTo(itemToMove, iTween.Hash("x", 0, "y", 0, "z",0, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
+				iTween.ScaleTo(Ikonki[pomniejszId], iTween.Hash("x", 0, "y", 0, "z",0, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
 		for ( int i = 0; i < Ikonki.Length; i++) {
 			// Only icons still above 0.01 scale get a shrink tween, so icons already hidden are
 			// not animated again.
 			if(Ikonki[i].transform.localScale.x > 0.01f){
-				GameObject itemToMove2 = Ikonki[i];
-				iTween.ScaleTo(itemToMove2, iTween.Hash("x", 0, "y", 0, "z",0, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
+				iTween.ScaleTo(Ikonki[i], iTween.Hash("x", 0, "y", 0, "z",0, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
 			}
 		}
 
 		liczbaF = 0;
 		naldaowany = false;
-		GameObject itemToMove3 = prelObj;
-		iTween.ScaleTo(itemToMove3, iTween.Hash("x", 0.0015f, "y", 0.0015f, "z",0.0015f, "time", 0.5f, "islocal", true, "easetype", "easeOutQuad"));
+		iTween.ScaleTo(prelObj, iTween.Hash("x", 0.0015f, "y", 0.0015f, "z",0.0015f, "time", 0.5f, "islocal", true, "easetype", "easeOutQuad"));
 		
 		// iTween calls Value on this object each frame with a number rising from 0 to 1 over
 		// TimeToReload; Value stores it in liczbaF, which Update copies into the reload slider
@@ -349,12 +336,10 @@ public class btnFire : MonoBehaviour {
 		// After a reload the selection always returns to icon 0, matching the Wystrzal reset to 0
 		// done when a special shot is fired.
 		pomniejszId = 0;
-		GameObject itemToMove4 = prelObj;
-		iTween.ScaleTo(itemToMove4, iTween.Hash("x", 0, "y", 0, "z",0, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
+		iTween.ScaleTo(prelObj, iTween.Hash("x", 0, "y", 0, "z",0, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
 		// The default icon is shown again only while ammo remains; with no ammo it stays hidden.
 		if(Organizer.Ammo > 0){
-			GameObject itemToMove5 = Ikonki[pomniejszId];
-			iTween.ScaleTo(itemToMove5, iTween.Hash("x", 1, "y", 1, "z",1, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
+			iTween.ScaleTo(Ikonki[pomniejszId], iTween.Hash("x", 1, "y", 1, "z",1, "time", 1.5f, "islocal", true, "easetype", "easeOutElastic"));
 		}
 		zmiana = false;
 		ladowanie = false;
