@@ -81,8 +81,7 @@ public class btnMinus : MonoBehaviour {
 	/// tick sells one unit. That is roughly ten sales per second while the button stays held.
 	/// </summary>
 	public virtual System.Collections.IEnumerator  Wciska (  )  {
-		bool a = true;
-		if ((((b == a ? true : false) && !(b2) ? true : false))) {
+		if (b && !b2) {
 			b2 = true;
 			yield return new WaitForSeconds((0.1F));
 			this.czas = (this.czas + 0.1F);
@@ -232,8 +231,5 @@ public class btnMinus : MonoBehaviour {
 				this.Master.audio.Play();
 			}
 		}
-	}
-	
-	public virtual void Main (  )  {
 	}
 }

@@ -1360,9 +1360,5 @@ public class btn_AddAmoo : MonoBehaviour
                 }
         }
     }
-    
-    public virtual void Main() 
-    {
-    }
     #endregion
 }
