@@ -346,8 +346,4 @@ public class AnimMenu1 : MonoBehaviour
         Save.SaveFloat("AmmoBron8", Master.AmmoBron8);
         Save.SaveFloat("Kasa", Master.Kasa);
     }
-
-    public virtual void Main()
-    {
-    }
 }

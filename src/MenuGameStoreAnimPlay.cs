@@ -125,14 +125,12 @@ public class MenuGameStoreAnimPlay : UnityEngine.MonoBehaviour
 		iTween.ScaleTo(BtnDol, new Boo.Lang.Hash { { "x", 390 }, { "y", 390 }, { "z", 390 }, { "time", 1.5f }, { "islocal", true }, { "easetype", "easeOutElastic" }, { "delay", 0.65f } });
 		for (var i = 0; i <= 3; i++)
 		{
-			var odnoga = Odnoza[i];
-			iTween.MoveTo(odnoga, new Boo.Lang.Hash { { "x", 0 }, { "time", 1.5f }, { "islocal", true }, { "easetype", "easeOutElastic" }, { "delay", 0.25f } });
+			iTween.MoveTo(Odnoza[i], new Boo.Lang.Hash { { "x", 0 }, { "time", 1.5f }, { "islocal", true }, { "easetype", "easeOutElastic" }, { "delay", 0.25f } });
 			iTween.ScaleTo(Odnoza[i], new Boo.Lang.Hash { { "x", 390 }, { "y", 390 }, { "z", 390 }, { "time", 1.8f }, { "islocal", true }, { "easetype", "easeOutElastic" }, { "delay", 0.24f } });
 		}
 		for (var i = 7; i >= 4; i--)
 		{
-			var odnoga = Odnoza[i];
-			iTween.MoveTo(odnoga, new Boo.Lang.Hash { { "x", 0 }, { "time", 1.5f }, { "islocal", true }, { "easetype", "easeOutElastic" }, { "delay", 0.25f } });
+			iTween.MoveTo(Odnoza[i], new Boo.Lang.Hash { { "x", 0 }, { "time", 1.5f }, { "islocal", true }, { "easetype", "easeOutElastic" }, { "delay", 0.25f } });
 			iTween.ScaleTo(Odnoza[i], new Boo.Lang.Hash { { "x", 390 }, { "y", 390 }, { "z", 390 }, { "time", 1.8f }, { "islocal", true }, { "easetype", "easeOutElastic" }, { "delay", 0.24f } });
 		}
 		// The labels appear 0.8 s after the start, and Skarbiec and the menu hiding follow 1.3 s

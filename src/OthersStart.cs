@@ -50,7 +50,7 @@ public class OthersStart : MonoBehaviour
 		kont2.SetActive(true);
 		// Statistics page starts 1600 units off to the right, the same x that ZmianaPodstron sends
 		// it back to when leaving page 2.
-		stats.transform.localPosition = stats.transform.localPosition.WithX((float)1600);
+		stats.transform.localPosition = stats.transform.localPosition.WithX(1600);
 	}
 
 	public virtual void Update()
@@ -66,7 +66,6 @@ public class OthersStart : MonoBehaviour
 	/// </summary>
 	public virtual void ZmianaPodstron()
 	{
-		bool aktywna = true;
 		// The flag is set before the tweens, so the next frame skips this block until podstrona
 		// returns to 1.
 		if (podstrona == 2 && AnimacjaPodstrony == false)
@@ -193,7 +192,7 @@ public class OthersStart : MonoBehaviour
 		}
 		// Runs only after a switch to page 2 has happened, so the initial podstrona of 1 set in
 		// AnimStart triggers no tweens.
-		if (podstrona == 1 && AnimacjaPodstrony == aktywna)
+		if (podstrona == 1 && AnimacjaPodstrony)
 		{
 			AnimacjaPodstrony = false;
 			iTween.MoveTo(kontDol, new Hashtable
@@ -334,12 +333,12 @@ public class OthersStart : MonoBehaviour
 		this.audio.clip = audioWejscie;
 		this.audio.Play();
 		podstrona = 1;
-		kontSrodek.transform.localPosition = kontSrodek.transform.localPosition.WithY((float)(-150));
+		kontSrodek.transform.localPosition = kontSrodek.transform.localPosition.WithY(-150);
 		// Zero scale hides the middle panel until ScaleTo grows it back over 0.3 s.
 		kontSrodek.transform.localScale = new Vector3(0, 0, 0);
-		kontDol.transform.localPosition = kontDol.transform.localPosition.WithY((float)(-200));
-		top.transform.localPosition = top.transform.localPosition.WithY((float)200);
-		bottomL.transform.localPosition = bottomL.transform.localPosition.WithY((float)(-200));
+		kontDol.transform.localPosition = kontDol.transform.localPosition.WithY(-200);
+		top.transform.localPosition = top.transform.localPosition.WithY(200);
+		bottomL.transform.localPosition = bottomL.transform.localPosition.WithY(-200);
 		iTween.MoveTo(kontDol, new Hashtable
 		{
 			{
@@ -498,7 +497,7 @@ public class OthersStart : MonoBehaviour
 			}
 		});
 		// The other menus are hidden only after 1 s, once the slide-in has largely covered them.
-		yield return new WaitForSeconds((float)1);
+		yield return new WaitForSeconds(1);
 		MenuGlowne.SetActive(false);
 		MenuGameStore.SetActive(false);
 		MenuEnd.SetActive(false);
@@ -652,11 +651,7 @@ public class OthersStart : MonoBehaviour
 				"easeInOutQuad"
 			}
 		});
-		yield return new WaitForSeconds((float)1);
+		yield return new WaitForSeconds(1);
 		this.gameObject.SetActive(false);
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -21,9 +21,8 @@ public class StatsAnim : MonoBehaviour
     {
         // The panel is snapped 700 units left before the elastic slide to x = 0, so every call
         // replays the same entrance however the last exit ended.
-        int num = -700;
         Vector3 localPosition = Kontener.transform.localPosition;
-        localPosition.x = num;
+        localPosition.x = -700;
         Kontener.transform.localPosition = localPosition;
         iTween.MoveTo(Kontener, new Hash
         {
@@ -47,10 +46,6 @@ public class StatsAnim : MonoBehaviour
         // running, so the panel vanishes before the tween finishes.
         yield return new WaitForSeconds(1f);
         gameObject.SetActive(false);
-    }
-
-    public virtual void Main()
-    {
     }
 
     public StatsAnim()
