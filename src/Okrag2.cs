@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Boo.Lang;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class Okrag2 : MonoBehaviour
@@ -45,13 +44,13 @@ public class Okrag2 : MonoBehaviour
 			powiekszenie.Add("time", 0.1f);
 			powiekszenie.Add("islocal", true);
 			powiekszenie.Add("easetype", "linear");
-			iTween.ScaleTo(Kulki[index], (Hashtable)powiekszenie);
+			iTween.ScaleTo(Kulki[index], powiekszenie);
 			Hash wysuniecie = new Hash();
 			wysuniecie.Add("z", 40);
 			wysuniecie.Add("time", 0.3f);
 			wysuniecie.Add("islocal", true);
 			wysuniecie.Add("easetype", "easeOutBounce");
-			iTween.MoveTo(Kulki[index], (Hashtable)wysuniecie);
+			iTween.MoveTo(Kulki[index], wysuniecie);
 			Hash zmniejszenie = new Hash();
 			zmniejszenie.Add("x", 0);
 			zmniejszenie.Add("y", 0);
@@ -62,14 +61,14 @@ public class Okrag2 : MonoBehaviour
 			// Delays make each ball grow 0.1 s, then shrink over 0.2 s, ending at 0.3 s just as it
 			// starts sliding back in over 0.4 s.
 			zmniejszenie.Add("delay", 0.1f);
-			iTween.ScaleTo(Kulki[index], (Hashtable)zmniejszenie);
+			iTween.ScaleTo(Kulki[index], zmniejszenie);
 			Hash cofniecie = new Hash();
 			cofniecie.Add("z", 0);
 			cofniecie.Add("time", 0.4f);
 			cofniecie.Add("islocal", true);
 			cofniecie.Add("easetype", "easeOutBounce");
 			cofniecie.Add("delay", 0.3f);
-			iTween.MoveTo(Kulki[index], (Hashtable)cofniecie);
+			iTween.MoveTo(Kulki[index], cofniecie);
 			index--;
 		}
 	}
@@ -90,13 +89,13 @@ public class Okrag2 : MonoBehaviour
 			powiekszenie.Add("time", 0.1f);
 			powiekszenie.Add("islocal", true);
 			powiekszenie.Add("easetype", "linear");
-			iTween.ScaleTo(Kulki[index], (Hashtable)powiekszenie);
+			iTween.ScaleTo(Kulki[index], powiekszenie);
 			Hash wysuniecie = new Hash();
 			wysuniecie.Add("z", 40);
 			wysuniecie.Add("time", 0.3f);
 			wysuniecie.Add("islocal", true);
 			wysuniecie.Add("easetype", "easeOutBounce");
-			iTween.MoveTo(Kulki[index], (Hashtable)wysuniecie);
+			iTween.MoveTo(Kulki[index], wysuniecie);
 			Hash zmniejszenie = new Hash();
 			zmniejszenie.Add("x", 0);
 			zmniejszenie.Add("y", 0);
@@ -105,19 +104,15 @@ public class Okrag2 : MonoBehaviour
 			zmniejszenie.Add("islocal", true);
 			zmniejszenie.Add("easetype", "linear");
 			zmniejszenie.Add("delay", 0.1f);
-			iTween.ScaleTo(Kulki[index], (Hashtable)zmniejszenie);
+			iTween.ScaleTo(Kulki[index], zmniejszenie);
 			Hash cofniecie = new Hash();
 			cofniecie.Add("z", 0);
 			cofniecie.Add("time", 0.4f);
 			cofniecie.Add("islocal", true);
 			cofniecie.Add("easetype", "easeOutBounce");
 			cofniecie.Add("delay", 0.3f);
-			iTween.MoveTo(Kulki[index], (Hashtable)cofniecie);
+			iTween.MoveTo(Kulki[index], cofniecie);
 			index++;
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -30,8 +30,7 @@ public class okrag : MonoBehaviour {
 	/// further dots.
 	/// </summary>
 	public virtual IEnumerator Do () {
-		bool z = true ;
-		if( wlacz == z ){
+		if( wlacz ){
 			if( ( kulkiOb[19].transform.localPosition.z != 40 ) ){
 				robiony = 0;
 				// robiony counts dots started so Od knows how many to pull back; it assumes
@@ -39,7 +38,7 @@ public class okrag : MonoBehaviour {
 				for(int x = 0; (x <= 19); x++){
 					robiony++;
 					yield return new WaitForSeconds (0.01f);
-					if( wlacz == z ){
+					if( wlacz ){
 						iTween.MoveTo( kulkiOb[x] , new Hashtable() {{"z",40},{"time",0.9f},{"islocal",true},{"easetype","easeOutElastic"} });
 						iTween.ScaleTo( kulkiOb[x] , new Hashtable() {{"x",wielkosc},{"y",wielkosc},{"time",0.1f},{"islocal",true},{"easetype","linear"},{"delay",0.1f} });
 					}
