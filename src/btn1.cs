@@ -36,29 +36,26 @@ public class btn1 : MonoBehaviour
 
     public virtual void OnPress(object isPressed)
     {
-        // isPressed arrives as an object, so it is compared through the Boo runtime rather than
+        // isPressed arrives as an object, so it is matched against true with a pattern rather than
         // cast to bool.
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(isPressed, (true)))
+        if (isPressed is true)
         {
             // While pressed, the side parts spread to x = ±240, the icon grows to 1.1 and the grey
             // backing shrinks to 270.
-            GameObject right = this.prawy;
             Hash rightArgs = new Hash();
             rightArgs.Add("x", (240));
             rightArgs.Add("time", (1.5f));
             rightArgs.Add("islocal", (true));
             rightArgs.Add("easetype", ("easeOutElastic"));
             rightArgs.Add("delay", (0));
-            iTween.MoveTo(right, (rightArgs));
-            GameObject left = this.lewy;
+            iTween.MoveTo(this.prawy, rightArgs);
             Hash leftArgs = new Hash();
             leftArgs.Add("x", (-240));
             leftArgs.Add("time", (1.5f));
             leftArgs.Add("islocal", (true));
             leftArgs.Add("easetype", ("easeOutElastic"));
             leftArgs.Add("delay", (0));
-            iTween.MoveTo(left, (leftArgs));
-            GameObject icon = this.ikonka;
+            iTween.MoveTo(this.lewy, leftArgs);
             Hash iconArgs = new Hash();
             iconArgs.Add("x", (1.1f));
             iconArgs.Add("y", (1.1f));
@@ -67,8 +64,7 @@ public class btn1 : MonoBehaviour
             iconArgs.Add("islocal", (true));
             iconArgs.Add("easetype", ("easeOutElastic"));
             iconArgs.Add("delay", (0));
-            iTween.ScaleTo(icon, (iconArgs));
-            GameObject grey = this.Szare;
+            iTween.ScaleTo(this.ikonka, iconArgs);
             Hash greyArgs = new Hash();
             greyArgs.Add("x", (270));
             greyArgs.Add("y", (270));
@@ -77,30 +73,27 @@ public class btn1 : MonoBehaviour
             greyArgs.Add("islocal", (true));
             greyArgs.Add("easetype", ("easeOutElastic"));
             greyArgs.Add("delay", (0));
-            iTween.ScaleTo(grey, (greyArgs));
+            iTween.ScaleTo(this.Szare, greyArgs);
         }
         else
         {
             // On release, the side parts return to ±185, the icon to 1 and the grey backing to
             // 302. Each tween lasts 1.5 s with an elastic ease, so a quick tap can start the
             // release tween while the press tween is still running.
-            GameObject right = this.prawy;
             Hash rightArgs = new Hash();
             rightArgs.Add("x", (185));
             rightArgs.Add("time", (1.5f));
             rightArgs.Add("islocal", (true));
             rightArgs.Add("easetype", ("easeOutElastic"));
             rightArgs.Add("delay", (0));
-            iTween.MoveTo(right, (rightArgs));
-            GameObject left = this.lewy;
+            iTween.MoveTo(this.prawy, rightArgs);
             Hash leftArgs = new Hash();
             leftArgs.Add("x", (-185));
             leftArgs.Add("time", (1.5f));
             leftArgs.Add("islocal", (true));
             leftArgs.Add("easetype", ("easeOutElastic"));
             leftArgs.Add("delay", (0));
-            iTween.MoveTo(left, (leftArgs));
-            GameObject icon = this.ikonka;
+            iTween.MoveTo(this.lewy, leftArgs);
             Hash iconArgs = new Hash();
             iconArgs.Add("x", (1));
             iconArgs.Add("y", (1));
@@ -109,8 +102,7 @@ public class btn1 : MonoBehaviour
             iconArgs.Add("islocal", (true));
             iconArgs.Add("easetype", ("easeOutElastic"));
             iconArgs.Add("delay", (0));
-            iTween.ScaleTo(icon, (iconArgs));
-            GameObject grey = this.Szare;
+            iTween.ScaleTo(this.ikonka, iconArgs);
             Hash greyArgs = new Hash();
             greyArgs.Add("x", (302));
             greyArgs.Add("y", (302));
@@ -119,11 +111,7 @@ public class btn1 : MonoBehaviour
             greyArgs.Add("islocal", (true));
             greyArgs.Add("easetype", ("easeOutElastic"));
             greyArgs.Add("delay", (0));
-            iTween.ScaleTo(grey, (greyArgs));
+            iTween.ScaleTo(this.Szare, greyArgs);
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -1,5 +1,4 @@
 using Boo.Lang;
-using Boo.Lang.Runtime;
 using System;
 using System.Collections;
 using UnityEngine;
@@ -36,14 +35,14 @@ public class btn_dalej : MonoBehaviour
 	}
 
 	/// <summary>
-	/// isPressed arrives boxed, so it is compared through the runtime equality helper rather than
+	/// isPressed arrives boxed, so it is matched against true with a pattern rather than
 	/// cast.
 	/// </summary>
 	public virtual void OnPress(object isPressed)
 	{
 		// On press down the layers shrink to smaller scales; on release they grow past that to a
 		// resting size, giving an elastic bounce.
-		if (RuntimeServices.EqualityOperator(isPressed, true))
+		if (isPressed is true)
 		{
 			// The delays of 0, 0.05, 0.1 and 0.15 seconds stagger the layers so they settle one
 			// after another.
@@ -90,7 +89,7 @@ public class btn_dalej : MonoBehaviour
 			// The press sound is played through the Master object's shared AudioSource, which
 			// replaces whatever clip it was playing.
 			this.Master.GetComponent<AudioSource>().clip = this.dzwiek1;
-			this.Master.GetComponent<AudioSource>().pitch = (float)1;
+			this.Master.GetComponent<AudioSource>().pitch = 1;
 			this.Master.GetComponent<AudioSource>().Play();
 		}
 		else
@@ -145,19 +144,15 @@ public class btn_dalej : MonoBehaviour
 	public virtual IEnumerator OnClick()
 	{
 		this.Master.GetComponent<AudioSource>().clip = this.dzwiek2;
-		this.Master.GetComponent<AudioSource>().pitch = (float)1;
+		this.Master.GetComponent<AudioSource>().pitch = 1;
 		this.Master.GetComponent<AudioSource>().Play();
 		// UIMaster and Menu2 need receivers named AnimacjaWyjscie and AnimacjaStart, or
 		// SendMessage reports an error.
 		this.UIMaster.SendMessage("AnimacjaWyjscie");
-		yield return new WaitForSeconds((float)0.7f);
+		yield return new WaitForSeconds(0.7f);
 		// Menu2 is activated before the message is sent, because an inactive object does not
 		// receive it.
 		this.Menu2.SetActive(true);
 		this.Menu2.SendMessage("AnimacjaStart");
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -1,5 +1,4 @@
 using Boo.Lang;
-using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
 
@@ -38,7 +37,7 @@ public class btnback2 : MonoBehaviour
 	/// </summary>
 	public virtual void OnPress(object isPressed)
 	{
-		if (RuntimeServices.EqualityOperator(isPressed, true))
+		if (isPressed is true)
 		{
 			// The staggered delays of 0, 0.05, 0.1 and 0.15 seconds make the layers settle one
 			// after another.
@@ -84,7 +83,7 @@ public class btnback2 : MonoBehaviour
 			});
 			// The press sound replaces whatever clip Master2's AudioSource was playing.
 			this.Master2.GetComponent<AudioSource>().clip = this.dzwiek1;
-			this.Master2.GetComponent<AudioSource>().pitch = (float)1;
+			this.Master2.GetComponent<AudioSource>().pitch = 1;
 			this.Master2.GetComponent<AudioSource>().Play();
 		}
 		else
@@ -139,10 +138,6 @@ public class btnback2 : MonoBehaviour
 	/// </summary>
 	public virtual void OnClick()
 	{
-		this.UIMy.podstrona = (int)1;
-	}
-
-	public virtual void Main()
-	{
+		this.UIMy.podstrona = 1;
 	}
 }

@@ -1,5 +1,4 @@
 using Boo.Lang;
-using Boo.Lang.Runtime;
 using System;
 using System.Collections;
 using UnityEngine;
@@ -20,10 +19,9 @@ public class btnnnLOCK1 : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator OnClick()
 	{
-		var prawda = true;
 		// Swaps the coin text for the info notice, shows it for 3 seconds, shrinks it, then brings
 		// the coin text back at 1.18 scale.
-		if (RuntimeServices.EqualityOperator(this.napisyKasa.activeSelf, prawda))
+		if (this.napisyKasa.activeSelf)
 		{
 			this.napisyKasa.SetActive(false);
 			this.napisyInfo.SetActive(true);
@@ -40,7 +38,7 @@ public class btnnnLOCK1 : MonoBehaviour
 				{ "easetype", "easeOutElastic" },
 				{ "delay", 0 }
 			});
-			yield return new WaitForSeconds((int)3);
+			yield return new WaitForSeconds(3);
 			iTween.ScaleTo(napisyInfo, new Hash
 			{
 				{ "x", 0 },
@@ -51,7 +49,7 @@ public class btnnnLOCK1 : MonoBehaviour
 				{ "easetype", "easeInOutQuad" },
 				{ "delay", 0 }
 			});
-			yield return new WaitForSeconds((float)0.5f);
+			yield return new WaitForSeconds(0.5f);
 			this.napisyKasa.SetActive(true);
 			this.napisyKasa.transform.localScale = Vector3.zero;
 			iTween.ScaleTo(napisyKasa, new Hash
@@ -65,9 +63,5 @@ public class btnnnLOCK1 : MonoBehaviour
 				{ "delay", 0 }
 			});
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }
