@@ -26,8 +26,4 @@ public class btnAchivNew : MonoBehaviour
             uiAchiv.SendMessage("AnimStart");
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

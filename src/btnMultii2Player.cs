@@ -27,7 +27,4 @@ public class btnMultii2Player : MonoBehaviour {
 		yield return new WaitForSeconds((0.8F));
 		Application.LoadLevel("scena3");
 	}
-	
-	public virtual void Main (  )  {
-	}
 }

@@ -32,7 +32,4 @@ public class btnMultplayer : MonoBehaviour {
 		this.Master.audio.pitch = 1;
 		this.Master.audio.Play();
 	}
-	
-	public virtual void Main (  )  {
-	}
 }

@@ -24,7 +24,4 @@ public class btnOthers : MonoBehaviour {
 		uiSetings.SetActive(true);
 		uiSetings.SendMessage("AnimStart");
 	}
-	
-	public virtual void Main (  )  {
-	}
 }

@@ -13,10 +13,6 @@ public class btnnStats : MonoBehaviour
 	public virtual void OnClick()
 	{
 		// Setting podstrona to 2 asks OthersStart to show the stats sub-page.
-		matka.podstrona = (int)2;
-	}
-
-	public virtual void Main()
-	{
+		matka.podstrona = 2;
 	}
 }
