@@ -92,8 +92,4 @@ public class Bonus1 : MonoBehaviour
             AudioSourceObj.audio.Play();
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -139,8 +139,4 @@ public class Bonus1M1 : MonoBehaviour
             AudioSourceObj.audio.Play();
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -77,8 +77,4 @@ public class Pocisk1 : MonoBehaviour
 			Destroy(this.gameObject);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -73,8 +73,4 @@ public class Pocisk10 : MonoBehaviour
 			Zabij();
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -65,8 +65,4 @@ public class Pocisk2 : MonoBehaviour
 			Destroy(this.gameObject);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -90,8 +90,4 @@ public class Pocisk2a : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

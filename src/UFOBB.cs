@@ -18,10 +18,6 @@ public class UFOBB : MonoBehaviour
     {
     }
 
-    public virtual void Main()
-    {
-    }
-
     public UFOBB()
     {
     }

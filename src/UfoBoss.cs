@@ -230,8 +230,4 @@ public class UfoBoss : MonoBehaviour
             Destroy(gameObject);
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

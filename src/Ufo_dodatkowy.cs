@@ -107,10 +107,6 @@ public class Ufo_dodatkowy : MonoBehaviour
         }
     }
 
-    public virtual void Main()
-    {
-    }
-
     public Ufo_dodatkowy()
     {
         speed = 0.97f;

@@ -206,8 +206,4 @@ public class Ufo_maleM2 : MonoBehaviour
 
         Destroy(gameObject);
     }
-
-    public virtual void Main()
-    {
-    }
 }

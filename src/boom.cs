@@ -60,8 +60,4 @@ public class boom : MonoBehaviour
         aeg = (false);
         this.gameObject.SetActive(false);
     }
-
-    public virtual void Main()
-    {
-    }
 }

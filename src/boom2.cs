@@ -41,8 +41,4 @@ public class boom2 : MonoBehaviour
     public virtual void Update()
     {
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -40,8 +40,4 @@ public class boom3 : MonoBehaviour
     public virtual void Update()
     {
     }
-
-    public virtual void Main()
-    {
-    }
 }

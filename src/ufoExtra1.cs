@@ -256,7 +256,4 @@ public class ufoExtra1 : MonoBehaviour {
 
 	}
 	
-
-	public virtual void Main () {
-	}
 }

@@ -285,7 +285,4 @@ public class ufoExtra2 : MonoBehaviour {
 	}	
 	
 	
-	
-	public virtual void Main () {
-	}
 }

@@ -274,7 +274,4 @@ public class ufoExtra4 : MonoBehaviour {
 	}	
 	
 	
-	
-	public virtual void Main () {
-	}
 }
