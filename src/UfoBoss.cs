@@ -102,7 +102,6 @@ public class UfoBoss : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         float speedP = Organizer.SpeedP;
         Odleglosc();
         StartCoroutine_Auto(SoundPlay(odleglosc));
@@ -119,7 +118,7 @@ public class UfoBoss : MonoBehaviour
 
         // During a level change the boss is pushed outward. Within 0.3 of the planet this is
         // skipped, so the push cannot blow up through the division by a small distance.
-        if (Organizer.NowyLewel == flag && !(odleglosc <= 0.3f))
+        if (Organizer.NowyLewel && !(odleglosc <= 0.3f))
         {
             trans.position = trans.position + trans.position * ((Organizer.silaOddalnia + randomSpeed) / 1.5f) / (odleglosc * 40f) * Time.deltaTime;
         }

@@ -39,10 +39,9 @@ public class Ufo_dodatkowy : MonoBehaviour
 
     public virtual IEnumerator Eksplo()
     {
-        bool prawda = true;
         // boom is armed by Ufo_male; clearing it first makes sure the per-frame coroutine starts
         // fire only once.
-        if (this.boom == prawda)
+        if (this.boom)
         {
             this.boom = false;
             speed = 0.97f;
@@ -74,7 +73,6 @@ public class Ufo_dodatkowy : MonoBehaviour
 
     public virtual void Update()
     {
-        bool prawda = true;
         StartCoroutine_Auto(Eksplo());
         if (!rigidbody.isKinematic)
         {
@@ -94,7 +92,7 @@ public class Ufo_dodatkowy : MonoBehaviour
 
             // Once the object is nearly still, it becomes kinematic again and control returns to
             // Ufo_male with its reset flags cleared.
-            if (!(rigidbody.velocity.magnitude >= 0.1f) && a == prawda)
+            if (!(rigidbody.velocity.magnitude >= 0.1f) && a)
             {
                 rigidbody.isKinematic = true;
                 zronionr = true;

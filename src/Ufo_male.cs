@@ -99,8 +99,7 @@ public class Ufo_male : MonoBehaviour
 
     public virtual IEnumerator Check()
     {
-        bool prawda = true;
-        if (ufoGorace.activeSelf == prawda)
+        if (ufoGorace.activeSelf)
         {
             yield return new WaitForSeconds(0.3f);
             ufoGorace.SetActive(false);
@@ -109,10 +108,9 @@ public class Ufo_male : MonoBehaviour
 
     public virtual void Update()
     {
-        bool prawda = true;
         // While Stworzony is set, the first frame hands movement over to Ufo_dodatkowy. resetuj
         // then freezes all movement here until that script clears it.
-        if (Stworzony == prawda && !resetuj)
+        if (Stworzony && !resetuj)
         {
             resetuj = true;
             wObszarze = false;
@@ -128,7 +126,7 @@ public class Ufo_male : MonoBehaviour
         // Check starts every frame; any of those running 0.3 seconds after ufoGorace turns on
         // switches it off.
         StartCoroutine_Auto(Check());
-        if (ufoPlomienie.activeSelf == prawda)
+        if (ufoPlomienie.activeSelf)
         {
             OgonLook.enabled = true;
         }
@@ -159,7 +157,7 @@ public class Ufo_male : MonoBehaviour
                     trans.RotateAround(target, new Vector3(0f, 0f, 1f), spped2 * Time.deltaTime);
                     // Only active saucers count, so a disabled one does not keep the nearest value
                     // artificially low.
-                    if (!(odleglosc >= Organizer.GlobalOdlegosc) && gameObject.activeSelf == prawda)
+                    if (!(odleglosc >= Organizer.GlobalOdlegosc) && gameObject.activeSelf)
                     {
                         Organizer.GlobalOdlegosc = odleglosc;
                     }
@@ -187,7 +185,7 @@ public class Ufo_male : MonoBehaviour
 
                 // When wObszarze is set, odleglosc stays at its default of 0, so the outward push
                 // is skipped inside the zone.
-                if (Organizer.NowyLewel == prawda && !(odleglosc <= 0.3f))
+                if (Organizer.NowyLewel && !(odleglosc <= 0.3f))
                 {
                     trans.position = trans.position + trans.position * Organizer.silaOddalnia / (odleglosc * 40f) * Time.deltaTime;
                 }
@@ -218,13 +216,12 @@ public class Ufo_male : MonoBehaviour
 
     public virtual void Dostalem()
     {
-        bool prawda = true;
         if (!a1)
         {
             a1 = true;
             // a1 makes a saucer decrement LiczbaUfo only once, however many hits land.
             Organizer.LiczbaUfo--;
-            if (ufoGorace.activeSelf == prawda)
+            if (ufoGorace.activeSelf)
             {
                 magnebat = false;
                 ufoGorace.SetActive(false);

@@ -48,7 +48,6 @@ public class Ufo_maleM2 : MonoBehaviour
 
     public virtual void Start()
     {
-        bool prawda = true;
         // The integer overload is exclusive of 4, so exactly one of the three rock variants gets
         // enabled.
         float los = UnityEngine.Random.Range(1, 4);
@@ -78,7 +77,7 @@ public class Ufo_maleM2 : MonoBehaviour
         pozycjaLokalna.z = 0f;
         trans.localPosition = pozycjaLokalna;
         // With Stworzony set, movement goes to ufo_dodatkowyM2 and this script disables itself.
-        if (Stworzony == prawda)
+        if (Stworzony)
         {
             dodatkowy = (ufo_dodatkowyM2)GetComponent(typeof(ufo_dodatkowyM2));
             male = (Ufo_maleM2)GetComponent(typeof(Ufo_maleM2));

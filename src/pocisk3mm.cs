@@ -30,7 +30,6 @@ public class pocisk3mm : MonoBehaviour {
 	}
 	
 	public virtual void Update () {
-		bool a = true ;
 		// Started every frame, but a1 lets the trail shrink by 0.01 only once per 0.01 s wait.
 		StartCoroutine (trailll ());
 		// Orbits srodek at speed degrees per second, 360 giving one turn per second, while
@@ -39,7 +38,7 @@ public class pocisk3mm : MonoBehaviour {
 		if( gora == false ){
 			trans.Translate (0.3f * Time.deltaTime, 0, 0);
 		}
-		if( gora == a ){
+		if( gora ){
 			trans.Translate (-0.3f * Time.deltaTime, 0, 0);
 		}
 		// Needs a fifth hit to exceed 4, which then destroys the bullet.

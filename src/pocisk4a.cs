@@ -34,7 +34,6 @@ public class pocisk4a : MonoBehaviour
     /// </summary>
     public virtual void  Move () 
     {
-        bool b = true;
 
         if (!(this.ogon.time <= 0))
         {
@@ -58,7 +57,7 @@ public class pocisk4a : MonoBehaviour
             this.a = true;
         }
         
-        if (this.a == b && this.speed < 5)
+        if (this.a && this.speed < 5)
         {
             this.speed += 0.5f;
         }

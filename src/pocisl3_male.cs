@@ -38,7 +38,6 @@ public class pocisl3_male : MonoBehaviour
     /// </summary>
     public virtual void  Update () 
     {
-        bool b = true;
         StartCoroutine(trailll());
         this.trans.RotateAround(this.srodek.position, new Vector3(0, 0, -1), this.speed * Time.deltaTime);
         if (!this.gora)
@@ -46,7 +45,7 @@ public class pocisl3_male : MonoBehaviour
             this.trans.Translate(0.3f * Time.deltaTime, 0, 0);
         }
         
-        if (this.gora == b)
+        if (this.gora)
         {
             this.trans.Translate(-0.3f * Time.deltaTime, 0, 0);
         }

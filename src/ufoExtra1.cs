@@ -95,7 +95,6 @@ public class ufoExtra1 : MonoBehaviour {
 	}
 
 	public virtual void Update () {
-		bool  trueone = true;
 		
 		StartCoroutine (OblsugaOgonu ());
 
@@ -126,7 +125,7 @@ public class ufoExtra1 : MonoBehaviour {
 
 		trans.RotateAround(Vector3.zero, new Vector3(0,0,1), speed * Time.deltaTime);
 		
-		if (Organizer.NowyLewel == trueone) {
+		if (Organizer.NowyLewel) {
 			if (odleglosc > 0.3f) {
 			
 				

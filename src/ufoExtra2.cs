@@ -129,7 +129,6 @@ public class ufoExtra2 : MonoBehaviour {
 	}
 	
 	public virtual void Update () {
-		bool  trueone = true;
 		Odleglosc ();
 		StartCoroutine(ObslugaPreksoci());
 
@@ -161,7 +160,7 @@ public class ufoExtra2 : MonoBehaviour {
 		trans.RotateAround(Vector3.zero, new Vector3(0,0,1), speedd * Time.deltaTime);
 
 
-		if (Organizer.NowyLewel == trueone) {
+		if (Organizer.NowyLewel) {
 			if (odleglosc > 0.3f) {
 				
 				
@@ -222,11 +221,10 @@ public class ufoExtra2 : MonoBehaviour {
 	}
 	
 	public void OnTriggerEnter (Collider other) {
-		bool  trueone = true;
 		if (other.gameObject.tag == "Pocisk") {
 			// Hits are ignored until Start has waited 0.3 seconds and set gotowyDoZabicia, so a
 			// spawn from a blast is not destroyed by that same blast.
-			if (gotowyDoZabicia == trueone) {
+			if (gotowyDoZabicia) {
 				if (!a) {
 					a = true;
 					Organizer.BezPudla ++;
@@ -237,7 +235,7 @@ public class ufoExtra2 : MonoBehaviour {
 			
 		} else {
 			if (other.gameObject.tag == "Boom2") {
-				if (gotowyDoZabicia == trueone) {
+				if (gotowyDoZabicia) {
 					if (!a) {
 						a = true;
 						Dostalem ();
@@ -246,7 +244,7 @@ public class ufoExtra2 : MonoBehaviour {
 				
 			} else {
 				if (other.gameObject.tag == "Boom") {
-					if (gotowyDoZabicia == trueone) {
+					if (gotowyDoZabicia) {
 						if (!a) {
 							a = true;
 							Dostalem ();

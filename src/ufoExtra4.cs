@@ -121,7 +121,6 @@ public class ufoExtra4 : MonoBehaviour {
 	}
 	
 	public virtual void Update () {
-		bool  trueone = true;
 		Odleglosc ();
 		StartCoroutine(ObslugaPreksoci());
 		
@@ -155,7 +154,7 @@ public class ufoExtra4 : MonoBehaviour {
 		trans.RotateAround(Vector3.zero, new Vector3(0,0,1), speedd * Time.deltaTime);
 		
 		
-		if (Organizer.NowyLewel == trueone) {
+		if (Organizer.NowyLewel) {
 			if (odleglosc > 0.3f) {
 				
 				
@@ -213,10 +212,9 @@ public class ufoExtra4 : MonoBehaviour {
 	}
 	
 	public void OnTriggerEnter (Collider other) {
-		bool  trueone = true;
 		if (other.gameObject.tag == "Pocisk") {
 			// Hits count only after Start has waited 0.3 seconds and set gotowyDoZabicia.
-			if (gotowyDoZabicia == trueone) {
+			if (gotowyDoZabicia) {
 				if (!a) {
 					a = true;
 					Organizer.BezPudla ++;
@@ -227,7 +225,7 @@ public class ufoExtra4 : MonoBehaviour {
 			
 		} else {
 			if (other.gameObject.tag == "Boom2") {
-				if (gotowyDoZabicia == trueone) {
+				if (gotowyDoZabicia) {
 					if (!a) {
 						a = true;
 						Dostalem ();
@@ -236,7 +234,7 @@ public class ufoExtra4 : MonoBehaviour {
 				
 			} else {
 				if (other.gameObject.tag == "Boom") {
-					if (gotowyDoZabicia == trueone) {
+					if (gotowyDoZabicia) {
 						if (!a) {
 							a = true;
 							Dostalem ();

@@ -54,7 +54,6 @@ public class ufo_ : MonoBehaviour {
 	}
 	
 	public void Update () {
-    bool up = true;
 	if(!magnebat){
 
 		float odl = Vector3.Distance(trans.position, Vector3.zero);//obliczanie odległości obiektu od centrum
@@ -92,7 +91,7 @@ public class ufo_ : MonoBehaviour {
             }
         // Extra outward push while a new level starts; skipped within 0.3 units so the 1/(odl*40)
         // term cannot blow up near the centre.
-        if (Organizer.NowyLewel == up && odl > 0.3f) {trans.position += trans.position * Organizer.silaOddalnia/(odl*40) *Time.deltaTime;}
+        if (Organizer.NowyLewel && odl > 0.3f) {trans.position += trans.position * Organizer.silaOddalnia/(odl*40) *Time.deltaTime;}
     float nowarota = trans.localEulerAngles.z + randoml * Time.deltaTime;
 	var r = trans.localEulerAngles;
 	r.z = nowarota;

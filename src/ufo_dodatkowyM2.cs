@@ -67,7 +67,6 @@ public class ufo_dodatkowyM2 : MonoBehaviour {
 	
      public void Update()
      {
-	bool up = true;
 	//wytłumianie pędu obiektu
 	rigidbody.velocity = rigidbody.velocity * speed; //zmniejszenie pędu
          if(zronionr == false)
@@ -76,7 +75,7 @@ public class ufo_dodatkowyM2 : MonoBehaviour {
              // slows faster over time.
              if(speed > 0.88f){speed -= 0.01f;}
                 //jeżeli velocity obiektu spadnie poniżej 0.1 po upływie 0.6 sekundy od wyrzutu
-                    if(rigidbody.velocity.magnitude < 0.1f && a == up)
+                    if(rigidbody.velocity.magnitude < 0.1f && a)
                     {
                         //Znajdź skrypt Ufo_maleM2 dla danego obiektu
                         Ufo_maleM2 skrypt2 = GetComponent(typeof(Ufo_maleM2))as Ufo_maleM2;
