@@ -55,8 +55,7 @@ public class Ufo_dodatkowy : MonoBehaviour
             // object before the blast has moved it.
             yield return new WaitForSeconds(0.6f);
             a = true;
-            float randdddd = UnityEngine.Random.Range(2.132f, 5.232f);
-            yield return new WaitForSeconds(randdddd);
+            yield return new WaitForSeconds(UnityEngine.Random.Range(2.132f, 5.232f));
             // This is a fallback that hands control back to Ufo_male after 2.1–5.2 seconds if the
             // object never slowed below the threshold.
             if (!zronionr)

@@ -21,10 +21,8 @@ public class boom : MonoBehaviour
 
     public virtual void Start()
     {
-        int angle = 0;
-        angle = UnityEngine.Random.Range(0, 360);
         Vector3 angles = this.transform.localEulerAngles;
-        angles.z = (angle);
+        angles.z = UnityEngine.Random.Range(0, 360);
         this.transform.localEulerAngles = (angles);
     }
 
@@ -32,7 +30,7 @@ public class boom : MonoBehaviour
     {
         // aeg stops a second coroutine starting while one is running; it is cleared just before
         // deactivating so the next activation runs again.
-        if ((aeg == false))
+        if (aeg == false)
         {
             aeg = true;
             StartCoroutine(Wybuch());
@@ -46,14 +44,13 @@ public class boom : MonoBehaviour
         // must be valid then.
         Organizer.ZliczaneStrzaly[Organizer.IDStrzalu] = (Organizer.ZliczaneStrzaly[Organizer.IDStrzalu] + 1);
         this.transform.localScale = (new Vector3(0, 0, 0));
-        GameObject target = this.gameObject;
         Hash args = new Hash();
         args.Add("x", (scala));
         args.Add("y", (scala));
         args.Add("z", (scala));
         args.Add("time", (0.6f));
         args.Add("easetype", ("easeOutQuad"));
-        iTween.ScaleTo(target, (args));
+        iTween.ScaleTo(this.gameObject, args);
         // The wait of 0.7 s is longer than the 0.6 s tween, so the full scale is reached before
         // the object is hidden.
         yield return new WaitForSeconds(0.7f);

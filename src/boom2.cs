@@ -24,14 +24,13 @@ public class boom2 : MonoBehaviour
         Organizer.BoomPozycja = (this.transform.position);
         Organizer.ZliczaneStrzaly[Organizer.IDStrzalu] = (Organizer.ZliczaneStrzaly[Organizer.IDStrzalu] + 1);
         this.transform.localScale = (new Vector3(0, 0, 0));
-        GameObject target = this.gameObject;
         Hash args = new Hash();
         args.Add("x", (scala));
         args.Add("y", (scala));
         args.Add("z", (scala));
         args.Add("time", (0.1f));
         args.Add("easetype", ("easeOutQuad"));
-        iTween.ScaleTo(target, (args));
+        iTween.ScaleTo(this.gameObject, args);
         // The wait equals the tween time, so the object may be destroyed just as the scale reaches
         // its end.
         yield return new WaitForSeconds(0.1f);

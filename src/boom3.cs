@@ -25,14 +25,13 @@ public class boom3 : MonoBehaviour
         // shot was fired.
         Organizer.ZliczaneStrzaly[Organizer.IDStrzalu] = (Organizer.ZliczaneStrzaly[Organizer.IDStrzalu] + 1);
         this.transform.localScale = (new Vector3(0, 0, 0));
-        GameObject target = this.gameObject;
         Hash args = new Hash();
         args.Add("x", (scala));
         args.Add("y", (scala));
         args.Add("z", (scala));
         args.Add("time", (0.1f));
         args.Add("easetype", ("easeOutQuad"));
-        iTween.ScaleTo(target, (args));
+        iTween.ScaleTo(this.gameObject, args);
         yield return new WaitForSeconds(0.1f);
         UnityEngine.Object.Destroy(this.gameObject);
     }

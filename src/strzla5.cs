@@ -35,11 +35,10 @@ public class strzla5 : MonoBehaviour
 	/// </summary>
 	public virtual void Update ()
 	{
-		float temp = 0;
-		Vector3 t = trans.position;
+		Vector3 pozycja = trans.position;
 		// Every frame z is pinned to 0, which keeps the shot in the play plane.
-		t.z = temp;
-		trans.position = t;
+		pozycja.z = 0;
+		trans.position = pozycja;
 		Zniszcz ();
 	}
 

@@ -143,11 +143,9 @@ public class ufoExtra2 : MonoBehaviour {
 		float selfSearchDistance = Organizer.SpeedP;
 		// The tail length follows the current share of top speed; at half of MaxSpeed plus
 		// randomSpeed the tail x scale is 0.5, and a zero denominator would make it infinite.
-		float nowa = Mathf.Abs (speed / ((Organizer.MaxSpeed + randomSpeed)));
-		
-		var ohh = ogontTrams.localScale;
-		ohh.x = nowa;
-		ogontTrams.localScale = ohh;
+		var skalaOgona = ogontTrams.localScale;
+		skalaOgona.x = Mathf.Abs (speed / (Organizer.MaxSpeed + randomSpeed));
+		ogontTrams.localScale = skalaOgona;
 
 		
 		// Here odlSepped is added beside the speed term rather than to it, so near the planet the

@@ -135,11 +135,9 @@ public class ufoExtra4 : MonoBehaviour {
 			odlSepped = 0;
 		
 		float selfSearchDistance = Organizer.SpeedP;
-		float nowa = Mathf.Abs (speed / ((Organizer.MaxSpeed + randomSpeed)));
-		
-		var ohh = ogontTrams.localScale;
-		ohh.x = nowa;
-		ogontTrams.localScale = ohh;
+		var skalaOgona = ogontTrams.localScale;
+		skalaOgona.x = Mathf.Abs (speed / (Organizer.MaxSpeed + randomSpeed));
+		ogontTrams.localScale = skalaOgona;
 		
 		// Within 1 unit the inward move stops, so only SpeedP and the level-change push can still
 		// move the saucer, and the other divisions stay away from a zero distance.
