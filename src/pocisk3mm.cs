@@ -42,7 +42,7 @@ public class pocisk3mm : MonoBehaviour {
 			trans.Translate (-0.3f * Time.deltaTime, 0, 0);
 		}
 		// Needs a fifth hit to exceed 4, which then destroys the bullet.
-		if( ( naliczanie > 4 ) ){
+		if( naliczanie > 4 ){
 			Destroy(gameObject);
 		}
 	}
@@ -61,19 +61,19 @@ public class pocisk3mm : MonoBehaviour {
 	public virtual void OnTriggerEnter (Collider other) {
 		// Large Ufo always takes hits; small ufo_male reacts only to the left or right launcher's
 		// clones, with a different message each.
-		if( ( (other.gameObject).name == "Ufo" ) ){
+		if( other.gameObject.name == "Ufo" ){
 			if( naliczanie < 5 ){
 				naliczanie++;
 				other.gameObject.SendMessage ("Dostalem");
 			}
 		}
-		else if( ( ( (other.gameObject).name == "ufo_male" ) && ( matka.name == "Pocisk3ML(Clone)" ) ) ){
+		else if( other.gameObject.name == "ufo_male" && matka.name == "Pocisk3ML(Clone)" ){
 			if( naliczanie < 5 ){
 				naliczanie++;
 				other.gameObject.SendMessage ("Dostalem");
 			}
 		}
-		else if( ( ( (other.gameObject).name == "ufo_male" ) && ( matka.name == "Pocisk3MR(Clone)" ) ) ){
+		else if( other.gameObject.name == "ufo_male" && matka.name == "Pocisk3MR(Clone)" ){
 			if( naliczanie < 5 ){
 				naliczanie++;
 				other.gameObject.SendMessage ("Dostalem2");

@@ -19,7 +19,7 @@ public class pocisk4a : MonoBehaviour
 
     public virtual void  Start () 
     {
-        this.ogon = ((TrailRenderer)this.GetComponent(typeof(TrailRenderer)));
+        this.ogon = (TrailRenderer)this.GetComponent(typeof(TrailRenderer));
         this.trans = this.gameObject.transform;
     }
 

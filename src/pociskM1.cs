@@ -30,7 +30,7 @@ public class pociskm1 : MonoBehaviour
         this.AudioSource1o.audio.pitch = 1;
         this.AudioSource1o.audio.volume = 1;
         this.AudioSource1o.audio.Play();
-        this.trial = ((TrailRenderer)this.gameObject.GetComponent(typeof(TrailRenderer)));
+        this.trial = (TrailRenderer)this.gameObject.GetComponent(typeof(TrailRenderer));
 
         // Shot counters are keyed on the instantiated name, so renaming the prefab stops counting.
         // IDStrzalu cycles 0 to 10 and then wraps to 0.

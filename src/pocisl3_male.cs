@@ -26,7 +26,7 @@ public class pocisl3_male : MonoBehaviour
 
     public virtual IEnumerator Start () 
     {
-        this.trail = ((TrailRenderer)this.GetComponent(typeof(TrailRenderer)));
+        this.trail = (TrailRenderer)this.GetComponent(typeof(TrailRenderer));
         this.trans = this.gameObject.transform;
         yield return new WaitForSeconds(this.life);
         Component.Destroy(this.gameObject);

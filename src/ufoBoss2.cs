@@ -78,7 +78,7 @@ public class ufoBoss2 : MonoBehaviour
 				trans.position -= trans.position * ((Organizer.MaxSpeed + odlSepped + randomSpeed) / (odleglosc * 2)) * Time.deltaTime;
 				// A negative SpeedP makes this term push the saucer outward.
 				if (SpeedP <= 0)
-						trans.position -= trans.position * ((((SpeedP * 1.5f))) / (odleglosc * 2)) * Time.deltaTime;
+						trans.position -= trans.position * ((SpeedP * 1.5f) / (odleglosc * 2)) * Time.deltaTime;
 		// During a new level the saucer is pushed outward while it is farther than 0.3 from the
 		// planet.
 		if (Organizer.NowyLewel == true){
