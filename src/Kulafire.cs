@@ -46,9 +46,9 @@ public virtual IEnumerator Zabij() {
 	yield return new WaitForSeconds(0.1f);
 		// The explosion is placed at z -0.02 and parented to PanelCenter, which Start requires to
 		// exist. It is spawned at zero scale.
-		GameObject ob = (GameObject)GameObject.Instantiate(booMM, new Vector3(transform.position.x, transform.position.y, -0.02f), transform.rotation);
-		ob.transform.parent = PanelC;
-		ob.transform.localScale = new Vector3(0, 0, 0);
+		GameObject wybuch = (GameObject)GameObject.Instantiate(booMM, new Vector3(transform.position.x, transform.position.y, -0.02f), transform.rotation);
+		wybuch.transform.parent = PanelC;
+		wybuch.transform.localScale = new Vector3(0, 0, 0);
 		Destroy(gameObject);
 		}
 		

@@ -49,8 +49,8 @@ public class Ufo_dodatkowy : MonoBehaviour
             rigidbody.useGravity = false;
             // The integer overload gives -5 to 179; a negative force pulls instead of pushing.
             float sila = UnityEngine.Random.Range(-5, 180);
-            float randdd = UnityEngine.Random.Range(-0.3f, 0.5f);
-            rigidbody.AddExplosionForce(sila, new Vector3(pozycjaUfo.x + randdd, pozycjaUfo.y + randdd, pozycjaUfo.z), 2f);
+            float rozrzut = UnityEngine.Random.Range(-0.3f, 0.5f);
+            rigidbody.AddExplosionForce(sila, new Vector3(pozycjaUfo.x + rozrzut, pozycjaUfo.y + rozrzut, pozycjaUfo.z), 2f);
             // a is set only after 0.6 seconds, so the slow-down check in Update cannot settle the
             // object before the blast has moved it.
             yield return new WaitForSeconds(0.6f);

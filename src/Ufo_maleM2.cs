@@ -115,15 +115,15 @@ public class Ufo_maleM2 : MonoBehaviour
 
         if (!(trans.localPosition.y >= -400f) && !Organizer3.Koniec)
         {
-            Vector3 localPosition2 = trans.localPosition;
-            localPosition2.y = 380f;
-            trans.localPosition = localPosition2;
+            Vector3 localPosition = trans.localPosition;
+            localPosition.y = 380f;
+            trans.localPosition = localPosition;
         }
 
         // z is forced to 0 every frame so the object stays on the UI plane.
-        Vector3 x = trans.localPosition;
-        x.z = 0f;
-        trans.localPosition = x;
+        Vector3 pozycjaLokalna = trans.localPosition;
+        pozycjaLokalna.z = 0f;
+        trans.localPosition = pozycjaLokalna;
     }
 
     public virtual void Dostalem()

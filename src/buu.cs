@@ -31,11 +31,11 @@ public class buu : MonoBehaviour {
         if (!a)
         {
             a = true;
-            GameObject p = (GameObject)Instantiate(boo, new Vector3(transform.position.x, transform.position.y, -0.02f), transform.rotation);
+            GameObject efekt = (GameObject)Instantiate(boo, new Vector3(transform.position.x, transform.position.y, -0.02f), transform.rotation);
             // Parenting under PanelCenter and then resetting local scale to 1 keeps the spawned
             // effect at unit size in panel space.
-            p.transform.parent = PanelC;
-            p.transform.localScale = new Vector3 (1,1,1);
+            efekt.transform.parent = PanelC;
+            efekt.transform.localScale = new Vector3 (1,1,1);
         
         }             
         Destroy(gameObject);

@@ -99,9 +99,9 @@ public class ufoBoss2 : MonoBehaviour
 				if (wybuchl != true) {
 						Organizer.trafioneBonusowe += 1;
 						Organizer.iloscUfoBoss -= 1;
-						GameObject t = (GameObject)GameObject.Instantiate (Boom, trans.position, trans.rotation);
-						t.transform.parent = PanelC;
-						t.transform.position = trans.position;
+						GameObject wybuch = (GameObject)GameObject.Instantiate (Boom, trans.position, trans.rotation);
+						wybuch.transform.parent = PanelC;
+						wybuch.transform.position = trans.position;
 						AudioSource2.audio.clip = audioBoom;
 						AudioSource2.audio.pitch = 1;
 						AudioSource2.audio.volume = 1;
@@ -153,11 +153,11 @@ public class ufoBoss2 : MonoBehaviour
 						if(spadl != true){
 								Organizer.iloscUfoBoss -= 1;
 								spadl = true;
-								GameObject t = (GameObject)GameObject.Instantiate (boom1, trans.position, trans.rotation);
+								GameObject wybuch = (GameObject)GameObject.Instantiate (boom1, trans.position, trans.rotation);
 								// After parenting to PanelC, the position is set back to the
 								// saucer's world position.
-								t.transform.parent = PanelC;
-								t.transform.position = trans.position;						
+								wybuch.transform.parent = PanelC;
+								wybuch.transform.position = trans.position;						
 						
 								if (Organizer.LiczbaPartikli < 30) {
 										Organizer.LiczbaPartikli += 1;

@@ -93,9 +93,9 @@ public class ufo_ : MonoBehaviour {
         // term cannot blow up near the centre.
         if (Organizer.NowyLewel && odl > 0.3f) {trans.position += trans.position * Organizer.silaOddalnia/(odl*40) *Time.deltaTime;}
     float nowarota = trans.localEulerAngles.z + randoml * Time.deltaTime;
-	var r = trans.localEulerAngles;
-	r.z = nowarota;
-    trans.localEulerAngles = r;
+	var katy = trans.localEulerAngles;
+	katy.z = nowarota;
+    trans.localEulerAngles = katy;
 		}
 		else {DotknietyPrzezMagnez();}
 	}
