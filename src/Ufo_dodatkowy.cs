@@ -39,10 +39,9 @@ public class Ufo_dodatkowy : MonoBehaviour
 
     public virtual IEnumerator Eksplo()
     {
-        bool prawda = true;
         // boom is armed by Ufo_male; clearing it first makes sure the per-frame coroutine starts
         // fire only once.
-        if (this.boom == prawda)
+        if (this.boom)
         {
             this.boom = false;
             speed = 0.97f;
@@ -50,14 +49,13 @@ public class Ufo_dodatkowy : MonoBehaviour
             rigidbody.useGravity = false;
             // The integer overload gives -5 to 179; a negative force pulls instead of pushing.
             float sila = UnityEngine.Random.Range(-5, 180);
-            float randdd = UnityEngine.Random.Range(-0.3f, 0.5f);
-            rigidbody.AddExplosionForce(sila, new Vector3(pozycjaUfo.x + randdd, pozycjaUfo.y + randdd, pozycjaUfo.z), 2f);
+            float rozrzut = UnityEngine.Random.Range(-0.3f, 0.5f);
+            rigidbody.AddExplosionForce(sila, new Vector3(pozycjaUfo.x + rozrzut, pozycjaUfo.y + rozrzut, pozycjaUfo.z), 2f);
             // a is set only after 0.6 seconds, so the slow-down check in Update cannot settle the
             // object before the blast has moved it.
             yield return new WaitForSeconds(0.6f);
             a = true;
-            float randdddd = UnityEngine.Random.Range(2.132f, 5.232f);
-            yield return new WaitForSeconds(randdddd);
+            yield return new WaitForSeconds(UnityEngine.Random.Range(2.132f, 5.232f));
             // This is a fallback that hands control back to Ufo_male after 2.1–5.2 seconds if the
             // object never slowed below the threshold.
             if (!zronionr)
@@ -74,7 +72,6 @@ public class Ufo_dodatkowy : MonoBehaviour
 
     public virtual void Update()
     {
-        bool prawda = true;
         StartCoroutine_Auto(Eksplo());
         if (!rigidbody.isKinematic)
         {
@@ -94,7 +91,7 @@ public class Ufo_dodatkowy : MonoBehaviour
 
             // Once the object is nearly still, it becomes kinematic again and control returns to
             // Ufo_male with its reset flags cleared.
-            if (!(rigidbody.velocity.magnitude >= 0.1f) && a == prawda)
+            if (!(rigidbody.velocity.magnitude >= 0.1f) && a)
             {
                 rigidbody.isKinematic = true;
                 zronionr = true;
@@ -105,10 +102,6 @@ public class Ufo_dodatkowy : MonoBehaviour
                 a = false;
             }
         }
-    }
-
-    public virtual void Main()
-    {
     }
 
     public Ufo_dodatkowy()

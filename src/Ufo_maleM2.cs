@@ -48,7 +48,6 @@ public class Ufo_maleM2 : MonoBehaviour
 
     public virtual void Start()
     {
-        bool prawda = true;
         // The integer overload is exclusive of 4, so exactly one of the three rock variants gets
         // enabled.
         float los = UnityEngine.Random.Range(1, 4);
@@ -78,7 +77,7 @@ public class Ufo_maleM2 : MonoBehaviour
         pozycjaLokalna.z = 0f;
         trans.localPosition = pozycjaLokalna;
         // With Stworzony set, movement goes to ufo_dodatkowyM2 and this script disables itself.
-        if (Stworzony == prawda)
+        if (Stworzony)
         {
             dodatkowy = (ufo_dodatkowyM2)GetComponent(typeof(ufo_dodatkowyM2));
             male = (Ufo_maleM2)GetComponent(typeof(Ufo_maleM2));
@@ -116,15 +115,15 @@ public class Ufo_maleM2 : MonoBehaviour
 
         if (!(trans.localPosition.y >= -400f) && !Organizer3.Koniec)
         {
-            Vector3 localPosition2 = trans.localPosition;
-            localPosition2.y = 380f;
-            trans.localPosition = localPosition2;
+            Vector3 localPosition = trans.localPosition;
+            localPosition.y = 380f;
+            trans.localPosition = localPosition;
         }
 
         // z is forced to 0 every frame so the object stays on the UI plane.
-        Vector3 x = trans.localPosition;
-        x.z = 0f;
-        trans.localPosition = x;
+        Vector3 pozycjaLokalna = trans.localPosition;
+        pozycjaLokalna.z = 0f;
+        trans.localPosition = pozycjaLokalna;
     }
 
     public virtual void Dostalem()
@@ -205,9 +204,5 @@ public class Ufo_maleM2 : MonoBehaviour
         }
 
         Destroy(gameObject);
-    }
-
-    public virtual void Main()
-    {
     }
 }

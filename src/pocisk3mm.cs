@@ -30,7 +30,6 @@ public class pocisk3mm : MonoBehaviour {
 	}
 	
 	public virtual void Update () {
-		bool a = true ;
 		// Started every frame, but a1 lets the trail shrink by 0.01 only once per 0.01 s wait.
 		StartCoroutine (trailll ());
 		// Orbits srodek at speed degrees per second, 360 giving one turn per second, while
@@ -39,11 +38,11 @@ public class pocisk3mm : MonoBehaviour {
 		if( gora == false ){
 			trans.Translate (0.3f * Time.deltaTime, 0, 0);
 		}
-		if( gora == a ){
+		if( gora ){
 			trans.Translate (-0.3f * Time.deltaTime, 0, 0);
 		}
 		// Needs a fifth hit to exceed 4, which then destroys the bullet.
-		if( ( naliczanie > 4 ) ){
+		if( naliczanie > 4 ){
 			Destroy(gameObject);
 		}
 	}
@@ -62,19 +61,19 @@ public class pocisk3mm : MonoBehaviour {
 	public virtual void OnTriggerEnter (Collider other) {
 		// Large Ufo always takes hits; small ufo_male reacts only to the left or right launcher's
 		// clones, with a different message each.
-		if( ( (other.gameObject).name == "Ufo" ) ){
+		if( other.gameObject.name == "Ufo" ){
 			if( naliczanie < 5 ){
 				naliczanie++;
 				other.gameObject.SendMessage ("Dostalem");
 			}
 		}
-		else if( ( ( (other.gameObject).name == "ufo_male" ) && ( matka.name == "Pocisk3ML(Clone)" ) ) ){
+		else if( other.gameObject.name == "ufo_male" && matka.name == "Pocisk3ML(Clone)" ){
 			if( naliczanie < 5 ){
 				naliczanie++;
 				other.gameObject.SendMessage ("Dostalem");
 			}
 		}
-		else if( ( ( (other.gameObject).name == "ufo_male" ) && ( matka.name == "Pocisk3MR(Clone)" ) ) ){
+		else if( other.gameObject.name == "ufo_male" && matka.name == "Pocisk3MR(Clone)" ){
 			if( naliczanie < 5 ){
 				naliczanie++;
 				other.gameObject.SendMessage ("Dostalem2");

@@ -129,7 +129,6 @@ public class ufoExtra2 : MonoBehaviour {
 	}
 	
 	public virtual void Update () {
-		bool  trueone = true;
 		Odleglosc ();
 		StartCoroutine(ObslugaPreksoci());
 
@@ -144,11 +143,9 @@ public class ufoExtra2 : MonoBehaviour {
 		float selfSearchDistance = Organizer.SpeedP;
 		// The tail length follows the current share of top speed; at half of MaxSpeed plus
 		// randomSpeed the tail x scale is 0.5, and a zero denominator would make it infinite.
-		float nowa = Mathf.Abs (speed / ((Organizer.MaxSpeed + randomSpeed)));
-		
-		var ohh = ogontTrams.localScale;
-		ohh.x = nowa;
-		ogontTrams.localScale = ohh;
+		var skalaOgona = ogontTrams.localScale;
+		skalaOgona.x = Mathf.Abs (speed / (Organizer.MaxSpeed + randomSpeed));
+		ogontTrams.localScale = skalaOgona;
 
 		
 		// Here odlSepped is added beside the speed term rather than to it, so near the planet the
@@ -161,7 +158,7 @@ public class ufoExtra2 : MonoBehaviour {
 		trans.RotateAround(Vector3.zero, new Vector3(0,0,1), speedd * Time.deltaTime);
 
 
-		if (Organizer.NowyLewel == trueone) {
+		if (Organizer.NowyLewel) {
 			if (odleglosc > 0.3f) {
 				
 				
@@ -222,11 +219,10 @@ public class ufoExtra2 : MonoBehaviour {
 	}
 	
 	public void OnTriggerEnter (Collider other) {
-		bool  trueone = true;
 		if (other.gameObject.tag == "Pocisk") {
 			// Hits are ignored until Start has waited 0.3 seconds and set gotowyDoZabicia, so a
 			// spawn from a blast is not destroyed by that same blast.
-			if (gotowyDoZabicia == trueone) {
+			if (gotowyDoZabicia) {
 				if (!a) {
 					a = true;
 					Organizer.BezPudla ++;
@@ -237,7 +233,7 @@ public class ufoExtra2 : MonoBehaviour {
 			
 		} else {
 			if (other.gameObject.tag == "Boom2") {
-				if (gotowyDoZabicia == trueone) {
+				if (gotowyDoZabicia) {
 					if (!a) {
 						a = true;
 						Dostalem ();
@@ -246,7 +242,7 @@ public class ufoExtra2 : MonoBehaviour {
 				
 			} else {
 				if (other.gameObject.tag == "Boom") {
-					if (gotowyDoZabicia == trueone) {
+					if (gotowyDoZabicia) {
 						if (!a) {
 							a = true;
 							Dostalem ();
@@ -285,7 +281,4 @@ public class ufoExtra2 : MonoBehaviour {
 	}	
 	
 	
-	
-	public virtual void Main () {
-	}
 }

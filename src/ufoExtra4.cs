@@ -121,7 +121,6 @@ public class ufoExtra4 : MonoBehaviour {
 	}
 	
 	public virtual void Update () {
-		bool  trueone = true;
 		Odleglosc ();
 		StartCoroutine(ObslugaPreksoci());
 		
@@ -136,11 +135,9 @@ public class ufoExtra4 : MonoBehaviour {
 			odlSepped = 0;
 		
 		float selfSearchDistance = Organizer.SpeedP;
-		float nowa = Mathf.Abs (speed / ((Organizer.MaxSpeed + randomSpeed)));
-		
-		var ohh = ogontTrams.localScale;
-		ohh.x = nowa;
-		ogontTrams.localScale = ohh;
+		var skalaOgona = ogontTrams.localScale;
+		skalaOgona.x = Mathf.Abs (speed / (Organizer.MaxSpeed + randomSpeed));
+		ogontTrams.localScale = skalaOgona;
 		
 		// Within 1 unit the inward move stops, so only SpeedP and the level-change push can still
 		// move the saucer, and the other divisions stay away from a zero distance.
@@ -155,7 +152,7 @@ public class ufoExtra4 : MonoBehaviour {
 		trans.RotateAround(Vector3.zero, new Vector3(0,0,1), speedd * Time.deltaTime);
 		
 		
-		if (Organizer.NowyLewel == trueone) {
+		if (Organizer.NowyLewel) {
 			if (odleglosc > 0.3f) {
 				
 				
@@ -213,10 +210,9 @@ public class ufoExtra4 : MonoBehaviour {
 	}
 	
 	public void OnTriggerEnter (Collider other) {
-		bool  trueone = true;
 		if (other.gameObject.tag == "Pocisk") {
 			// Hits count only after Start has waited 0.3 seconds and set gotowyDoZabicia.
-			if (gotowyDoZabicia == trueone) {
+			if (gotowyDoZabicia) {
 				if (!a) {
 					a = true;
 					Organizer.BezPudla ++;
@@ -227,7 +223,7 @@ public class ufoExtra4 : MonoBehaviour {
 			
 		} else {
 			if (other.gameObject.tag == "Boom2") {
-				if (gotowyDoZabicia == trueone) {
+				if (gotowyDoZabicia) {
 					if (!a) {
 						a = true;
 						Dostalem ();
@@ -236,7 +232,7 @@ public class ufoExtra4 : MonoBehaviour {
 				
 			} else {
 				if (other.gameObject.tag == "Boom") {
-					if (gotowyDoZabicia == trueone) {
+					if (gotowyDoZabicia) {
 						if (!a) {
 							a = true;
 							Dostalem ();
@@ -274,7 +270,4 @@ public class ufoExtra4 : MonoBehaviour {
 	}	
 	
 	
-	
-	public virtual void Main () {
-	}
 }
