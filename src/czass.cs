@@ -16,7 +16,4 @@ public class czass : MonoBehaviour {
 	void Update () {
 		ui.text = Org.czas.ToString();
 	}
-	
-	void Main () {
-	}
 }

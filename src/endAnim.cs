@@ -68,7 +68,4 @@ public class endAnim : MonoBehaviour {
 		yield return new WaitForSeconds(1);
 		ja.SetActive(false);
 	}
-	
-	void Main () {
-	}
 }

@@ -1,7 +1,6 @@
 using System;
 using Boo.Lang;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Shows one player's ammo count, chosen by the GameObject's name.
@@ -27,10 +26,6 @@ public class MultiplayerLebel : MonoBehaviour
 		{
 			leb.text = OrganizerM2.Ammo.ToString();
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 
 	public MultiplayerLebel()
