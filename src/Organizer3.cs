@@ -149,8 +149,7 @@ public class Organizer3 : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator Rozpoczynanie()
 	{
-		bool x = true;
-		if (SStart == x && !a)
+		if (SStart && !a)
 		{
 			a = true;
 			Pauza = false;
@@ -168,7 +167,6 @@ public class Organizer3 : MonoBehaviour
 
 	public virtual IEnumerator Pauzowanie()
 	{
-		bool z = true;
 		if (Pauza == false && a3 == false)
 		{
 			a3 = true;
@@ -180,7 +178,7 @@ public class Organizer3 : MonoBehaviour
 		}
 		// Pause only runs if the clock had been shown (a3). This branch clears a3 before it
 		// yields, which keeps later frames from showing the pause screen again while it waits.
-		if (Pauza == z && a3 == z)
+		if (Pauza && a3)
 		{
 			a3 = false;
 			czasLebel.SetActive(false);
@@ -195,7 +193,7 @@ public class Organizer3 : MonoBehaviour
 				Pauza = false;
 		}
 		// Shown once per round: a6 is set here and is only reset when a new Organizer3 is created.
-		if (Pauza == z && a5 == z && !a6)
+		if (Pauza && a5 && !a6)
 		{
 			a6 = true;
 			ExitLebel.SetActive(false);
@@ -383,8 +381,5 @@ public class Organizer3 : MonoBehaviour
 			yield return new WaitForSeconds(5);
 			spamowanie = false;
 		}
-	}
-
-	public virtual void Main () {
 	}
 }
