@@ -1,4 +1,3 @@
-using UnityScript.Lang;
 using System;
 using UnityEngine;
 
@@ -187,7 +186,6 @@ public class OrganizerM1 : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator KropkiTrafienia()
 	{
-		bool prawda = true;
 		// Only streaks of 1 to 9 are shown. A value of 0 is handled by the miss branch below.
 		if (BezPudla != BezPudla2 && BezPudla <= 9 && BezPudla != 0)
 		{
@@ -246,7 +244,7 @@ public class OrganizerM1 : MonoBehaviour
 				BezPudla2 = 0;
 				for (int i = 8; i >= 0; i--)
 				{
-					if (Kropki[i].activeSelf == prawda)
+					if (Kropki[i].activeSelf)
 					{
 						yield return new WaitForSeconds(0.03f);
 						Kropki[i].SetActive(false);
@@ -254,11 +252,11 @@ public class OrganizerM1 : MonoBehaviour
 				}
 			}
 		}
-		if (Wystrzal == 0 && KropkaDzialko.activeSelf == prawda)
+		if (Wystrzal == 0 && KropkaDzialko.activeSelf)
 		{
 			KropkaDzialko.SetActive(false);
 		}
-		if (Wystrzal == 0 && KropkaAmmo1.activeSelf == prawda || KropkaAmmo1.activeSelf == prawda && Wystrzal == 0)
+		if (Wystrzal == 0 && KropkaAmmo1.activeSelf || KropkaAmmo1.activeSelf && Wystrzal == 0)
 		{
 			KropkaAmmo1.SetActive(false);
 			KropkaAmmo2.SetActive(false);
@@ -273,7 +271,7 @@ public class OrganizerM1 : MonoBehaviour
 			KropkaAmmo2.SetActive(false);
 			for (int j = 8; j >= 0; j--)
 			{
-				if (Kropki[j].activeSelf == prawda)
+				if (Kropki[j].activeSelf)
 				{
 					yield return new WaitForSeconds(0.03f);
 					AudioSource2.audio.clip = BezOudlaSound;
@@ -287,7 +285,6 @@ public class OrganizerM1 : MonoBehaviour
 
 	public virtual void ZliczanieRozwalonych()
 	{
-		bool prawda = true;
 		// Reaching ID 10 marks a full round, so that the next return to 0 totals it.
 		if (IDStrzalu == 10)
 		{
@@ -295,7 +292,7 @@ public class OrganizerM1 : MonoBehaviour
 		}
 		// The flag poczekacz makes the totalling run once while IDStrzalu stays at 0. It is
 		// released only when the ID reaches 1.
-		if (IDStrzalu == 0 && przeszlaKolejka == prawda && !poczekacz)
+		if (IDStrzalu == 0 && przeszlaKolejka && !poczekacz)
 		{
 			poczekacz = true;
 			int i = 0;
@@ -314,7 +311,7 @@ public class OrganizerM1 : MonoBehaviour
 				j++;
 			}
 		}
-		if (IDStrzalu == 1 && poczekacz == prawda)
+		if (IDStrzalu == 1 && poczekacz)
 		{
 			poczekacz = false;
 		}
@@ -427,9 +424,5 @@ public class OrganizerM1 : MonoBehaviour
 				AudioSource2.audio.Play();
 			}
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }
