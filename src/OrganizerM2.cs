@@ -151,7 +151,6 @@ public class OrganizerM2 : UnityEngine.MonoBehaviour {
     }
     
     public virtual System.Collections.IEnumerator KropkiTrafienia() {
-        bool dziekuje = true;
         // BezPudla2 follows BezPudla one step per run and only while BezPudla is between 1 and 9.
         // A value of 0 is handled by the reset block at the end.
         if (((BezPudla != BezPudla2) 
@@ -224,7 +223,7 @@ public class OrganizerM2 : UnityEngine.MonoBehaviour {
                 BezPudla = 0;
                 BezPudla2 = 0;
                 for (int i3 = 8; i3 >= 0; i3--) {
-                    if (Kropki[i3].activeSelf==dziekuje) {
+                    if (Kropki[i3].activeSelf) {
                         yield return new UnityEngine.WaitForSeconds(0.03f);
                         Kropki[i3].SetActive(false);
                     }
@@ -233,12 +232,12 @@ public class OrganizerM2 : UnityEngine.MonoBehaviour {
         }
         // Once the special shot has been used (Wystrzal back to 0), its markers are hidden.
         if (((Wystrzal==0) 
-                    && (KropkaDzialko.activeSelf==dziekuje))) {
+                    && (KropkaDzialko.activeSelf))) {
             KropkaDzialko.SetActive(false);
         }
         if ((((Wystrzal==0) 
-                    && (KropkaAmmo1.activeSelf==dziekuje)) 
-                    || ((KropkaAmmo1.activeSelf==dziekuje) 
+                    && (KropkaAmmo1.activeSelf)) 
+                    || ((KropkaAmmo1.activeSelf) 
                     && (Wystrzal==0)))) {
             KropkaAmmo1.SetActive(false);
             KropkaAmmo2.SetActive(false);
@@ -252,7 +251,7 @@ public class OrganizerM2 : UnityEngine.MonoBehaviour {
             KropkaDzialko.SetActive(false);
             KropkaAmmo2.SetActive(false);
             for (int i2 = 8; i2 >= 0; i2--) {
-                if (Kropki[i2].activeSelf==dziekuje) {
+                if (Kropki[i2].activeSelf) {
                     yield return new UnityEngine.WaitForSeconds(0.03f);
                     AudioSource2.audio.clip = BezOudlaSound;
                     // For i2 = 8 the pitch is 1.0, falling by 0.1 per dot down to 0.2 for dot 0.
@@ -265,7 +264,6 @@ public class OrganizerM2 : UnityEngine.MonoBehaviour {
     }
     
     public virtual void ZliczanieRozwalonych() {
-        bool tik = true;
         // IDStrzalu runs 0 to 10, which is why both count arrays hold 11 entries. Reaching 10
         // marks that a full cycle has passed.
         if ((IDStrzalu == 10)) {
@@ -274,7 +272,7 @@ public class OrganizerM2 : UnityEngine.MonoBehaviour {
         // On the return to 0 after a full cycle, the per-shot counts are added to Punkty once and
         // then cleared. poczekacz blocks repeats until IDStrzalu reaches 1.
         if ((((IDStrzalu == 0) 
-                    && (przeszlaKolejka==tik)) 
+                    && (przeszlaKolejka)) 
                     && !poczekacz)) {
             poczekacz = true;
             int i = 0;
@@ -288,7 +286,7 @@ public class OrganizerM2 : UnityEngine.MonoBehaviour {
             }
         }
         if (((IDStrzalu == 1) 
-                    && (poczekacz==tik))) {
+                    && (poczekacz))) {
             poczekacz = false;
         }
         // ZliczaneStrzaly2 follows ZliczaneStrzaly by one per frame, so each hit on the current
