@@ -120,13 +120,12 @@ public class SkarbyHolder : MonoBehaviour
 
     public virtual void OdejmowaniePiedziesiatek1 (float iloscPiedz)
     {
-        bool H = true;
         float wydane = 0;
         print("iloscOdejmowanych" + (iloscPiedz));
         // The fifties check runs on every pass through the loop, even for slots that are not
         // removed.
         for (var i = 0; i <= DPiedziesiatki.Length - 1; i++){ SprawdzCzyMamTylePiec2();
-        if (DPiedziesiatki[i].activeSelf == H){
+        if (DPiedziesiatki[i].activeSelf){
             if (!(wydane >= iloscPiedz))
             {
                  wydane += 1;
@@ -139,10 +138,9 @@ public class SkarbyHolder : MonoBehaviour
 
     public virtual void OdejmowanieJedynek2 (float iloscJedynek)
     {
-        bool H = true;
         float wydane = 0;
         for (var i = 0; i <= DJedynki.Length - 1; i++)
-        if (DJedynki[i].activeSelf == H){
+        if (DJedynki[i].activeSelf){
          if (!(wydane >= iloscJedynek))
         {
             wydane += 1;
@@ -174,11 +172,10 @@ public class SkarbyHolder : MonoBehaviour
 
     public virtual void OdejmowanieTysiecy1 (float iloscPiedz)
     {
-        bool H = true;
         float wydane = 0;
         print("iloscOdejmowanych" + (iloscPiedz));
         for (var i = 0; i <= DTysiace.Length - 1; i++)
-        if (DTysiace[i].activeSelf == H){
+        if (DTysiace[i].activeSelf){
              if (!(wydane >= iloscPiedz))
             {
                 wydane += 1;
@@ -208,11 +205,10 @@ public class SkarbyHolder : MonoBehaviour
 
     public virtual void OdejmowaniePiedziesiatek2 (float iloscPiedz)
     {
-        bool H = true;
         float wydane = 0;
         print("lllllllllllllllll" + (iloscPiedz) );
         for (var i = 0; i <= DPiedziesiatki.Length - 1; i++)
-        if (DPiedziesiatki[i].activeSelf == H)
+        if (DPiedziesiatki[i].activeSelf)
             if (!(wydane >= iloscPiedz))
             {
                 print("lllllllllllllllll");
@@ -224,10 +220,9 @@ public class SkarbyHolder : MonoBehaviour
 
     public virtual void OdejmowanieTysiecy2 (float iloscTys)
     {
-        bool H = true;
         float wydane = 0;
         for (var i = 0; i <= DTysiace.Length - 1; i++)
-        if (DTysiace[i].activeSelf == H)
+        if (DTysiace[i].activeSelf)
              if (!(wydane >= iloscTys))
             {
                 wydane += 1;
@@ -253,10 +248,9 @@ public class SkarbyHolder : MonoBehaviour
     }
     public virtual void SprawdzCzyMamTylePiec ()
     {
-        bool H = true;
         MojePiec = 0;
         for (var i = 0; i <= DPiedziesiatki.Length - 1; i++)
-        if (DPiedziesiatki[i].activeSelf == H) MojePiec += 1;
+        if (DPiedziesiatki[i].activeSelf) MojePiec += 1;
         // Exact 20 rather than at least 20: twenty shown fifties are swapped for one thousand,
         // which keeps the fifties pile below 20.
         if (MojePiec == 20)
@@ -267,10 +261,9 @@ public class SkarbyHolder : MonoBehaviour
     }
     public virtual void SprawdzCzyMamTyleJedynek ()
     {
-        bool H = true;
         MojeJed = 0;
         for (var i = 0; i <= DJedynki.Length - 1; i++)
-        if (DJedynki[i].activeSelf == H) MojeJed += 1;
+        if (DJedynki[i].activeSelf) MojeJed += 1;
 
         // Fifty or more shown ones are swapped for fifties, for example 130 shown gives 100 ones
         // removed and 2 fifties added.
@@ -286,10 +279,9 @@ public class SkarbyHolder : MonoBehaviour
 
     public virtual void OdejmowanieTysiecy (float iloscTys)
     {
-        bool H = true;
         float wydane = 0;
         for (var i = 0; i <= DTysiace.Length - 1; i++)
-        if (DTysiace[i].activeSelf == H)
+        if (DTysiace[i].activeSelf)
              if (!(wydane >= iloscTys))
             {
                 wydane += 1;
@@ -299,11 +291,10 @@ public class SkarbyHolder : MonoBehaviour
 
     public virtual void OdejmowaniePiedziesiatek (float iloscPiedz)
     {
-        bool H = true;
         float wydane = 0;
         print("iloscOdejmowanych" + (iloscPiedz) );
         for (var i = 0; i <= DPiedziesiatki.Length - 1; i++)
-        if (DPiedziesiatki[i].activeSelf == H)
+        if (DPiedziesiatki[i].activeSelf)
             if (!(wydane >= iloscPiedz))
             {
                 wydane += 1;
@@ -314,10 +305,9 @@ public class SkarbyHolder : MonoBehaviour
 
     public virtual void OdejmowanieJedynek (float iloscJedynek)
     {
-        bool H = true;
         float wydane = 0;
         for (var i = 0; i <= DJedynki.Length - 1; i++)
-        if (DJedynki[i].activeSelf == H)
+        if (DJedynki[i].activeSelf)
              if (!(wydane >= iloscJedynek))
             {
                 
@@ -401,18 +391,15 @@ public class SkarbyHolder : MonoBehaviour
     /// </summary>
     public virtual void Odejmowanie ()
     {
-        bool H = true; 
-        if (b == H){
+        if (b){
             b = false;
        OdejmowanieKasy(KasaDoOdjecia);
        MojaKasa -= KasaDoOdjecia;}
     }
     public virtual IEnumerator WezwanieDoPrzelcizenia ()
     {
-        bool H = true;
-
         if (Master.PodStrona != 2) b5 = false;
-        if (b4 == H && b5 == false)
+        if (b4 && b5 == false)
         {
             b5 = true;
             b4 = false;
@@ -504,7 +491,6 @@ public class SkarbyHolder : MonoBehaviour
 
     public virtual IEnumerator WydawanieTysiecy000 (float iloscTys)
     {
-        bool H = true;
         float wydaneTys = 0;
         var i = 0;
         while (i <= DTysiace.Length - 1)
@@ -525,7 +511,7 @@ public class SkarbyHolder : MonoBehaviour
                 // Money is moved into the balance only during a result count; other calls to this
                 // coroutine just show coins. SprawdzamKase moves with Master.Kasa so the rebuild
                 // checks in WezwanieDoPrzelcizenia do not treat the count-up as a new balance.
-                if (przliczanieWyniku == H)
+                if (przliczanieWyniku)
                 {
                     SprawdzamKase += 1000;
                     KasaWynik -= 1000;
@@ -541,7 +527,6 @@ public class SkarbyHolder : MonoBehaviour
 
     public virtual IEnumerator WydawaniePiedziesiatek000 (float iloscPiedz)
     {
-        bool H = true;
         float wydanePiedz = 0;
         if (iloscPiedz != 0)
         while (wydanePiedz <= (iloscPiedz - 1))
@@ -560,7 +545,7 @@ public class SkarbyHolder : MonoBehaviour
                 DPiedziesiatki[i].SetActive(true);
                 DPiedziesiatki[i].transform.position = Spawner.position;
                 SprawdzCzyMamTylePiec();
-                if (przliczanieWyniku == H)
+                if (przliczanieWyniku)
                 {
                     SprawdzamKase += 50;
                     KasaWynik -= 50;
@@ -575,7 +560,6 @@ public class SkarbyHolder : MonoBehaviour
 
     public virtual IEnumerator WydawanieJedynek000 (float iloscJedynek)
     {
-        bool H = true;
         float wydaneJed = 0;
         if (iloscJedynek != 0) 
         while (wydaneJed <= (iloscJedynek - 1)) {
@@ -596,7 +580,7 @@ public class SkarbyHolder : MonoBehaviour
                 wydaneJed += 1;
                 DJedynki[i].SetActive(true);
                 DJedynki[i].transform.position = Spawner.position;
-                if (przliczanieWyniku == H)
+                if (przliczanieWyniku)
                 {
                     KasaWynik -= 1;
                     SprawdzamKase += 1;

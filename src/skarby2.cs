@@ -152,14 +152,13 @@ DJedynki[x].SetActive(true);
 //RUCH KLOCKOW PRZY WYDAWANIU RESZTY
 public virtual float OdejmowaniePiedziesiatek1(float iloscPiedz)
 {
-var moge = true;
 float odejmowanePiedz = 0;
 var x = 0;
 print("iloscOdejmowanych"+iloscPiedz);
 for (x = 0; x <= DPiedziesiatki.Length-1; x++)
 {
 SprawdzCzyMamTylePiec2();
-if (DPiedziesiatki[x].activeSelf == moge && odejmowanePiedz<iloscPiedz)
+if (DPiedziesiatki[x].activeSelf && odejmowanePiedz<iloscPiedz)
 {
 odejmowanePiedz += 1;
 DPiedziesiatki[x].SetActive(false);
@@ -173,13 +172,12 @@ return odejmowanePiedz;
 //RUCH KLOCKOW PRZY WYDAWANIU RESZTY
 public virtual void OdejmowanieJedynek2(float iloscJedynek)
 {
-var moge = true;
 float odejmowanePiedz = 0;
 var x = 0;
 SprawdzCzyMamTyleJedynek2();
 for (x = 0; x <= DJedynki.Length-1; x++)
 {
-	if (DJedynki[x].activeSelf == moge && odejmowanePiedz<iloscJedynek)
+	if (DJedynki[x].activeSelf && odejmowanePiedz<iloscJedynek)
 	{
 	odejmowanePiedz += 1;
 	DJedynki[x].SetActive(false);
@@ -217,13 +215,12 @@ if(MojePiec>=20){
 //RUCH KLOCKOW PRZY WYDAWANIU RESZTY
 public virtual float OdejmowanieTysiecy1(float iloscPiedz)
 {
-var moge = true;
 float odejmowanePiedz = 0;
 var x = 0;
 print("iloscOdejmowanych"+iloscPiedz);
 for (x = 0; x <= DTysiace.Length-1; x++)
 {
-if (DTysiace[x].activeSelf == moge && odejmowanePiedz<iloscPiedz)
+if (DTysiace[x].activeSelf && odejmowanePiedz<iloscPiedz)
 {
 odejmowanePiedz += 1;
 DTysiace[x].SetActive(false);
@@ -253,14 +250,13 @@ public virtual void DodawaniePiedziesiatek2(float iloscJedynek)
 //RUCH KLOCKOW PRZY WYDAWANIU RESZTY
 public virtual void OdejmowaniePiedziesiatek2(float iloscPiedz)
 {
-var moge = true;
 float odejmowanePiedz = 0;
 var x = 0;
 print("lllllllllllllllll"+iloscPiedz+"");
 SprawdzCzyMamTylePiec2();
 for (x = 0; x <= DPiedziesiatki.Length-1; x++)
 {
-if (DPiedziesiatki[x].activeSelf == moge && odejmowanePiedz<iloscPiedz)
+if (DPiedziesiatki[x].activeSelf && odejmowanePiedz<iloscPiedz)
 {
 print("lllllllllllllllll");
 odejmowanePiedz += 1;
@@ -274,14 +270,13 @@ SprawdzCzyMamTylePiec2();
 //RUCH KLOCKOW PRZY WYDAWANIU RESZTY
 public virtual void OdejmowanieTysiecy2(float iloscTys)
 {
-var moge = true;
 float odejmowaneTys = 0;
 var x = 0;
 for (x = 0; x <= DTysiace.Length-1; x++)
 {
 
 
-	if (DTysiace[x].activeSelf == moge && odejmowaneTys<iloscTys)
+	if (DTysiace[x].activeSelf && odejmowaneTys<iloscTys)
 	{
 	odejmowaneTys += 1;
 	DTysiace[x].SetActive(false);
@@ -312,12 +307,11 @@ StartCoroutine(WydawanieJedynek(jedynka));
 }
 //RUCH KLOCKOW PRZY WYDAWANIU RESZTY
 public virtual void SprawdzCzyMamTylePiec(){
-var pieciaki = true;
 MojePiec = 0;
 for (var x = 0; x <= DPiedziesiatki.Length-1; x++)
 {
 
-if (DPiedziesiatki[x].activeSelf == pieciaki)
+if (DPiedziesiatki[x].activeSelf)
 {
 MojePiec += 1;
 }
@@ -330,12 +324,11 @@ OdejmowaniePiedziesiatek(20);
 //RUCH KLOCKOW PRZY WYDAWANIU RESZTY
 public virtual void SprawdzCzyMamTyleJedynek()
 {
-var pieciaki = true;
 MojeJed = 0;
 for (var m = 0; m <= DJedynki.Length-1; m++)
 {
 
-if (DJedynki[m].activeSelf == pieciaki)
+if (DJedynki[m].activeSelf)
 {
 MojeJed += 1;
 }
@@ -353,14 +346,13 @@ StartCoroutine(WydawaniePiedziesiatek(obliczeneJedz));
 //RUCH KLOCKOW PRZY WYDAWANIU RESZTY
 public virtual void OdejmowanieTysiecy(float iloscTys)
 {
-var mozeszOdjac = true;
 float odejmowaneTys = 0;
 var x = 0;
 for (x = 0; x <= DTysiace.Length-1; x++)
 {
 
 
-	if (DTysiace[x].activeSelf == mozeszOdjac && odejmowaneTys<iloscTys)
+	if (DTysiace[x].activeSelf && odejmowaneTys<iloscTys)
 	{
 	odejmowaneTys += 1;
 	DTysiace[x].SetActive(false);
@@ -370,13 +362,12 @@ for (x = 0; x <= DTysiace.Length-1; x++)
 //RUCH KLOCKOW PRZY WYDAWANIU RESZTY
 public virtual void OdejmowaniePiedziesiatek(float iloscPiedz)
 {
-var mozeszOdjac = true;
 float odejmowanePiedz = 0;
 var x = 0;
 print("iloscOdejmowanych"+iloscPiedz);
 for (x = 0; x <= DPiedziesiatki.Length-1; x++)
 {
-if (DPiedziesiatki[x].activeSelf == mozeszOdjac && odejmowanePiedz<iloscPiedz)
+if (DPiedziesiatki[x].activeSelf && odejmowanePiedz<iloscPiedz)
 {
 odejmowanePiedz += 1;
 DPiedziesiatki[x].SetActive(false);
@@ -388,12 +379,11 @@ DPiedziesiatki[x].SetActive(false);
 //RUCH KLOCKOW PRZY WYDAWANIU RESZTY
 public virtual void OdejmowanieJedynek(float iloscJedynek)
 {
-var mozeszOdjac = true;
 float odejmowanePiedz = 0;
 var x = 0;
 for (x = 0; x <= DJedynki.Length-1; x++)
 {
-if (DJedynki[x].activeSelf == mozeszOdjac && odejmowanePiedz<iloscJedynek)
+if (DJedynki[x].activeSelf && odejmowanePiedz<iloscJedynek)
 {
 odejmowanePiedz += 1;
 DJedynki[x].SetActive(false);
@@ -470,9 +460,8 @@ public virtual void WydanaKasas(){
 }
 
 public virtual void Odejmowanie(){
-var odejmijKase = true;
 // This only runs while b is set, and it clears b first so the same amount is not taken twice.
-if (b == odejmijKase) {
+if (b) {
 			b = false;
 OdejmowanieKasy(KasaDoOdjecia);
 MojaKasa = MojaKasa - KasaDoOdjecia;
@@ -498,7 +487,6 @@ if(piedziesiatka>0){yield return new WaitForSeconds(0.2f);StartCoroutine(Wydawan
 //WYDAWANIE KASY PRZEZ STOS NA KONCU STRONY_-----
 public virtual System.Collections.IEnumerator WydawanieTysiecy000(float iloscTys)
 {
-	var zmianaPrzezonuzanieWyniku = true;
 	float wydaneTys = 0;
 	for (var x = 0; x <= DTysiace.Length-1; x++)
 	{
@@ -518,7 +506,7 @@ public virtual System.Collections.IEnumerator WydawanieTysiecy000(float iloscTys
 		// Each shown block moves the same value from KasaWynik to Master.Kasa and also raises
 		// SprawdzamKase. This keeps the display equal to the balance, so WezwanieDoPrzelcizenia
 		// does not add the same blocks again.
-		if(przliczanieWyniku==zmianaPrzezonuzanieWyniku){
+		if(przliczanieWyniku){
 		SprawdzamKase+=1000;
 		KasaWynik-=1000;
 		mojaKasa-=1000;
@@ -529,7 +517,6 @@ public virtual System.Collections.IEnumerator WydawanieTysiecy000(float iloscTys
 //RUCH KLOCKOW PRZY WYDAWANIU RESZTY
 public virtual System.Collections.IEnumerator WydawaniePiedziesiatek000(float iloscPiedz)
 {
-var zmianaPrzezonuzanieWyniku = true;
 float wydanePiedz =0;
 if(iloscPiedz!=0)
 while (wydanePiedz<=iloscPiedz-1)
@@ -547,7 +534,7 @@ while (wydanePiedz<=iloscPiedz-1)
 		DPiedziesiatki[x].SetActive(true);
 		DPiedziesiatki[x].transform.position=Spawner.position;
 		SprawdzCzyMamTylePiec();
-		if(przliczanieWyniku==zmianaPrzezonuzanieWyniku){
+		if(przliczanieWyniku){
 		SprawdzamKase+=50;
 		KasaWynik-=50;
 		mojaKasa-=50;
@@ -560,7 +547,6 @@ while (wydanePiedz<=iloscPiedz-1)
 //RUCH KLOCKOW PRZY WYDAWANIU RESZTY
 public virtual System.Collections.IEnumerator WydawanieJedynek000(float iloscJedynek)
 {
-	var zmianaPrzezonuzanieWyniku = true;
 float wydaneJed =0;
 if(iloscJedynek!=0)
 while (wydaneJed<=iloscJedynek-1)
@@ -578,7 +564,7 @@ while (wydaneJed<=iloscJedynek-1)
 			wydaneJed += 1;
 			DJedynki[x].SetActive(true);
 			DJedynki[x].transform.position=Spawner.position;
-			if(przliczanieWyniku==zmianaPrzezonuzanieWyniku)
+			if(przliczanieWyniku)
 					{mojaKasa-=1;
 					KasaWynik-=1;
 					SprawdzamKase+=1;
