@@ -78,7 +78,6 @@ public class End : MonoBehaviour
 
     public virtual IEnumerator Start()
     {
-        bool i = true;
         // The rating flag is loaded at start so a request made in an earlier session is not
         // repeated.
         bool zapytanieoRateCR = Load.LoadBool("zapytanieoRateCR");
@@ -115,7 +114,7 @@ public class End : MonoBehaviour
         skarb2.mojaKasa = Master.Wynik;
         // skarb is sent the amount only while it is active. If it is inactive, Update only
         // finishes once mojaKasa is brought to 0 some other way.
-        if (skarb.activeSelf == i)
+        if (skarb.activeSelf)
         {
             skarb.SendMessage("WydawanieKasyWyniku", skarb2.mojaKasa);
         }
@@ -172,7 +171,6 @@ public class End : MonoBehaviour
     public virtual IEnumerator naKoniecLewNaliczania()
     {
         bool rekordScore = default(bool);
-        bool alr = true;
         // The level adds 10 points per level. It is added last, so the best-score check below sees
         // the complete score.
         myScore += (float)(Master.LastLewelAchive * 10);
@@ -231,7 +229,7 @@ public class End : MonoBehaviour
         table4["easetype"] = "easeOutExpo";
         args = table4;
         iTween.ScaleTo(gameObject4, args);
-        if (GameCenterBinding.isGameCenterAvailable() == alr)
+        if (GameCenterBinding.isGameCenterAvailable())
         {
             // Both leaderboard values are reported as whole numbers, because the float best score
             // is cut to int. Reporting happens every round, not only when there is a record.
@@ -243,9 +241,9 @@ public class End : MonoBehaviour
 
         // A level record also handles a score record inside this block, so the score record is not
         // shown twice.
-        if (Master.jestLewelRekord == alr)
+        if (Master.jestLewelRekord)
         {
-            if (rekordScore == alr)
+            if (rekordScore)
             {
                 NewRecord2.SetActive(true);
                 NewRecord2.transform.localScale = Vector3.zero;
@@ -312,7 +310,7 @@ public class End : MonoBehaviour
             table9["easetype"] = "easeOutExpo";
             args = table9;
             iTween.ScaleTo(gameObject9, args);
-            if (rekordScore == alr)
+            if (rekordScore)
             {
                 GameObject gameObject10 = scorFolfer;
                 Hash table10 = new Hash();
@@ -330,7 +328,7 @@ public class End : MonoBehaviour
             }
         }
 
-        if (rekordScore == alr)
+        if (rekordScore)
         {
             NewRecord2.SetActive(true);
             NewRecord2.transform.localScale = Vector3.zero;
@@ -382,7 +380,7 @@ public class End : MonoBehaviour
 
         // The flag stays true in every later round after the first request, so this sound sequence
         // plays on each of those results screens.
-        if (zapytanieoRate == alr)
+        if (zapytanieoRate)
         {
             audio.clip = audio1;
             audio.Play();
@@ -486,7 +484,6 @@ public class End : MonoBehaviour
 
     public virtual IEnumerator naKoniecCombo()
     {
-        bool ui = true;
         yield return (object)new WaitForSeconds(0.2f);
         myScore += (float)(Master.ComboZliczanieTraf * 10);
         scoreUI.text = myScore.ToString();
@@ -504,7 +501,7 @@ public class End : MonoBehaviour
         Hashtable args = table;
         iTween.ScaleTo(gameObject, args);
         // The combo record flag is cleared as soon as it is shown, so the banner plays once.
-        if (Master.jestComboRekord == ui)
+        if (Master.jestComboRekord)
         {
             Master.jestComboRekord = false;
             NewRecord.SetActive(true);
@@ -718,8 +715,7 @@ public class End : MonoBehaviour
 
     public virtual void Update()
     {
-        bool b = true;
-        if (przeliczanie == b)
+        if (przeliczanie)
         {
             // The gem total counts up while skarb2.mojaKasa counts down: it shows the starting
             // total plus the gems already moved. Example: Kasa 500, Wynik 40 and mojaKasa 10 show
@@ -738,7 +734,7 @@ public class End : MonoBehaviour
             }
         }
 
-        if (SliderAcuuFold.activeSelf == b)
+        if (SliderAcuuFold.activeSelf)
         {
             // The slider runs the other way from accuracy. Example: 75% gives a slider value of
             // 0.25.
