@@ -188,7 +188,6 @@ public class End : MonoBehaviour
         audio.clip = audio2;
         audio.pitch = 1f;
         audio.Play();
-        GameObject gameObject = scorFolfer;
         Hash table = new Hash();
         table["x"] = 90;
         table["y"] = 90;
@@ -196,9 +195,7 @@ public class End : MonoBehaviour
         table["time"] = 0.5f;
         table["islocal"] = true;
         table["easetype"] = "easeOutExpo";
-        Hashtable args = table;
-        iTween.ScaleTo(gameObject, args);
-        GameObject gameObject2 = daimondFolder;
+        iTween.ScaleTo(scorFolfer, table);
         Hash table2 = new Hash();
         table2["x"] = 90;
         table2["y"] = 90;
@@ -206,10 +203,8 @@ public class End : MonoBehaviour
         table2["time"] = 0.5f;
         table2["islocal"] = true;
         table2["easetype"] = "easeOutExpo";
-        args = table2;
-        iTween.ScaleTo(gameObject2, args);
+        iTween.ScaleTo(daimondFolder, table2);
         yield return (object)new WaitForSeconds(0.5f);
-        GameObject gameObject3 = scorFolfer;
         Hash table3 = new Hash();
         table3["x"] = 70;
         table3["y"] = 70;
@@ -217,9 +212,7 @@ public class End : MonoBehaviour
         table3["time"] = 0.4f;
         table3["islocal"] = true;
         table3["easetype"] = "easeOutExpo";
-        args = table3;
-        iTween.ScaleTo(gameObject3, args);
-        GameObject gameObject4 = daimondFolder;
+        iTween.ScaleTo(scorFolfer, table3);
         Hash table4 = new Hash();
         table4["x"] = 70;
         table4["y"] = 70;
@@ -227,8 +220,7 @@ public class End : MonoBehaviour
         table4["time"] = 0.4f;
         table4["islocal"] = true;
         table4["easetype"] = "easeOutExpo";
-        args = table4;
-        iTween.ScaleTo(gameObject4, args);
+        iTween.ScaleTo(daimondFolder, table4);
         if (GameCenterBinding.isGameCenterAvailable())
         {
             // Both leaderboard values are reported as whole numbers, because the float best score
@@ -250,7 +242,6 @@ public class End : MonoBehaviour
                 Master2.audio.clip = audioNewRecord;
                 Master2.audio.pitch = 1f;
                 Master2.audio.Play();
-                GameObject gameObject5 = scorFolfer;
                 Hash table5 = new Hash();
                 table5["x"] = 80;
                 table5["y"] = 80;
@@ -258,9 +249,7 @@ public class End : MonoBehaviour
                 table5["time"] = 0.4f;
                 table5["islocal"] = true;
                 table5["easetype"] = "easeOutExpo";
-                args = table5;
-                iTween.ScaleTo(gameObject5, args);
-                GameObject gameObject6 = NewRecord2;
+                iTween.ScaleTo(scorFolfer, table5);
                 Hash table6 = new Hash();
                 table6["x"] = 0.7f;
                 table6["y"] = 0.7f;
@@ -268,8 +257,7 @@ public class End : MonoBehaviour
                 table6["time"] = 0.4f;
                 table6["islocal"] = true;
                 table6["easetype"] = "easeOutExpo";
-                args = table6;
-                iTween.ScaleTo(gameObject6, args);
+                iTween.ScaleTo(NewRecord2, table6);
             }
 
             // A level record always shows NewRecord and enlarges the level panel, whether or not
@@ -279,7 +267,6 @@ public class End : MonoBehaviour
             Master2.audio.clip = audioNewRecord;
             Master2.audio.pitch = 1.2f;
             Master2.audio.Play();
-            GameObject gameObject7 = lewelFolder;
             Hash table7 = new Hash();
             table7["x"] = 260;
             table7["y"] = 260;
@@ -287,9 +274,7 @@ public class End : MonoBehaviour
             table7["time"] = 0.4f;
             table7["islocal"] = true;
             table7["easetype"] = "easeOutExpo";
-            args = table7;
-            iTween.ScaleTo(gameObject7, args);
-            GameObject gameObject8 = NewRecord;
+            iTween.ScaleTo(lewelFolder, table7);
             Hash table8 = new Hash();
             table8["x"] = 0.7f;
             table8["y"] = 0.7f;
@@ -297,10 +282,8 @@ public class End : MonoBehaviour
             table8["time"] = 0.4f;
             table8["islocal"] = true;
             table8["easetype"] = "easeOutExpo";
-            args = table8;
-            iTween.ScaleTo(gameObject8, args);
+            iTween.ScaleTo(NewRecord, table8);
             yield return (object)new WaitForSeconds(0.8f);
-            GameObject gameObject9 = lewelFolder;
             Hash table9 = new Hash();
             table9["x"] = 235;
             table9["y"] = 235;
@@ -308,11 +291,9 @@ public class End : MonoBehaviour
             table9["time"] = 0.4f;
             table9["islocal"] = true;
             table9["easetype"] = "easeOutExpo";
-            args = table9;
-            iTween.ScaleTo(gameObject9, args);
+            iTween.ScaleTo(lewelFolder, table9);
             if (rekordScore)
             {
-                GameObject gameObject10 = scorFolfer;
                 Hash table10 = new Hash();
                 table10["x"] = 70;
                 table10["y"] = 70;
@@ -320,8 +301,7 @@ public class End : MonoBehaviour
                 table10["time"] = 0.4f;
                 table10["islocal"] = true;
                 table10["easetype"] = "easeOutExpo";
-                args = table10;
-                iTween.ScaleTo(gameObject10, args);
+                iTween.ScaleTo(scorFolfer, table10);
                 // Clearing the flag here stops the score-only record block below from playing a
                 // second time when the level and the score were both records.
                 rekordScore = false;
@@ -335,7 +315,6 @@ public class End : MonoBehaviour
             Master2.audio.clip = audioNewRecord;
             Master2.audio.pitch = 1.2f;
             Master2.audio.Play();
-            GameObject gameObject11 = scorFolfer;
             Hash table11 = new Hash();
             table11["x"] = 80;
             table11["y"] = 80;
@@ -343,9 +322,7 @@ public class End : MonoBehaviour
             table11["time"] = 0.4f;
             table11["islocal"] = true;
             table11["easetype"] = "easeOutExpo";
-            args = table11;
-            iTween.ScaleTo(gameObject11, args);
-            GameObject gameObject12 = NewRecord2;
+            iTween.ScaleTo(scorFolfer, table11);
             Hash table12 = new Hash();
             table12["x"] = 0.7f;
             table12["y"] = 0.7f;
@@ -353,10 +330,8 @@ public class End : MonoBehaviour
             table12["time"] = 0.4f;
             table12["islocal"] = true;
             table12["easetype"] = "easeOutExpo";
-            args = table12;
-            iTween.ScaleTo(gameObject12, args);
+            iTween.ScaleTo(NewRecord2, table12);
             yield return (object)new WaitForSeconds(0.8f);
-            GameObject gameObject13 = scorFolfer;
             Hash table13 = new Hash();
             table13["x"] = 70;
             table13["y"] = 70;
@@ -364,8 +339,7 @@ public class End : MonoBehaviour
             table13["time"] = 0.4f;
             table13["islocal"] = true;
             table13["easetype"] = "easeOutExpo";
-            args = table13;
-            iTween.ScaleTo(gameObject13, args);
+            iTween.ScaleTo(scorFolfer, table13);
             rekordScore = false;
         }
 
@@ -404,7 +378,6 @@ public class End : MonoBehaviour
         myScore += Mathf.Ceil((float)(Master.LastLewelAchive * 5 + 1) * liczna);
         scoreUI.text = myScore.ToString();
         MonoBehaviour.print("aaa1MyScore" + myScore + "acurancu" + liczna);
-        GameObject gameObject = scorFolfer;
         Hash table = new Hash();
         table["x"] = 90;
         table["y"] = 90;
@@ -412,13 +385,11 @@ public class End : MonoBehaviour
         table["time"] = 0.5f;
         table["islocal"] = true;
         table["easetype"] = "easeOutExpo";
-        Hashtable args = table;
-        iTween.ScaleTo(gameObject, args);
+        iTween.ScaleTo(scorFolfer, table);
         audio.clip = audio2;
         audio.pitch = 1.2f;
         audio.Play();
         yield return (object)new WaitForSeconds(0.8f);
-        GameObject gameObject2 = scorFolfer;
         Hash table2 = new Hash();
         table2["x"] = 70;
         table2["y"] = 70;
@@ -426,9 +397,7 @@ public class End : MonoBehaviour
         table2["time"] = 0.4f;
         table2["islocal"] = true;
         table2["easetype"] = "easeOutExpo";
-        args = table2;
-        iTween.ScaleTo(gameObject2, args);
-        GameObject gameObject3 = AccurancyFolder;
+        iTween.ScaleTo(scorFolfer, table2);
         Hash table3 = new Hash();
         table3["x"] = 0;
         table3["y"] = 0;
@@ -436,15 +405,13 @@ public class End : MonoBehaviour
         table3["time"] = 0.2f;
         table3["islocal"] = true;
         table3["easetype"] = "easeInOutQuad";
-        args = table3;
-        iTween.ScaleTo(gameObject3, args);
+        iTween.ScaleTo(AccurancyFolder, table3);
         // Deactivating after the 0.2 s shrink lets the panel vanish visibly rather than pop off.
         yield return (object)new WaitForSeconds(0.2f);
         AccurancyFolder.SetActive(false);
         yield return (object)new WaitForSeconds(0.3f);
         HighestCombo.SetActive(true);
         HighestCombo.transform.localScale = Vector3.zero;
-        GameObject gameObject4 = HighestCombo;
         Hash table4 = new Hash();
         table4["x"] = 1;
         table4["y"] = 1;
@@ -452,9 +419,7 @@ public class End : MonoBehaviour
         table4["time"] = 0.5f;
         table4["islocal"] = true;
         table4["easetype"] = "easeOutExpo";
-        args = table4;
-        iTween.ScaleTo(gameObject4, args);
-        GameObject gameObject5 = ((Component)this).gameObject;
+        iTween.ScaleTo(HighestCombo, table4);
         Hash table5 = new Hash();
         table5["from"] = 0;
         table5["to"] = Master.ComboZliczanieTraf;
@@ -464,8 +429,7 @@ public class End : MonoBehaviour
         table5["onupdate"] = "value3";
         table5["easetype"] = "easeInOutQuad";
         table5["oncomplete"] = "naKoniecCombo";
-        args = table5;
-        iTween.ValueTo(gameObject5, args);
+        iTween.ValueTo(gameObject, table5);
     }
 
     public virtual void value3(float i)
@@ -610,7 +574,6 @@ public class End : MonoBehaviour
         // Master.Wynik is cleared once it is added to the score, so the round's gems count only
         // once.
         Master.Wynik = 0;
-        GameObject gameObject = scorFolfer;
         Hash table = new Hash();
         table["x"] = 90;
         table["y"] = 90;
@@ -618,9 +581,7 @@ public class End : MonoBehaviour
         table["time"] = 0.5f;
         table["islocal"] = true;
         table["easetype"] = "easeOutExpo";
-        Hashtable args = table;
-        iTween.ScaleTo(gameObject, args);
-        GameObject gameObject2 = daimondFolder;
+        iTween.ScaleTo(scorFolfer, table);
         Hash table2 = new Hash();
         table2["x"] = 90;
         table2["y"] = 90;
@@ -628,13 +589,11 @@ public class End : MonoBehaviour
         table2["time"] = 0.5f;
         table2["islocal"] = true;
         table2["easetype"] = "easeOutExpo";
-        args = table2;
-        iTween.ScaleTo(gameObject2, args);
+        iTween.ScaleTo(daimondFolder, table2);
         audio.clip = audio2;
         audio.pitch = 1.4f;
         audio.Play();
         yield return (object)new WaitForSeconds(0.5f);
-        GameObject gameObject3 = scorFolfer;
         Hash table3 = new Hash();
         table3["x"] = 70;
         table3["y"] = 70;
@@ -642,9 +601,7 @@ public class End : MonoBehaviour
         table3["time"] = 0.4f;
         table3["islocal"] = true;
         table3["easetype"] = "easeOutExpo";
-        args = table3;
-        iTween.ScaleTo(gameObject3, args);
-        GameObject gameObject4 = daimondFolder;
+        iTween.ScaleTo(scorFolfer, table3);
         Hash table4 = new Hash();
         table4["x"] = 70;
         table4["y"] = 70;
@@ -652,9 +609,7 @@ public class End : MonoBehaviour
         table4["time"] = 0.4f;
         table4["islocal"] = true;
         table4["easetype"] = "easeOutExpo";
-        args = table4;
-        iTween.ScaleTo(gameObject4, args);
-        GameObject gameObject5 = folderDiamenty;
+        iTween.ScaleTo(daimondFolder, table4);
         Hash table5 = new Hash();
         table5["x"] = 0;
         table5["y"] = 0;
@@ -662,8 +617,7 @@ public class End : MonoBehaviour
         table5["time"] = 0.4f;
         table5["islocal"] = true;
         table5["easetype"] = "easeOutExpo";
-        args = table5;
-        iTween.ScaleTo(gameObject5, args);
+        iTween.ScaleTo(folderDiamenty, table5);
         yield return (object)new WaitForSeconds(0.5f);
         folderDiamenty.SetActive(false);
         yield return (object)new WaitForSeconds(0.5f);
@@ -671,7 +625,6 @@ public class End : MonoBehaviour
         AccurancyFolder.SetActive(true);
         SliderAcuuFold.SetActive(true);
         AccurancyFolder.transform.localScale = Vector3.zero;
-        GameObject gameObject6 = AccurancyFolder;
         Hash table6 = new Hash();
         table6["x"] = 1;
         table6["y"] = 1;
@@ -679,9 +632,7 @@ public class End : MonoBehaviour
         table6["time"] = 1;
         table6["islocal"] = true;
         table6["easetype"] = "easeOutElastic";
-        args = table6;
-        iTween.ScaleTo(gameObject6, args);
-        GameObject gameObject7 = ((Component)this).gameObject;
+        iTween.ScaleTo(AccurancyFolder, table6);
         Hash table7 = new Hash();
         table7["from"] = 0;
         table7["to"] = Master.LastAccuracy;
@@ -693,8 +644,7 @@ public class End : MonoBehaviour
         // (value2, naKoniecLewNaliczania). Renaming any of these methods breaks the chain without
         // a compile error.
         table7["oncomplete"] = "naKoniecAccuNaliczania";
-        args = table7;
-        iTween.ValueTo(gameObject7, args);
+        iTween.ValueTo(gameObject, table7);
     }
 
     public virtual void value1(float i)
