@@ -78,9 +78,9 @@ public class OrganizerM1 : MonoBehaviour
 	{
 		// Collect the pooled diamonds by tag and hide them all. Each SpawnBonus method indexes
 		// slots 0 to 19, so each tag needs at least 20 objects in the scene.
-		bonus_1 = (GameObject[])GameObject.FindGameObjectsWithTag("BLewy");
-		bonus_2 = (GameObject[])GameObject.FindGameObjectsWithTag("BLewy2");
-		bonus_3 = (GameObject[])GameObject.FindGameObjectsWithTag("BLewy3");
+		bonus_1 = GameObject.FindGameObjectsWithTag("BLewy");
+		bonus_2 = GameObject.FindGameObjectsWithTag("BLewy2");
+		bonus_3 = GameObject.FindGameObjectsWithTag("BLewy3");
 		// Eleven slots, one per shot ID from 0 to 10. IDStrzalu must stay in that range or the
 		// indexing in ZliczanieRozwalonych fails.
 		ZliczaneStrzaly = new int[11];
