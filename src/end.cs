@@ -78,7 +78,6 @@ public class End : MonoBehaviour
 
     public virtual IEnumerator Start()
     {
-        bool i = true;
         // The rating flag is loaded at start so a request made in an earlier session is not
         // repeated.
         bool zapytanieoRateCR = Load.LoadBool("zapytanieoRateCR");
@@ -115,7 +114,7 @@ public class End : MonoBehaviour
         skarb2.mojaKasa = Master.Wynik;
         // skarb is sent the amount only while it is active. If it is inactive, Update only
         // finishes once mojaKasa is brought to 0 some other way.
-        if (skarb.activeSelf == i)
+        if (skarb.activeSelf)
         {
             skarb.SendMessage("WydawanieKasyWyniku", skarb2.mojaKasa);
         }
@@ -172,7 +171,6 @@ public class End : MonoBehaviour
     public virtual IEnumerator naKoniecLewNaliczania()
     {
         bool rekordScore = default(bool);
-        bool alr = true;
         // The level adds 10 points per level. It is added last, so the best-score check below sees
         // the complete score.
         myScore += (float)(Master.LastLewelAchive * 10);
@@ -190,7 +188,6 @@ public class End : MonoBehaviour
         audio.clip = audio2;
         audio.pitch = 1f;
         audio.Play();
-        GameObject gameObject = scorFolfer;
         Hash table = new Hash();
         table["x"] = 90;
         table["y"] = 90;
@@ -198,9 +195,7 @@ public class End : MonoBehaviour
         table["time"] = 0.5f;
         table["islocal"] = true;
         table["easetype"] = "easeOutExpo";
-        Hashtable args = table;
-        iTween.ScaleTo(gameObject, args);
-        GameObject gameObject2 = daimondFolder;
+        iTween.ScaleTo(scorFolfer, table);
         Hash table2 = new Hash();
         table2["x"] = 90;
         table2["y"] = 90;
@@ -208,10 +203,8 @@ public class End : MonoBehaviour
         table2["time"] = 0.5f;
         table2["islocal"] = true;
         table2["easetype"] = "easeOutExpo";
-        args = table2;
-        iTween.ScaleTo(gameObject2, args);
+        iTween.ScaleTo(daimondFolder, table2);
         yield return (object)new WaitForSeconds(0.5f);
-        GameObject gameObject3 = scorFolfer;
         Hash table3 = new Hash();
         table3["x"] = 70;
         table3["y"] = 70;
@@ -219,9 +212,7 @@ public class End : MonoBehaviour
         table3["time"] = 0.4f;
         table3["islocal"] = true;
         table3["easetype"] = "easeOutExpo";
-        args = table3;
-        iTween.ScaleTo(gameObject3, args);
-        GameObject gameObject4 = daimondFolder;
+        iTween.ScaleTo(scorFolfer, table3);
         Hash table4 = new Hash();
         table4["x"] = 70;
         table4["y"] = 70;
@@ -229,9 +220,8 @@ public class End : MonoBehaviour
         table4["time"] = 0.4f;
         table4["islocal"] = true;
         table4["easetype"] = "easeOutExpo";
-        args = table4;
-        iTween.ScaleTo(gameObject4, args);
-        if (GameCenterBinding.isGameCenterAvailable() == alr)
+        iTween.ScaleTo(daimondFolder, table4);
+        if (GameCenterBinding.isGameCenterAvailable())
         {
             // Both leaderboard values are reported as whole numbers, because the float best score
             // is cut to int. Reporting happens every round, not only when there is a record.
@@ -243,16 +233,15 @@ public class End : MonoBehaviour
 
         // A level record also handles a score record inside this block, so the score record is not
         // shown twice.
-        if (Master.jestLewelRekord == alr)
+        if (Master.jestLewelRekord)
         {
-            if (rekordScore == alr)
+            if (rekordScore)
             {
                 NewRecord2.SetActive(true);
                 NewRecord2.transform.localScale = Vector3.zero;
                 Master2.audio.clip = audioNewRecord;
                 Master2.audio.pitch = 1f;
                 Master2.audio.Play();
-                GameObject gameObject5 = scorFolfer;
                 Hash table5 = new Hash();
                 table5["x"] = 80;
                 table5["y"] = 80;
@@ -260,9 +249,7 @@ public class End : MonoBehaviour
                 table5["time"] = 0.4f;
                 table5["islocal"] = true;
                 table5["easetype"] = "easeOutExpo";
-                args = table5;
-                iTween.ScaleTo(gameObject5, args);
-                GameObject gameObject6 = NewRecord2;
+                iTween.ScaleTo(scorFolfer, table5);
                 Hash table6 = new Hash();
                 table6["x"] = 0.7f;
                 table6["y"] = 0.7f;
@@ -270,8 +257,7 @@ public class End : MonoBehaviour
                 table6["time"] = 0.4f;
                 table6["islocal"] = true;
                 table6["easetype"] = "easeOutExpo";
-                args = table6;
-                iTween.ScaleTo(gameObject6, args);
+                iTween.ScaleTo(NewRecord2, table6);
             }
 
             // A level record always shows NewRecord and enlarges the level panel, whether or not
@@ -281,7 +267,6 @@ public class End : MonoBehaviour
             Master2.audio.clip = audioNewRecord;
             Master2.audio.pitch = 1.2f;
             Master2.audio.Play();
-            GameObject gameObject7 = lewelFolder;
             Hash table7 = new Hash();
             table7["x"] = 260;
             table7["y"] = 260;
@@ -289,9 +274,7 @@ public class End : MonoBehaviour
             table7["time"] = 0.4f;
             table7["islocal"] = true;
             table7["easetype"] = "easeOutExpo";
-            args = table7;
-            iTween.ScaleTo(gameObject7, args);
-            GameObject gameObject8 = NewRecord;
+            iTween.ScaleTo(lewelFolder, table7);
             Hash table8 = new Hash();
             table8["x"] = 0.7f;
             table8["y"] = 0.7f;
@@ -299,10 +282,8 @@ public class End : MonoBehaviour
             table8["time"] = 0.4f;
             table8["islocal"] = true;
             table8["easetype"] = "easeOutExpo";
-            args = table8;
-            iTween.ScaleTo(gameObject8, args);
+            iTween.ScaleTo(NewRecord, table8);
             yield return (object)new WaitForSeconds(0.8f);
-            GameObject gameObject9 = lewelFolder;
             Hash table9 = new Hash();
             table9["x"] = 235;
             table9["y"] = 235;
@@ -310,11 +291,9 @@ public class End : MonoBehaviour
             table9["time"] = 0.4f;
             table9["islocal"] = true;
             table9["easetype"] = "easeOutExpo";
-            args = table9;
-            iTween.ScaleTo(gameObject9, args);
-            if (rekordScore == alr)
+            iTween.ScaleTo(lewelFolder, table9);
+            if (rekordScore)
             {
-                GameObject gameObject10 = scorFolfer;
                 Hash table10 = new Hash();
                 table10["x"] = 70;
                 table10["y"] = 70;
@@ -322,22 +301,20 @@ public class End : MonoBehaviour
                 table10["time"] = 0.4f;
                 table10["islocal"] = true;
                 table10["easetype"] = "easeOutExpo";
-                args = table10;
-                iTween.ScaleTo(gameObject10, args);
+                iTween.ScaleTo(scorFolfer, table10);
                 // Clearing the flag here stops the score-only record block below from playing a
                 // second time when the level and the score were both records.
                 rekordScore = false;
             }
         }
 
-        if (rekordScore == alr)
+        if (rekordScore)
         {
             NewRecord2.SetActive(true);
             NewRecord2.transform.localScale = Vector3.zero;
             Master2.audio.clip = audioNewRecord;
             Master2.audio.pitch = 1.2f;
             Master2.audio.Play();
-            GameObject gameObject11 = scorFolfer;
             Hash table11 = new Hash();
             table11["x"] = 80;
             table11["y"] = 80;
@@ -345,9 +322,7 @@ public class End : MonoBehaviour
             table11["time"] = 0.4f;
             table11["islocal"] = true;
             table11["easetype"] = "easeOutExpo";
-            args = table11;
-            iTween.ScaleTo(gameObject11, args);
-            GameObject gameObject12 = NewRecord2;
+            iTween.ScaleTo(scorFolfer, table11);
             Hash table12 = new Hash();
             table12["x"] = 0.7f;
             table12["y"] = 0.7f;
@@ -355,10 +330,8 @@ public class End : MonoBehaviour
             table12["time"] = 0.4f;
             table12["islocal"] = true;
             table12["easetype"] = "easeOutExpo";
-            args = table12;
-            iTween.ScaleTo(gameObject12, args);
+            iTween.ScaleTo(NewRecord2, table12);
             yield return (object)new WaitForSeconds(0.8f);
-            GameObject gameObject13 = scorFolfer;
             Hash table13 = new Hash();
             table13["x"] = 70;
             table13["y"] = 70;
@@ -366,8 +339,7 @@ public class End : MonoBehaviour
             table13["time"] = 0.4f;
             table13["islocal"] = true;
             table13["easetype"] = "easeOutExpo";
-            args = table13;
-            iTween.ScaleTo(gameObject13, args);
+            iTween.ScaleTo(scorFolfer, table13);
             rekordScore = false;
         }
 
@@ -382,7 +354,7 @@ public class End : MonoBehaviour
 
         // The flag stays true in every later round after the first request, so this sound sequence
         // plays on each of those results screens.
-        if (zapytanieoRate == alr)
+        if (zapytanieoRate)
         {
             audio.clip = audio1;
             audio.Play();
@@ -406,7 +378,6 @@ public class End : MonoBehaviour
         myScore += Mathf.Ceil((float)(Master.LastLewelAchive * 5 + 1) * liczna);
         scoreUI.text = myScore.ToString();
         MonoBehaviour.print("aaa1MyScore" + myScore + "acurancu" + liczna);
-        GameObject gameObject = scorFolfer;
         Hash table = new Hash();
         table["x"] = 90;
         table["y"] = 90;
@@ -414,13 +385,11 @@ public class End : MonoBehaviour
         table["time"] = 0.5f;
         table["islocal"] = true;
         table["easetype"] = "easeOutExpo";
-        Hashtable args = table;
-        iTween.ScaleTo(gameObject, args);
+        iTween.ScaleTo(scorFolfer, table);
         audio.clip = audio2;
         audio.pitch = 1.2f;
         audio.Play();
         yield return (object)new WaitForSeconds(0.8f);
-        GameObject gameObject2 = scorFolfer;
         Hash table2 = new Hash();
         table2["x"] = 70;
         table2["y"] = 70;
@@ -428,9 +397,7 @@ public class End : MonoBehaviour
         table2["time"] = 0.4f;
         table2["islocal"] = true;
         table2["easetype"] = "easeOutExpo";
-        args = table2;
-        iTween.ScaleTo(gameObject2, args);
-        GameObject gameObject3 = AccurancyFolder;
+        iTween.ScaleTo(scorFolfer, table2);
         Hash table3 = new Hash();
         table3["x"] = 0;
         table3["y"] = 0;
@@ -438,15 +405,13 @@ public class End : MonoBehaviour
         table3["time"] = 0.2f;
         table3["islocal"] = true;
         table3["easetype"] = "easeInOutQuad";
-        args = table3;
-        iTween.ScaleTo(gameObject3, args);
+        iTween.ScaleTo(AccurancyFolder, table3);
         // Deactivating after the 0.2 s shrink lets the panel vanish visibly rather than pop off.
         yield return (object)new WaitForSeconds(0.2f);
         AccurancyFolder.SetActive(false);
         yield return (object)new WaitForSeconds(0.3f);
         HighestCombo.SetActive(true);
         HighestCombo.transform.localScale = Vector3.zero;
-        GameObject gameObject4 = HighestCombo;
         Hash table4 = new Hash();
         table4["x"] = 1;
         table4["y"] = 1;
@@ -454,9 +419,7 @@ public class End : MonoBehaviour
         table4["time"] = 0.5f;
         table4["islocal"] = true;
         table4["easetype"] = "easeOutExpo";
-        args = table4;
-        iTween.ScaleTo(gameObject4, args);
-        GameObject gameObject5 = ((Component)this).gameObject;
+        iTween.ScaleTo(HighestCombo, table4);
         Hash table5 = new Hash();
         table5["from"] = 0;
         table5["to"] = Master.ComboZliczanieTraf;
@@ -466,8 +429,7 @@ public class End : MonoBehaviour
         table5["onupdate"] = "value3";
         table5["easetype"] = "easeInOutQuad";
         table5["oncomplete"] = "naKoniecCombo";
-        args = table5;
-        iTween.ValueTo(gameObject5, args);
+        iTween.ValueTo(gameObject, table5);
     }
 
     public virtual void value3(float i)
@@ -486,7 +448,6 @@ public class End : MonoBehaviour
 
     public virtual IEnumerator naKoniecCombo()
     {
-        bool ui = true;
         yield return (object)new WaitForSeconds(0.2f);
         myScore += (float)(Master.ComboZliczanieTraf * 10);
         scoreUI.text = myScore.ToString();
@@ -504,7 +465,7 @@ public class End : MonoBehaviour
         Hashtable args = table;
         iTween.ScaleTo(gameObject, args);
         // The combo record flag is cleared as soon as it is shown, so the banner plays once.
-        if (Master.jestComboRekord == ui)
+        if (Master.jestComboRekord)
         {
             Master.jestComboRekord = false;
             NewRecord.SetActive(true);
@@ -613,7 +574,6 @@ public class End : MonoBehaviour
         // Master.Wynik is cleared once it is added to the score, so the round's gems count only
         // once.
         Master.Wynik = 0;
-        GameObject gameObject = scorFolfer;
         Hash table = new Hash();
         table["x"] = 90;
         table["y"] = 90;
@@ -621,9 +581,7 @@ public class End : MonoBehaviour
         table["time"] = 0.5f;
         table["islocal"] = true;
         table["easetype"] = "easeOutExpo";
-        Hashtable args = table;
-        iTween.ScaleTo(gameObject, args);
-        GameObject gameObject2 = daimondFolder;
+        iTween.ScaleTo(scorFolfer, table);
         Hash table2 = new Hash();
         table2["x"] = 90;
         table2["y"] = 90;
@@ -631,13 +589,11 @@ public class End : MonoBehaviour
         table2["time"] = 0.5f;
         table2["islocal"] = true;
         table2["easetype"] = "easeOutExpo";
-        args = table2;
-        iTween.ScaleTo(gameObject2, args);
+        iTween.ScaleTo(daimondFolder, table2);
         audio.clip = audio2;
         audio.pitch = 1.4f;
         audio.Play();
         yield return (object)new WaitForSeconds(0.5f);
-        GameObject gameObject3 = scorFolfer;
         Hash table3 = new Hash();
         table3["x"] = 70;
         table3["y"] = 70;
@@ -645,9 +601,7 @@ public class End : MonoBehaviour
         table3["time"] = 0.4f;
         table3["islocal"] = true;
         table3["easetype"] = "easeOutExpo";
-        args = table3;
-        iTween.ScaleTo(gameObject3, args);
-        GameObject gameObject4 = daimondFolder;
+        iTween.ScaleTo(scorFolfer, table3);
         Hash table4 = new Hash();
         table4["x"] = 70;
         table4["y"] = 70;
@@ -655,9 +609,7 @@ public class End : MonoBehaviour
         table4["time"] = 0.4f;
         table4["islocal"] = true;
         table4["easetype"] = "easeOutExpo";
-        args = table4;
-        iTween.ScaleTo(gameObject4, args);
-        GameObject gameObject5 = folderDiamenty;
+        iTween.ScaleTo(daimondFolder, table4);
         Hash table5 = new Hash();
         table5["x"] = 0;
         table5["y"] = 0;
@@ -665,8 +617,7 @@ public class End : MonoBehaviour
         table5["time"] = 0.4f;
         table5["islocal"] = true;
         table5["easetype"] = "easeOutExpo";
-        args = table5;
-        iTween.ScaleTo(gameObject5, args);
+        iTween.ScaleTo(folderDiamenty, table5);
         yield return (object)new WaitForSeconds(0.5f);
         folderDiamenty.SetActive(false);
         yield return (object)new WaitForSeconds(0.5f);
@@ -674,7 +625,6 @@ public class End : MonoBehaviour
         AccurancyFolder.SetActive(true);
         SliderAcuuFold.SetActive(true);
         AccurancyFolder.transform.localScale = Vector3.zero;
-        GameObject gameObject6 = AccurancyFolder;
         Hash table6 = new Hash();
         table6["x"] = 1;
         table6["y"] = 1;
@@ -682,9 +632,7 @@ public class End : MonoBehaviour
         table6["time"] = 1;
         table6["islocal"] = true;
         table6["easetype"] = "easeOutElastic";
-        args = table6;
-        iTween.ScaleTo(gameObject6, args);
-        GameObject gameObject7 = ((Component)this).gameObject;
+        iTween.ScaleTo(AccurancyFolder, table6);
         Hash table7 = new Hash();
         table7["from"] = 0;
         table7["to"] = Master.LastAccuracy;
@@ -696,8 +644,7 @@ public class End : MonoBehaviour
         // (value2, naKoniecLewNaliczania). Renaming any of these methods breaks the chain without
         // a compile error.
         table7["oncomplete"] = "naKoniecAccuNaliczania";
-        args = table7;
-        iTween.ValueTo(gameObject7, args);
+        iTween.ValueTo(gameObject, table7);
     }
 
     public virtual void value1(float i)
@@ -718,8 +665,7 @@ public class End : MonoBehaviour
 
     public virtual void Update()
     {
-        bool b = true;
-        if (przeliczanie == b)
+        if (przeliczanie)
         {
             // The gem total counts up while skarb2.mojaKasa counts down: it shows the starting
             // total plus the gems already moved. Example: Kasa 500, Wynik 40 and mojaKasa 10 show
@@ -738,7 +684,7 @@ public class End : MonoBehaviour
             }
         }
 
-        if (SliderAcuuFold.activeSelf == b)
+        if (SliderAcuuFold.activeSelf)
         {
             // The slider runs the other way from accuracy. Example: 75% gives a slider value of
             // 0.25.
