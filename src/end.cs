@@ -93,7 +93,6 @@ public class End : MonoBehaviour
         AccurancyFolder.SetActive(false);
         folderDiamenty.SetActive(false);
         lewelFolder.transform.localScale = Vector3.zero;
-        GameObject gameObject = Panel;
         Hash table = new Hash();
         table["x"] = 1;
         table["y"] = 1;
@@ -101,12 +100,11 @@ public class End : MonoBehaviour
         table["time"] = 1.2f;
         table["islocal"] = true;
         table["easetype"] = "easeOutExpo";
-        Hashtable args = table;
-        iTween.ScaleTo(gameObject, args);
+        iTween.ScaleTo(Panel, table);
         diamentyUI.text = allDaimonds.ToString();
         scoreUI.text = "0";
         // The gem panel appears 0.4 s after the main panel has begun growing.
-        yield return (object)new WaitForSeconds(0.4f);
+        yield return new WaitForSeconds(0.4f);
         folderDiamenty.SetActive(true);
         folderDiamenty.transform.localScale = Vector3.zero;
         // Setting mojaKasa to this round's gems before messaging skarb starts the countdown that
@@ -126,7 +124,6 @@ public class End : MonoBehaviour
         // Setting this flag hands control to Update, which starts NaKoniecDiamentow when the count
         // ends.
         przeliczanie = true;
-        GameObject gameObject2 = folderDiamenty;
         Hash table2 = new Hash();
         table2["x"] = 1;
         table2["y"] = 1;
@@ -134,18 +131,17 @@ public class End : MonoBehaviour
         table2["time"] = 0.4f;
         table2["islocal"] = true;
         table2["easetype"] = "easeInOutQuad";
-        args = table2;
-        iTween.ScaleTo(gameObject2, args);
+        iTween.ScaleTo(folderDiamenty, table2);
     }
 
     public virtual void value2(float i)
     {
-        float num = Mathf.Ceil(i);
+        float zaokraglona = Mathf.Ceil(i);
         // The label and sound update only when the rounded value changes, so each whole number
         // ticks once rather than on every tween frame.
-        if (x != num)
+        if (x != zaokraglona)
         {
-            x = num;
+            x = zaokraglona;
             lewelNULebel.text = x.ToString();
             PlaySound1(x);
         }
@@ -173,7 +169,7 @@ public class End : MonoBehaviour
         bool rekordScore = default(bool);
         // The level adds 10 points per level. It is added last, so the best-score check below sees
         // the complete score.
-        myScore += (float)(Master.LastLewelAchive * 10);
+        myScore += Master.LastLewelAchive * 10;
         // The check is strict, so a score equal to the stored best is not a record, is not saved
         // and does not show NewRecord2.
         if (!(Master.BestScore >= myScore))
@@ -204,7 +200,7 @@ public class End : MonoBehaviour
         table2["islocal"] = true;
         table2["easetype"] = "easeOutExpo";
         iTween.ScaleTo(daimondFolder, table2);
-        yield return (object)new WaitForSeconds(0.5f);
+        yield return new WaitForSeconds(0.5f);
         Hash table3 = new Hash();
         table3["x"] = 70;
         table3["y"] = 70;
@@ -225,10 +221,8 @@ public class End : MonoBehaviour
         {
             // Both leaderboard values are reported as whole numbers, because the float best score
             // is cut to int. Reporting happens every round, not only when there is a record.
-            int num = (int)Master.BestScore;
-            GameCenterBinding.reportScore((long)num, "HighScore");
-            int num2 = (int)Master.TotDestEnemy;
-            GameCenterBinding.reportScore((long)num2, "TotalDestroyedEnemis");
+            GameCenterBinding.reportScore((int)Master.BestScore, "HighScore");
+            GameCenterBinding.reportScore((int)Master.TotDestEnemy, "TotalDestroyedEnemis");
         }
 
         // A level record also handles a score record inside this block, so the score record is not
@@ -283,7 +277,7 @@ public class End : MonoBehaviour
             table8["islocal"] = true;
             table8["easetype"] = "easeOutExpo";
             iTween.ScaleTo(NewRecord, table8);
-            yield return (object)new WaitForSeconds(0.8f);
+            yield return new WaitForSeconds(0.8f);
             Hash table9 = new Hash();
             table9["x"] = 235;
             table9["y"] = 235;
@@ -331,7 +325,7 @@ public class End : MonoBehaviour
             table12["islocal"] = true;
             table12["easetype"] = "easeOutExpo";
             iTween.ScaleTo(NewRecord2, table12);
-            yield return (object)new WaitForSeconds(0.8f);
+            yield return new WaitForSeconds(0.8f);
             Hash table13 = new Hash();
             table13["x"] = 70;
             table13["y"] = 70;
@@ -358,13 +352,13 @@ public class End : MonoBehaviour
         {
             audio.clip = audio1;
             audio.Play();
-            yield return (object)new WaitForSeconds(0.5f);
+            yield return new WaitForSeconds(0.5f);
             audio.clip = audio1;
             audio.Play();
-            yield return (object)new WaitForSeconds(1f);
+            yield return new WaitForSeconds(1f);
             audio.clip = audio1;
             audio.Play();
-            yield return (object)new WaitForSeconds(1f);
+            yield return new WaitForSeconds(1f);
             audio.clip = audio1;
             audio.Play();
         }
@@ -375,7 +369,7 @@ public class End : MonoBehaviour
         float liczna = 1f + MyAccurancy / 100f;
         // Accuracy bonus is (level * 5 + 1) scaled by 1 + accuracy/100, rounded up. Example: level
         // 4 at 50% gives ceil(21 * 1.5) = 32. At 0% the bonus is just level * 5 + 1.
-        myScore += Mathf.Ceil((float)(Master.LastLewelAchive * 5 + 1) * liczna);
+        myScore += Mathf.Ceil((Master.LastLewelAchive * 5 + 1) * liczna);
         scoreUI.text = myScore.ToString();
         MonoBehaviour.print("aaa1MyScore" + myScore + "acurancu" + liczna);
         Hash table = new Hash();
@@ -389,7 +383,7 @@ public class End : MonoBehaviour
         audio.clip = audio2;
         audio.pitch = 1.2f;
         audio.Play();
-        yield return (object)new WaitForSeconds(0.8f);
+        yield return new WaitForSeconds(0.8f);
         Hash table2 = new Hash();
         table2["x"] = 70;
         table2["y"] = 70;
@@ -407,9 +401,9 @@ public class End : MonoBehaviour
         table3["easetype"] = "easeInOutQuad";
         iTween.ScaleTo(AccurancyFolder, table3);
         // Deactivating after the 0.2 s shrink lets the panel vanish visibly rather than pop off.
-        yield return (object)new WaitForSeconds(0.2f);
+        yield return new WaitForSeconds(0.2f);
         AccurancyFolder.SetActive(false);
-        yield return (object)new WaitForSeconds(0.3f);
+        yield return new WaitForSeconds(0.3f);
         HighestCombo.SetActive(true);
         HighestCombo.transform.localScale = Vector3.zero;
         Hash table4 = new Hash();
@@ -434,13 +428,13 @@ public class End : MonoBehaviour
 
     public virtual void value3(float i)
     {
-        float num = Mathf.Ceil(i);
+        float zaokraglona = Mathf.Ceil(i);
         // This uses the same tick-once rule as value2 and shares x with it. naKoniecCombo does not
         // reset x, so at the start of the level count-up the sound and label update only when the
         // rounded value differs from the last combo value.
-        if (x != num)
+        if (x != zaokraglona)
         {
-            x = num;
+            x = zaokraglona;
             HighestComboUI.text = x.ToString();
             PlaySound1(x);
         }
@@ -448,13 +442,12 @@ public class End : MonoBehaviour
 
     public virtual IEnumerator naKoniecCombo()
     {
-        yield return (object)new WaitForSeconds(0.2f);
-        myScore += (float)(Master.ComboZliczanieTraf * 10);
+        yield return new WaitForSeconds(0.2f);
+        myScore += Master.ComboZliczanieTraf * 10;
         scoreUI.text = myScore.ToString();
         audio.clip = audio2;
         audio.pitch = 1f;
         audio.Play();
-        GameObject gameObject = scorFolfer;
         Hash table = new Hash();
         table["x"] = 90;
         table["y"] = 90;
@@ -462,8 +455,7 @@ public class End : MonoBehaviour
         table["time"] = 0.5f;
         table["islocal"] = true;
         table["easetype"] = "easeOutExpo";
-        Hashtable args = table;
-        iTween.ScaleTo(gameObject, args);
+        iTween.ScaleTo(scorFolfer, table);
         // The combo record flag is cleared as soon as it is shown, so the banner plays once.
         if (Master.jestComboRekord)
         {
@@ -473,7 +465,6 @@ public class End : MonoBehaviour
             Master2.audio.clip = audioNewRecord;
             Master2.audio.pitch = 1.2f;
             Master2.audio.Play();
-            GameObject gameObject2 = HighestCombo;
             Hash table2 = new Hash();
             table2["x"] = 1.2f;
             table2["y"] = 1.2f;
@@ -481,9 +472,7 @@ public class End : MonoBehaviour
             table2["time"] = 0.4f;
             table2["islocal"] = true;
             table2["easetype"] = "easeOutExpo";
-            args = table2;
-            iTween.ScaleTo(gameObject2, args);
-            GameObject gameObject3 = NewRecord;
+            iTween.ScaleTo(HighestCombo, table2);
             Hash table3 = new Hash();
             table3["x"] = 0.7f;
             table3["y"] = 0.7f;
@@ -491,10 +480,8 @@ public class End : MonoBehaviour
             table3["time"] = 0.4f;
             table3["islocal"] = true;
             table3["easetype"] = "easeOutExpo";
-            args = table3;
-            iTween.ScaleTo(gameObject3, args);
-            yield return (object)new WaitForSeconds(0.8f);
-            GameObject gameObject4 = HighestCombo;
+            iTween.ScaleTo(NewRecord, table3);
+            yield return new WaitForSeconds(0.8f);
             Hash table4 = new Hash();
             table4["x"] = 1;
             table4["y"] = 1;
@@ -502,9 +489,7 @@ public class End : MonoBehaviour
             table4["time"] = 0.4f;
             table4["islocal"] = true;
             table4["easetype"] = "easeOutExpo";
-            args = table4;
-            iTween.ScaleTo(gameObject4, args);
-            GameObject gameObject5 = NewRecord;
+            iTween.ScaleTo(HighestCombo, table4);
             Hash table5 = new Hash();
             table5["x"] = 0;
             table5["y"] = 0;
@@ -512,16 +497,14 @@ public class End : MonoBehaviour
             table5["time"] = 0.4f;
             table5["islocal"] = true;
             table5["easetype"] = "easeOutExpo";
-            args = table5;
-            iTween.ScaleTo(gameObject5, args);
+            iTween.ScaleTo(NewRecord, table5);
             // NewRecord is deactivated after its 0.4 s shrink has mostly played, so it can be
             // shown again for a level record.
-            yield return (object)new WaitForSeconds(0.2f);
+            yield return new WaitForSeconds(0.2f);
             NewRecord.SetActive(false);
         }
 
-        yield return (object)new WaitForSeconds(0.5f);
-        GameObject gameObject6 = scorFolfer;
+        yield return new WaitForSeconds(0.5f);
         Hash table6 = new Hash();
         table6["x"] = 70;
         table6["y"] = 70;
@@ -529,9 +512,7 @@ public class End : MonoBehaviour
         table6["time"] = 0.4f;
         table6["islocal"] = true;
         table6["easetype"] = "easeOutExpo";
-        args = table6;
-        iTween.ScaleTo(gameObject6, args);
-        GameObject gameObject7 = HighestCombo;
+        iTween.ScaleTo(scorFolfer, table6);
         Hash table7 = new Hash();
         table7["x"] = 0;
         table7["y"] = 0;
@@ -539,12 +520,10 @@ public class End : MonoBehaviour
         table7["time"] = 0.5f;
         table7["islocal"] = true;
         table7["easetype"] = "easeOutExpo";
-        args = table7;
-        iTween.ScaleTo(gameObject7, args);
-        yield return (object)new WaitForSeconds(0.5f);
+        iTween.ScaleTo(HighestCombo, table7);
+        yield return new WaitForSeconds(0.5f);
         // HighestCombo is deactivated after its shrink and before the level count starts.
         HighestCombo.SetActive(false);
-        GameObject gameObject8 = lewelFolder;
         Hash table8 = new Hash();
         table8["x"] = 235;
         table8["y"] = 235;
@@ -552,9 +531,7 @@ public class End : MonoBehaviour
         table8["time"] = 1;
         table8["islocal"] = true;
         table8["easetype"] = "easeOutElastic";
-        args = table8;
-        iTween.ScaleTo(gameObject8, args);
-        GameObject gameObject9 = ((Component)this).gameObject;
+        iTween.ScaleTo(lewelFolder, table8);
         Hash table9 = new Hash();
         table9["from"] = 0;
         table9["to"] = Master.LastLewelAchive;
@@ -563,8 +540,7 @@ public class End : MonoBehaviour
         table9["onupdate"] = "value2";
         table9["easetype"] = "easeInOutQuad";
         table9["oncomplete"] = "naKoniecLewNaliczania";
-        args = table9;
-        iTween.ValueTo(gameObject9, args);
+        iTween.ValueTo(gameObject, table9);
     }
 
     public virtual IEnumerator NaKoniecDiamentow()
@@ -593,7 +569,7 @@ public class End : MonoBehaviour
         audio.clip = audio2;
         audio.pitch = 1.4f;
         audio.Play();
-        yield return (object)new WaitForSeconds(0.5f);
+        yield return new WaitForSeconds(0.5f);
         Hash table3 = new Hash();
         table3["x"] = 70;
         table3["y"] = 70;
@@ -618,9 +594,9 @@ public class End : MonoBehaviour
         table5["islocal"] = true;
         table5["easetype"] = "easeOutExpo";
         iTween.ScaleTo(folderDiamenty, table5);
-        yield return (object)new WaitForSeconds(0.5f);
+        yield return new WaitForSeconds(0.5f);
         folderDiamenty.SetActive(false);
-        yield return (object)new WaitForSeconds(0.5f);
+        yield return new WaitForSeconds(0.5f);
         // SliderAcuuFold being active is what makes Update drive the accuracy slider and label.
         AccurancyFolder.SetActive(true);
         SliderAcuuFold.SetActive(true);
@@ -649,10 +625,10 @@ public class End : MonoBehaviour
 
     public virtual void value1(float i)
     {
-        float num = Mathf.Ceil(i);
+        float zaokraglona = Mathf.Ceil(i);
         // z steps up by 10 once the rounded tween value reaches or passes it, so a tick sounds at
         // every 10% of accuracy. Its pitch rises as 0.1 + z/100, for example 0.6 at 50.
-        if (z <= num)
+        if (z <= zaokraglona)
         {
             z += 10f;
             PlaySound2(z);
@@ -671,9 +647,8 @@ public class End : MonoBehaviour
             // total plus the gems already moved. Example: Kasa 500, Wynik 40 and mojaKasa 10 show
             // 500 + (40 - 10) = 530.
             allDaimonds = allDaimondsTemp + (Master.Wynik - skarb2.mojaKasa);
-            float num = zdobyteDiamnety - skarb2.mojaKasa;
             DiamentyUL.text = "0";
-            DiamentyUL.text = num.ToString();
+            DiamentyUL.text = (zdobyteDiamnety - skarb2.mojaKasa).ToString();
             diamentyUI.text = allDaimonds.ToString();
             // The count ends once skarb2.mojaKasa reaches exactly 0. Clearing przeliczanie makes
             // NaKoniecDiamentow start only once and not again on every later frame.
