@@ -128,7 +128,4 @@ public class AchivmentBtnn : MonoBehaviour
 			GameCenterBinding.showAchievements();
 		}
 	}
-	public virtual void Main()
-	{
-	}
 }

@@ -186,7 +186,4 @@ public class AchivmentSkr : MonoBehaviour
 			}
 		}
 	}
-	public virtual void Main()
-	{
-	}
 }

@@ -186,7 +186,4 @@ public class AchvStart : MonoBehaviour
 		yield return new WaitForSeconds(1);
 		gameObject.SetActive(false);
 	}
-	public virtual void Main()
-	{
-	}
 }

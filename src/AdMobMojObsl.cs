@@ -80,7 +80,4 @@ public class AdMobMojObsl : MonoBehaviour
 	{
 		AdMobAndroid.destroyBanner();
 	}
-	public virtual void Main()
-	{
-	}
 }

@@ -223,7 +223,4 @@ public class AdMobMojObslScena : MonoBehaviour
 		kulka3.SetActive(false);
 		kulka4.SetActive(false);
 	}
-	public virtual void Main()
-	{
-	}
 }

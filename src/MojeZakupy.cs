@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityScript.Lang;
 
 /// <summary>
-/// Empty component: Start, Update and Main do nothing when attached.
+/// Empty component: Start and Update do nothing when attached.
 /// </summary>
 [Serializable]
 public class MojeZakupy : MonoBehaviour
@@ -14,10 +14,6 @@ public class MojeZakupy : MonoBehaviour
 	}
 
 	public virtual void Update()
-	{
-	}
-
-	public virtual void Main()
 	{
 	}
 

@@ -17,10 +17,6 @@ public class NewBehaviourScript : MonoBehaviour
 	{
 	}
 
-	public virtual void Main()
-	{
-	}
-
 	public NewBehaviourScript()
 	{
 	}

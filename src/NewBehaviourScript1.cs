@@ -17,10 +17,6 @@ public class NewBehaviourScript1 : MonoBehaviour
 	{
 	}
 
-	public virtual void Main()
-	{
-	}
-
 	public NewBehaviourScript1()
 	{
 	}

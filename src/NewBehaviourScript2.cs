@@ -17,10 +17,6 @@ public class NewBehaviourScript2 : MonoBehaviour
 	{
 	}
 
-	public virtual void Main()
-	{
-	}
-
 	public NewBehaviourScript2()
 	{
 	}

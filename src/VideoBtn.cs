@@ -32,8 +32,4 @@ public class VideoBtn : MonoBehaviour
         Master.MusicValue = 1;
         Master.Kasa += 2;
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -60,8 +60,4 @@ public class bonus3_menu : MonoBehaviour
             AudioSourceObj.audio.Play();
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

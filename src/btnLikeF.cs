@@ -30,7 +30,4 @@ public class btnLikeF : MonoBehaviour {
 		Master.Kasa = (Master.Kasa + 500);
 		Matka.SetActive(false);
 	}
-	
-	public virtual void Main (  )  {
-	}
 }

@@ -30,7 +30,4 @@ public class btnLikeTwit2 : MonoBehaviour {
 		Master.Kasa = (Master.Kasa + 500);
 		Matka.SetActive(false);
 	}
-	
-	public virtual void Main (  )  {
-	}
 }

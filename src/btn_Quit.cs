@@ -16,8 +16,4 @@ public class btn_Quit : MonoBehaviour
 	{
 		Application.Quit();
 	}
-
-	public virtual void Main()
-	{
-	}
 }

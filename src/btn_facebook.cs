@@ -48,8 +48,4 @@ public class btn_facebook : MonoBehaviour
 			Master.Kasa += 250;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

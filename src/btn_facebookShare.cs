@@ -95,8 +95,4 @@ public class btn_facebookShare : MonoBehaviour
 			ResultLogger.logObject(result);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -44,8 +44,4 @@ public class btn_mmusic : MonoBehaviour
 			this.muzyka.SetActive(true);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -43,8 +43,4 @@ public class btn_no : MonoBehaviour
 		this.Matka.SetActive(false);
 		this.QuitObjSkr.otwarte = false;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -11,8 +11,4 @@ public class btn_otherGames : MonoBehaviour
 	{
 		EtceteraAndroid.showCustomWebView("http://www.gamestudio.example/our-games/", true, false);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

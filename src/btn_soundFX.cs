@@ -14,8 +14,4 @@ public class btn_soundFX : MonoBehaviour
 	public virtual void Update()
 	{
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -40,8 +40,4 @@ public class btn_soundFXx : MonoBehaviour
 			this.krzyzyk.SetActive(false);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

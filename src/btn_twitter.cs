@@ -46,8 +46,4 @@ public class btn_twitter : MonoBehaviour
 			Master.Kasa += 250;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

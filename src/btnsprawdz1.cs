@@ -14,8 +14,4 @@ public class btnsprawdz1 : MonoBehaviour
 	public virtual void Update()
 	{
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -10,7 +10,4 @@ public class clickRekl : MonoBehaviour {
 		// Opens the store page for the advertised game on the device.
 		Application.OpenURL("market://details?id=com.example.promogame");
 	}
-	
-	void Main () {
-	}
 }

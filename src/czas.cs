@@ -13,7 +13,4 @@ public class czas : MonoBehaviour {
 	void Update () {
 		
 	}
-	
-	void Main () {
-	}
 }

@@ -14,7 +14,4 @@ public class kasaLab : MonoBehaviour {
 	void Update () {
 		myLa.text = Master.Kasa.ToString();
 	}
-	
-	void Main () {
-	}
 }

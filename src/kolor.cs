@@ -30,7 +30,4 @@ public class kolor : MonoBehaviour {
 		myUI.color =Organizer.kolorIkonek;
 	
 	}
-	
-	void Main () {
-	}
 }

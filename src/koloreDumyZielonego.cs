@@ -1,11 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Holds only an empty Main method and does nothing at runtime.
+/// Has no members and does nothing at runtime.
 /// </summary>
 public class koloreDumyZielonego : MonoBehaviour {
-	
-	
-	void Main () {
-	}
 }

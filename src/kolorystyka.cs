@@ -31,7 +31,4 @@ public class kolorystyka : MonoBehaviour {
 		kolor1.SetActive(false);
 		kolor2.SetActive(true);}}
   	}
-	
-	void Main () {
-	}
 }

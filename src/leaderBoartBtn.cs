@@ -44,7 +44,4 @@ public class leaderBoartBtn : MonoBehaviour {
 	void Update () {
 	
 	}
-	
-	void Main () {
-	}
 }

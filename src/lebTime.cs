@@ -15,7 +15,4 @@ public class lebTime : MonoBehaviour {
 		hauerL.text= hours.ToString() + "H";
 		
 	}
-	
-	void Main () {
-	}
 }

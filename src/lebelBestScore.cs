@@ -16,7 +16,4 @@ public class lebelBestScore : MonoBehaviour {
 	void Update () {
 		
 	}
-	
-	void Main () {
-	}
 }
