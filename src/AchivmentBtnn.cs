@@ -4,7 +4,6 @@ using System.Collections;
 using UnityEngine;
 using Prime31;
 using Boo.Lang;
-using UnityScript.Lang;
 
 /// <summary>
 /// Reports every unlocked achievement to Game Center once at start and again whenever the button is

@@ -4,7 +4,6 @@ using System.Collections;
 using UnityEngine;
 using Prime31;
 using Boo.Lang;
-using UnityScript.Lang;
 
 /// <summary>
 /// One achievement row. The id picks which Master.AchivN flag and title it shows, and Ikonkta is

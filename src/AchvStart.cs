@@ -4,7 +4,6 @@ using System.Collections;
 using UnityEngine;
 using Prime31;
 using Boo.Lang;
-using UnityScript.Lang;
 
 /// <summary>
 /// Slides the achievements panel in and out with iTween and hides the other menus once it covers

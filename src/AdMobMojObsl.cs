@@ -4,7 +4,6 @@ using System.Collections;
 using UnityEngine;
 using Prime31;
 using Boo.Lang;
-using UnityScript.Lang;
 
 /// <summary>
 /// Menu-scene banner. It counts launches and shows ads from the second launch on, unless ads are
