@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -16,7 +15,7 @@ public class btn_mmusic : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		if (RuntimeServices.EqualityOperator(Master.MusicValue, (int)1))
+		if (Master.MusicValue == 1)
 		{
 			this.krzyzyk.SetActive(false);
 		}
@@ -31,7 +30,7 @@ public class btn_mmusic : MonoBehaviour
 	/// </summary>
 	public virtual void OnClick()
 	{
-		if (RuntimeServices.EqualityOperator(Master.MusicValue, (int)1))
+		if (Master.MusicValue == 1)
 		{
 			Master.MusicValue = 0;
 			this.krzyzyk.SetActive(true);
@@ -39,7 +38,7 @@ public class btn_mmusic : MonoBehaviour
 		}
 		else
 		{
-			Master.MusicValue = (int)1;
+			Master.MusicValue = 1;
 			this.krzyzyk.SetActive(false);
 			this.muzyka.SetActive(true);
 		}

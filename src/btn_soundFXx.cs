@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -14,7 +13,7 @@ public class btn_soundFXx : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		if (RuntimeServices.EqualityOperator(Master.SoundValue, (int)1))
+		if (Master.SoundValue == 1)
 		{
 			this.krzyzyk.SetActive(false);
 		}
@@ -29,14 +28,14 @@ public class btn_soundFXx : MonoBehaviour
 	/// </summary>
 	public virtual void OnClick()
 	{
-		if (RuntimeServices.EqualityOperator(Master.SoundValue, (int)1))
+		if (Master.SoundValue == 1)
 		{
 			Master.SoundValue = 0;
 			this.krzyzyk.SetActive(true);
 		}
 		else
 		{
-			Master.SoundValue = (int)1;
+			Master.SoundValue = 1;
 			this.krzyzyk.SetActive(false);
 		}
 	}
