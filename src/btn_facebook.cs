@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -13,7 +12,6 @@ public class btn_facebook : MonoBehaviour
 
 	public virtual void Start()
 	{
-		var prawda = true;
 		// The saved flag records whether the 250-coin reward has already been paid, and hides the
 		// hint text once it has.
 		this.klikniety = Load.LoadBool("klikniety");
@@ -27,11 +25,11 @@ public class btn_facebook : MonoBehaviour
 		}
 		// After more than 32 counted launches, a claimed reward becomes claimable again and the
 		// counter restarts at zero; this is not saved here.
-		if (!(Master.zliczanieOdpalen <= (int)32) && RuntimeServices.EqualityOperator(this.klikniety, prawda))
+		if (!(Master.zliczanieOdpalen <= 32) && this.klikniety)
 		{
 			this.klikniety = false;
 			this.napisy.SetActive(true);
-			Master.zliczanieOdpalen = (int)0;
+			Master.zliczanieOdpalen = 0;
 		}
 	}
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -25,7 +24,6 @@ public class btn_facebookShare : MonoBehaviour
 
 	public virtual void Start()
 	{
-		var prawda = true;
 		// Uses its own key, klikniety3, so this reward is tracked apart from the follow buttons.
 		this.klikniety = Load.LoadBool("klikniety3");
 		if (!this.klikniety)
@@ -38,11 +36,11 @@ public class btn_facebookShare : MonoBehaviour
 		}
 		// After more than 32 counted launches the reward becomes available again and the launch
 		// counter is reset.
-		if (!(Master.zliczanieOdpalen <= (int)32) && RuntimeServices.EqualityOperator(this.klikniety, prawda))
+		if (!(Master.zliczanieOdpalen <= 32) && this.klikniety)
 		{
 			this.klikniety = false;
 			this.doZnikniecia.SetActive(true);
-			Master.zliczanieOdpalen = (int)0;
+			Master.zliczanieOdpalen = 0;
 		}
 	}
 
@@ -52,7 +50,7 @@ public class btn_facebookShare : MonoBehaviour
 		// screen as it was at the moment of the click.
 		yield return new WaitForEndOfFrame();
 		this.tex = new Texture2D(Screen.width, Screen.height, TextureFormat.RGB24, false);
-		this.tex.ReadPixels(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), 0, 0, false);
+		this.tex.ReadPixels(new Rect(0f, 0f, Screen.width, Screen.height), 0, 0, false);
 		if (!FacebookBinding.isSessionValid())
 		{
 			FacebookBinding.init("YOUR_FACEBOOK_APP_ID");

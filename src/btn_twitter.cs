@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -13,7 +12,6 @@ public class btn_twitter : MonoBehaviour
 
 	public virtual void Start()
 	{
-		var prawda = true;
 		// Uses its own key, klikniety2, so this reward is tracked apart from the Facebook one.
 		this.klikniety = Load.LoadBool("klikniety2");
 		if (!this.klikniety)
@@ -26,11 +24,11 @@ public class btn_twitter : MonoBehaviour
 		}
 		// After more than 32 counted launches the reward becomes available again and the counter
 		// resets.
-		if (!(Master.zliczanieOdpalen <= (int)32) && RuntimeServices.EqualityOperator(this.klikniety, prawda))
+		if (!(Master.zliczanieOdpalen <= 32) && this.klikniety)
 		{
 			this.klikniety = false;
 			this.napisy.SetActive(true);
-			Master.zliczanieOdpalen = (int)0;
+			Master.zliczanieOdpalen = 0;
 		}
 	}
 
