@@ -12,9 +12,8 @@ public class btnLikeF : MonoBehaviour {
 	/// claimed twice.
 	/// </summary>
 	public virtual void Start () {
-		bool a = true;
 		bylLike = Load.LoadBool("bylLike");
-		if (((bylLike == a ? true : false))) {
+		if (bylLike) {
 			Matka.SetActive(false);
 		}
 	}
@@ -26,7 +25,7 @@ public class btnLikeF : MonoBehaviour {
 		bylLike = true;
 		Save.SaveBool("bylLike",bylLike);
 		EtceteraAndroid.showCustomWebView("http://www.facebook.com/examplestudiogames", true, false);
-		yield return new WaitForSeconds((2F));
+		yield return new WaitForSeconds(2F);
 		Master.Kasa = (Master.Kasa + 500);
 		Matka.SetActive(false);
 	}

@@ -12,9 +12,8 @@ public class btnLikeTwit2 : MonoBehaviour {
 	/// claimed twice.
 	/// </summary>
 	public virtual void Start () {
-		bool a = true;
 		bylLikeT = Load.LoadBool("bylLikeT");
-		if (((bylLikeT == a ? true : false))) {
+		if (bylLikeT) {
 			Matka.SetActive(false);
 		}
 	}
@@ -26,7 +25,7 @@ public class btnLikeTwit2 : MonoBehaviour {
 		bylLikeT = true;
 		Save.SaveBool("bylLikeT",bylLikeT);
 		EtceteraAndroid.showCustomWebView("https://twitter.com/Example_Studio", true, false);
-		yield return new WaitForSeconds((2F));
+		yield return new WaitForSeconds(2F);
 		Master.Kasa = (Master.Kasa + 500);
 		Matka.SetActive(false);
 	}

@@ -39,7 +39,7 @@ public class btn_no : MonoBehaviour
 		});
 		// The wait of 0.4 seconds is longer than the 0.3-second shrink, so the parent is hidden
 		// only after the panel is fully closed.
-		yield return new WaitForSeconds((float)0.4f);
+		yield return new WaitForSeconds(0.4f);
 		this.Matka.SetActive(false);
 		this.QuitObjSkr.otwarte = false;
 	}

@@ -13,11 +13,10 @@ public class leaderBoartBtn : MonoBehaviour {
 	
 	// Initialization
 	IEnumerator Start () {
-	bool aa = true;
 	// The two second wait gives sign-in started in Awake time to finish before scores are
 	// reported.
 	yield return new WaitForSeconds(2);
-	if(GameCenterBinding.isGameCenterAvailable()==aa){
+	if(GameCenterBinding.isGameCenterAvailable()){
 		// Scores are cast to int, so any fractional part is dropped.
 		int liczbaIn = (int)Master.BestScore;
 			GameCenterBinding.reportScore(liczbaIn, "HighScore");
@@ -28,11 +27,10 @@ public class leaderBoartBtn : MonoBehaviour {
 	}
 	
 	void OnClick () {	
-		bool aa = true;
 		if (!GameCenterBinding.isGameCenterAvailable())
 		GameCenterBinding.authenticateLocalPlayer();
 		
-		if(GameCenterBinding.isGameCenterAvailable()==aa){
+		if(GameCenterBinding.isGameCenterAvailable()){
 		GameCenterBinding.showLeaderboardWithTimeScope(GameCenterLeaderboardTimeScope.GCLeaderboardTimeScopeAllTime);
 		int liczbaIn = (int)Master.BestScore;
 			GameCenterBinding.reportScore(liczbaIn, "HighScore");
