@@ -58,19 +58,18 @@ public class AdMobMojObsl : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool t = true;
-		if (SkryptAd.klikniety == t)
+		if (SkryptAd.klikniety)
 		{
 			SkryptAd.klikniety = false;
 			WylaczBaner();
 		}
 		// Mirrors the listener's network flag into the static field so other scripts can read it
 		// without a reference.
-		if (!brakNetuM && SkryptAd.brakNetu == t)
+		if (!brakNetuM && SkryptAd.brakNetu)
 		{
 			brakNetuM = true;
 		}
-		else if (brakNetuM == t && !SkryptAd.brakNetu)
+		else if (brakNetuM && !SkryptAd.brakNetu)
 		{
 			brakNetuM = false;
 		}

@@ -64,8 +64,7 @@ public class AdMobMojObslScena : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool t = true;
-		if (SkryptAd.klikniety == t)
+		if (SkryptAd.klikniety)
 		{
 			SkryptAd.klikniety = false;
 			WylaczBaner();
@@ -88,10 +87,9 @@ public class AdMobMojObslScena : MonoBehaviour
 	}
 	public virtual IEnumerator ZmianaBanera()
 	{
-		bool t = true;
 		// Only levels 5 to 7 refresh the ad. Storing the level first stops the runs in the
 		// following frames from repeating it.
-		if (lewelOld != Organizer.Lewel && !(Organizer.Lewel <= 4) && !(Organizer.Lewel >= 8) && !wylacznik && banerShow == t)
+		if (lewelOld != Organizer.Lewel && !(Organizer.Lewel <= 4) && !(Organizer.Lewel >= 8) && !wylacznik && banerShow)
 		{
 			lewelOld = Organizer.Lewel;
 			AdMobAndroid.refreshAd();
