@@ -18,51 +18,50 @@ public class AchivmentBtnn : MonoBehaviour
 	}
 	public virtual IEnumerator Start()
 	{
-		bool t = true;
 		// The 1.8 s wait gives Game Center time to start before availability is checked. If it is
 		// unavailable then, nothing is reported until the next click.
 		yield return new WaitForSeconds(1.8f);
-		if (GameCenterBinding.isGameCenterAvailable() == t)
+		if (GameCenterBinding.isGameCenterAvailable())
 		{
-			if (Master.Achiv1 == t)
+			if (Master.Achiv1)
 			{
 				// 100 is the completion percentage, so each unlocked achievement is reported as
 				// fully earned. Re-reporting one already earned is repeated on every start.
 				GameCenterBinding.reportAchievement("Achiv1", 100);
 			}
-			if (Master.Achiv2 == t)
+			if (Master.Achiv2)
 			{
 				GameCenterBinding.reportAchievement("Achiv2", 100);
 			}
-			if (Master.Achiv3 == t)
+			if (Master.Achiv3)
 			{
 				GameCenterBinding.reportAchievement("Achiv3", 100);
 			}
-			if (Master.Achiv4 == t)
+			if (Master.Achiv4)
 			{
 				GameCenterBinding.reportAchievement("Achiv4", 100);
 			}
-			if (Master.Achiv5 == t)
+			if (Master.Achiv5)
 			{
 				GameCenterBinding.reportAchievement("Achiv5", 100);
 			}
-			if (Master.Achiv6 == t)
+			if (Master.Achiv6)
 			{
 				GameCenterBinding.reportAchievement("Achiv6", 100);
 			}
-			if (Master.Achiv7 == t)
+			if (Master.Achiv7)
 			{
 				GameCenterBinding.reportAchievement("Achiv7", 100);
 			}
-			if (Master.Achiv8 == t)
+			if (Master.Achiv8)
 			{
 				GameCenterBinding.reportAchievement("Achiv8", 100);
 			}
-			if (Master.Achiv9 == t)
+			if (Master.Achiv9)
 			{
 				GameCenterBinding.reportAchievement("Achiv9", 100);
 			}
-			if (Master.Achiv10 == t)
+			if (Master.Achiv10)
 			{
 				GameCenterBinding.reportAchievement("Achiv10", 100);
 			}
@@ -73,52 +72,51 @@ public class AchivmentBtnn : MonoBehaviour
 	}
 	public virtual void OnClick()
 	{
-		bool t = true;
 		if (!GameCenterBinding.isGameCenterAvailable())
 		{
 			// If availability is still false right after this request, the block below is skipped,
 			// and this click neither reports nor shows anything.
 			GameCenterBinding.authenticateLocalPlayer();
 		}
-		if (GameCenterBinding.isGameCenterAvailable() == t)
+		if (GameCenterBinding.isGameCenterAvailable())
 		{
-			if (Master.Achiv1 == t)
+			if (Master.Achiv1)
 			{
 				GameCenterBinding.reportAchievement("Achiv1", 100);
 			}
-			if (Master.Achiv2 == t)
+			if (Master.Achiv2)
 			{
 				GameCenterBinding.reportAchievement("Achiv2", 100);
 			}
-			if (Master.Achiv3 == t)
+			if (Master.Achiv3)
 			{
 				GameCenterBinding.reportAchievement("Achiv3", 100);
 			}
-			if (Master.Achiv4 == t)
+			if (Master.Achiv4)
 			{
 				GameCenterBinding.reportAchievement("Achiv4", 100);
 			}
-			if (Master.Achiv5 == t)
+			if (Master.Achiv5)
 			{
 				GameCenterBinding.reportAchievement("Achiv5", 100);
 			}
-			if (Master.Achiv6 == t)
+			if (Master.Achiv6)
 			{
 				GameCenterBinding.reportAchievement("Achiv6", 100);
 			}
-			if (Master.Achiv7 == t)
+			if (Master.Achiv7)
 			{
 				GameCenterBinding.reportAchievement("Achiv7", 100);
 			}
-			if (Master.Achiv8 == t)
+			if (Master.Achiv8)
 			{
 				GameCenterBinding.reportAchievement("Achiv8", 100);
 			}
-			if (Master.Achiv9 == t)
+			if (Master.Achiv9)
 			{
 				GameCenterBinding.reportAchievement("Achiv9", 100);
 			}
-			if (Master.Achiv10 == t)
+			if (Master.Achiv10)
 			{
 				GameCenterBinding.reportAchievement("Achiv10", 100);
 			}

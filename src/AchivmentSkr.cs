@@ -32,13 +32,12 @@ public class AchivmentSkr : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool t = true;
 		// Checked each frame so the icon follows osblokowany after NadanieNazwy changes it.
-		if (osblokowany == t && !Ikonkta.activeSelf)
+		if (osblokowany && !Ikonkta.activeSelf)
 		{
 			Ikonkta.SetActive(true);
 		}
-		if (!osblokowany && Ikonkta.activeSelf == t)
+		if (!osblokowany && Ikonkta.activeSelf)
 		{
 			Ikonkta.SetActive(false);
 		}
@@ -63,11 +62,10 @@ public class AchivmentSkr : MonoBehaviour
 	}
 	public virtual void NadanieNazwy()
 	{
-		bool t = true;
 		if (id == 1)
 		{
 			tytulUI.text = Master.Achiv1T;
-			if (Master.Achiv1 == t)
+			if (Master.Achiv1)
 			{
 				osblokowany = true;
 			}
@@ -79,7 +77,7 @@ public class AchivmentSkr : MonoBehaviour
 		else if (id == 2)
 		{
 			tytulUI.text = Master.Achiv2T;
-			if (Master.Achiv2 == t)
+			if (Master.Achiv2)
 			{
 				osblokowany = true;
 			}
@@ -91,7 +89,7 @@ public class AchivmentSkr : MonoBehaviour
 		else if (id == 3)
 		{
 			tytulUI.text = Master.Achiv3T;
-			if (Master.Achiv3 == t)
+			if (Master.Achiv3)
 			{
 				osblokowany = true;
 			}
@@ -103,7 +101,7 @@ public class AchivmentSkr : MonoBehaviour
 		else if (id == 4)
 		{
 			tytulUI.text = Master.Achiv4T;
-			if (Master.Achiv4 == t)
+			if (Master.Achiv4)
 			{
 				osblokowany = true;
 			}
@@ -115,7 +113,7 @@ public class AchivmentSkr : MonoBehaviour
 		else if (id == 5)
 		{
 			tytulUI.text = Master.Achiv5T;
-			if (Master.Achiv5 == t)
+			if (Master.Achiv5)
 			{
 				osblokowany = true;
 			}
@@ -127,7 +125,7 @@ public class AchivmentSkr : MonoBehaviour
 		else if (id == 6)
 		{
 			tytulUI.text = Master.Achiv6T;
-			if (Master.Achiv6 == t)
+			if (Master.Achiv6)
 			{
 				osblokowany = true;
 			}
@@ -139,7 +137,7 @@ public class AchivmentSkr : MonoBehaviour
 		else if (id == 7)
 		{
 			tytulUI.text = Master.Achiv7T;
-			if (Master.Achiv7 == t)
+			if (Master.Achiv7)
 			{
 				osblokowany = true;
 			}
@@ -151,7 +149,7 @@ public class AchivmentSkr : MonoBehaviour
 		else if (id == 8)
 		{
 			tytulUI.text = Master.Achiv8T;
-			if (Master.Achiv8 == t)
+			if (Master.Achiv8)
 			{
 				osblokowany = true;
 			}
@@ -163,7 +161,7 @@ public class AchivmentSkr : MonoBehaviour
 		else if (id == 9)
 		{
 			tytulUI.text = Master.Achiv9T;
-			if (Master.Achiv9 == t)
+			if (Master.Achiv9)
 			{
 				osblokowany = true;
 			}
@@ -175,7 +173,7 @@ public class AchivmentSkr : MonoBehaviour
 		else if (id == 10)
 		{
 			tytulUI.text = Master.Achiv10T;
-			if (Master.Achiv10 == t)
+			if (Master.Achiv10)
 			{
 				osblokowany = true;
 			}
