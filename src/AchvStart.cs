@@ -45,34 +45,19 @@ public class AchvStart : MonoBehaviour
 		audio.clip = audioWejscie;
 		audio.Play();
 		podstrona = 1;
-		int y;
 		// The pieces are placed off their resting spots (middle -150, bottom -200, top +200,
 		// middle scale 0) so the tweens below, which all end at local y 0 or scale 1, animate them
 		// into view.
-		int a = y = -150;
-		Vector3 z;
-		Vector3 b = z = kontSrodek.transform.localPosition;
-		float aa;
-		b.y = aa = a;
-		Vector3 @as;
-		kontSrodek.transform.localPosition = @as = b;
+		Vector3 srodek = kontSrodek.transform.localPosition;
+		srodek.y = -150;
+		kontSrodek.transform.localPosition = srodek;
 		kontSrodek.transform.localScale = Vector3.zero;
-		int by;
-		int c = by = -200;
-		Vector3 @do;
-		Vector3 g = @do = kontDol.transform.localPosition;
-		float id;
-		g.y = id = c;
-		Vector3 @if;
-		kontDol.transform.localPosition = @if = g;
-		int @in;
-		int i = @in = 200;
-		Vector3 @is;
-		Vector3 x = @is = Top1.transform.localPosition;
-		float ja;
-		x.y = ja = i;
-		Vector3 nr;
-		Top1.transform.localPosition = nr = x;
+		Vector3 dol = kontDol.transform.localPosition;
+		dol.y = -200;
+		kontDol.transform.localPosition = dol;
+		Vector3 gora = Top1.transform.localPosition;
+		gora.y = 200;
+		Top1.transform.localPosition = gora;
 		GameObject alz = kontDol;
 		Hash ama = new Hash();
 		ama.Add("y", 0);
