@@ -114,9 +114,7 @@ public class BonusMenu : MonoBehaviour
 	
 	public virtual void Explo()
 	{
-		bool flag;
-		flag = Master.Boom;
-		if (flag == true)
+		if (Master.Boom)
 		{
 			// Pushes only while Master.Boom is set, from the shared explosion point with force 60
 			// and radius 5.

@@ -9,7 +9,7 @@ public class lebelTotalDestroyEnemy : MonoBehaviour {
 		muLeb = (UILabel)GetComponent(typeof(UILabel));
 		// Shown once at start; the print logs the same count.
 		muLeb.text = Master.TotDestEnemy.ToString();
-		print( ("enemyTekst" + Master.TotDestEnemy) );
+		print("enemyTekst" + Master.TotDestEnemy);
 	}
 	
 	public virtual void Update () {
