@@ -30,21 +30,21 @@ public class bonus3_menu : MonoBehaviour
     {
         // The integer overload gives 1 to 3, picking one colour variant. Variants left unassigned
         // are skipped, so nothing shows for them.
-        int num = UnityEngine.Random.Range(1, 4);
+        int wariant = UnityEngine.Random.Range(1, 4);
         // A single spin impulse at spawn; with no torque added later it keeps turning only while
         // drag allows.
         rigidbody.AddRelativeTorque(0f, 0f, 3f, ForceMode.Impulse);
-        if (num == 1 && diamnetyKolory != null)
+        if (wariant == 1 && diamnetyKolory != null)
         {
             diamnetyKolory.SetActive(true);
         }
 
-        if (num == 2 && diamnetyKolory2 != null)
+        if (wariant == 2 && diamnetyKolory2 != null)
         {
             diamnetyKolory2.SetActive(true);
         }
 
-        if (num == 3 && diamnetyKolory3 != null)
+        if (wariant == 3 && diamnetyKolory3 != null)
         {
             diamnetyKolory3.SetActive(true);
         }
