@@ -4,7 +4,6 @@ using System.Collections;
 using UnityEngine;
 using Prime31;
 using Boo.Lang;
-using UnityScript.Lang;
 
 /// <summary>
 /// One achievement row. The id picks which Master.AchivN flag and title it shows, and Ikonkta is
@@ -33,13 +32,12 @@ public class AchivmentSkr : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool t = true;
 		// Checked each frame so the icon follows osblokowany after NadanieNazwy changes it.
-		if (osblokowany == t && !Ikonkta.activeSelf)
+		if (osblokowany && !Ikonkta.activeSelf)
 		{
 			Ikonkta.SetActive(true);
 		}
-		if (!osblokowany && Ikonkta.activeSelf == t)
+		if (!osblokowany && Ikonkta.activeSelf)
 		{
 			Ikonkta.SetActive(false);
 		}
@@ -64,11 +62,10 @@ public class AchivmentSkr : MonoBehaviour
 	}
 	public virtual void NadanieNazwy()
 	{
-		bool t = true;
 		if (id == 1)
 		{
 			tytulUI.text = Master.Achiv1T;
-			if (Master.Achiv1 == t)
+			if (Master.Achiv1)
 			{
 				osblokowany = true;
 			}
@@ -80,7 +77,7 @@ public class AchivmentSkr : MonoBehaviour
 		else if (id == 2)
 		{
 			tytulUI.text = Master.Achiv2T;
-			if (Master.Achiv2 == t)
+			if (Master.Achiv2)
 			{
 				osblokowany = true;
 			}
@@ -92,7 +89,7 @@ public class AchivmentSkr : MonoBehaviour
 		else if (id == 3)
 		{
 			tytulUI.text = Master.Achiv3T;
-			if (Master.Achiv3 == t)
+			if (Master.Achiv3)
 			{
 				osblokowany = true;
 			}
@@ -104,7 +101,7 @@ public class AchivmentSkr : MonoBehaviour
 		else if (id == 4)
 		{
 			tytulUI.text = Master.Achiv4T;
-			if (Master.Achiv4 == t)
+			if (Master.Achiv4)
 			{
 				osblokowany = true;
 			}
@@ -116,7 +113,7 @@ public class AchivmentSkr : MonoBehaviour
 		else if (id == 5)
 		{
 			tytulUI.text = Master.Achiv5T;
-			if (Master.Achiv5 == t)
+			if (Master.Achiv5)
 			{
 				osblokowany = true;
 			}
@@ -128,7 +125,7 @@ public class AchivmentSkr : MonoBehaviour
 		else if (id == 6)
 		{
 			tytulUI.text = Master.Achiv6T;
-			if (Master.Achiv6 == t)
+			if (Master.Achiv6)
 			{
 				osblokowany = true;
 			}
@@ -140,7 +137,7 @@ public class AchivmentSkr : MonoBehaviour
 		else if (id == 7)
 		{
 			tytulUI.text = Master.Achiv7T;
-			if (Master.Achiv7 == t)
+			if (Master.Achiv7)
 			{
 				osblokowany = true;
 			}
@@ -152,7 +149,7 @@ public class AchivmentSkr : MonoBehaviour
 		else if (id == 8)
 		{
 			tytulUI.text = Master.Achiv8T;
-			if (Master.Achiv8 == t)
+			if (Master.Achiv8)
 			{
 				osblokowany = true;
 			}
@@ -164,7 +161,7 @@ public class AchivmentSkr : MonoBehaviour
 		else if (id == 9)
 		{
 			tytulUI.text = Master.Achiv9T;
-			if (Master.Achiv9 == t)
+			if (Master.Achiv9)
 			{
 				osblokowany = true;
 			}
@@ -176,7 +173,7 @@ public class AchivmentSkr : MonoBehaviour
 		else if (id == 10)
 		{
 			tytulUI.text = Master.Achiv10T;
-			if (Master.Achiv10 == t)
+			if (Master.Achiv10)
 			{
 				osblokowany = true;
 			}
@@ -185,8 +182,5 @@ public class AchivmentSkr : MonoBehaviour
 				osblokowany = false;
 			}
 		}
-	}
-	public virtual void Main()
-	{
 	}
 }

@@ -4,7 +4,6 @@ using System.Collections;
 using UnityEngine;
 using Prime31;
 using Boo.Lang;
-using UnityScript.Lang;
 
 /// <summary>
 /// Game-scene banner. It runs a blinking tutorial for the first five launches and shows ads from
@@ -65,8 +64,7 @@ public class AdMobMojObslScena : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool t = true;
-		if (SkryptAd.klikniety == t)
+		if (SkryptAd.klikniety)
 		{
 			SkryptAd.klikniety = false;
 			WylaczBaner();
@@ -89,10 +87,9 @@ public class AdMobMojObslScena : MonoBehaviour
 	}
 	public virtual IEnumerator ZmianaBanera()
 	{
-		bool t = true;
 		// Only levels 5 to 7 refresh the ad. Storing the level first stops the runs in the
 		// following frames from repeating it.
-		if (lewelOld != Organizer.Lewel && !(Organizer.Lewel <= 4) && !(Organizer.Lewel >= 8) && !wylacznik && banerShow == t)
+		if (lewelOld != Organizer.Lewel && !(Organizer.Lewel <= 4) && !(Organizer.Lewel >= 8) && !wylacznik && banerShow)
 		{
 			lewelOld = Organizer.Lewel;
 			AdMobAndroid.refreshAd();
@@ -222,8 +219,5 @@ public class AdMobMojObslScena : MonoBehaviour
 		kulka2.SetActive(false);
 		kulka3.SetActive(false);
 		kulka4.SetActive(false);
-	}
-	public virtual void Main()
-	{
 	}
 }

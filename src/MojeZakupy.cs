@@ -1,10 +1,9 @@
 using System;
 using Boo.Lang;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
-/// Empty component: Start, Update and Main do nothing when attached.
+/// Empty component: Start and Update do nothing when attached.
 /// </summary>
 [Serializable]
 public class MojeZakupy : MonoBehaviour
@@ -14,10 +13,6 @@ public class MojeZakupy : MonoBehaviour
 	}
 
 	public virtual void Update()
-	{
-	}
-
-	public virtual void Main()
 	{
 	}
 

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -15,9 +14,5 @@ public class btn_Quit : MonoBehaviour
 	public virtual void OnClick()
 	{
 		Application.Quit();
-	}
-
-	public virtual void Main()
-	{
 	}
 }
