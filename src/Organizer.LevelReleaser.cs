@@ -10,26 +10,25 @@ public partial class Organizer : MonoBehaviour{
 	/// </summary>
 	IEnumerator wypuszczacz()
 	{
-		Organizer vv = this;
 		int i;
 		// Level 0 only sets the approach value and releases no ships.
-		if(Organizer.Lewel == 0)vv.PredkoscPrzyb = 5;
+		if(Organizer.Lewel == 0)PredkoscPrzyb = 5;
 		if(Organizer.Lewel == 1)
 		{
-			vv.PredkoscPrzyb = 4;
+			PredkoscPrzyb = 4;
 			// Allows at most one extra ship and one boss ship on this level. In a single pass over
 			// the spawners either count can also end at zero.
 			var limiror = 1;
-			if(vv.bossLevel != Organizer.Lewel)
+			if(bossLevel != Organizer.Lewel)
 			{
 				// Recording the level before the first wait means that a second run for the same
 				// level skips the spawning.
-				vv.bossLevel = Organizer.Lewel;
+				bossLevel = Organizer.Lewel;
 				int losuj1 = 0;
 				int losuj3 = 0;
 				
 				i = 0;
-				for(i = 0; i <= vv.UfoSpawnery.Length - 1; i++)
+				for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 				{
 					// Random.Range with int bounds excludes the upper bound, so this rolls 1 to 6.
 					// A roll of 2, 3 or 4 meets both tests below, so one spawner can release both
@@ -41,11 +40,11 @@ public partial class Organizer : MonoBehaviour{
 						losuj1 += 1;
 						yield return new WaitForSeconds(wait1);
 						// Instantiate takes the spawner position with the rotation of UfoDuze.
-						GameObject ufo1 = Instantiate(vv.ufoExtra4, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-						ufo1.transform.parent = vv.Panel2.transform;
+						GameObject ufo1 = Instantiate(ufoExtra4, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+						ufo1.transform.parent = Panel2.transform;
 						// Scale is set after parenting, so it is measured in Panel2's space.
 						ufo1.transform.localScale = new Vector3 (145, 145, 1);
-						ufo1.transform.position = vv.UfoSpawnery[i].position;
+						ufo1.transform.position = UfoSpawnery[i].position;
 					}
 					if(losor < 5 && losuj3 < limiror)
 					{
@@ -57,10 +56,10 @@ public partial class Organizer : MonoBehaviour{
 						// still uses up a slot.
 						if(Organizer.iloscUfoBoss < 5)
 						{
-							GameObject ufo3 = Instantiate(vv.ufoBoss_, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-							ufo3.transform.parent = vv.Panel2.transform;
+							GameObject ufo3 = Instantiate(ufoBoss_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+							ufo3.transform.parent = Panel2.transform;
 							ufo3.transform.localScale = new Vector3 (145, 145, 1);
-							ufo3.transform.position = vv.UfoSpawnery[i].position;
+							ufo3.transform.position = UfoSpawnery[i].position;
 						}
 					}
 				}
@@ -68,17 +67,17 @@ public partial class Organizer : MonoBehaviour{
 			}
 			if(Organizer.Lewel == 2)
 			{
-				vv.PredkoscPrzyb = 3;
+				PredkoscPrzyb = 3;
 				var limi2 = 2;
 				var roz_ = 2;			
-				if(vv.bossLevel != Organizer.Lewel)
+				if(bossLevel != Organizer.Lewel)
 				{
-				vv.bossLevel = Organizer.Lewel;
+				bossLevel = Organizer.Lewel;
 				int losu1 = 0;
 				int losu3 = 0;
 				// A single pass over the spawners, so the level may end with fewer than limi2
 				// ships of either kind.
-				for(i = 0; i <= vv.UfoSpawnery.Length - 1; i++)
+				for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 				{
 					var losr = Random.Range(1,7);
 					if(losr > 2 && losu1 < limi2)
@@ -86,10 +85,10 @@ public partial class Organizer : MonoBehaviour{
 						var wai1= Random.Range(0.4f,15.2f);
 						losu1 += 1;
 						yield return new WaitForSeconds(wai1);
-						GameObject ufo = Instantiate(vv.ufoExtra4, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-						ufo.transform.parent = vv.Panel2.transform;
+						GameObject ufo = Instantiate(ufoExtra4, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+						ufo.transform.parent = Panel2.transform;
 						ufo.transform.localScale = new Vector3 (145, 145, 1);
-						ufo.transform.position = vv.UfoSpawnery[i].position;
+						ufo.transform.position = UfoSpawnery[i].position;
 					}
 					if(losr < 5 && losu3 < limi2)
 					{
@@ -98,10 +97,10 @@ public partial class Organizer : MonoBehaviour{
 						yield return new WaitForSeconds(wai3);
 						if(Organizer.iloscUfoBoss < 5)
 						{
-							GameObject ufo4 = Instantiate(vv.ufoBoss_, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-							ufo4.transform.parent = vv.Panel2.transform;
+							GameObject ufo4 = Instantiate(ufoBoss_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+							ufo4.transform.parent = Panel2.transform;
 							ufo4.transform.localScale = new Vector3 (145, 145, 1);
-							ufo4.transform.position = vv.UfoSpawnery[i].position;
+							ufo4.transform.position = UfoSpawnery[i].position;
 						}
 					}
 				}
@@ -111,7 +110,7 @@ public partial class Organizer : MonoBehaviour{
 				var j = 0;
 				while(j < roz_)
 				{
-					for(i = 0; i <= vv.UfoSpawnery.Length - 1; i++)
+					for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 					{
 							var losru = Random.Range(1,7);
 							if(losru <5 && j < roz_)
@@ -121,10 +120,10 @@ public partial class Organizer : MonoBehaviour{
 								yield return new WaitForSeconds(waitu);
 								if(Organizer.iloscUfoBoss < 5)
 								{
-									GameObject ufouu = Instantiate(vv.ufoBoss2_, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-									ufouu.transform.parent = vv.Panel2.transform;
+									GameObject ufouu = Instantiate(ufoBoss2_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+									ufouu.transform.parent = Panel2.transform;
 									ufouu.transform.localScale = new Vector3 (145, 145, 1);
-									ufouu.transform.position = vv.UfoSpawnery[i].position;
+									ufouu.transform.position = UfoSpawnery[i].position;
 								}
 							}
 					}
@@ -134,19 +133,19 @@ public partial class Organizer : MonoBehaviour{
 
 		if(Organizer.Lewel == 3)
 		{
-			vv.PredkoscPrzyb = 2.9f;
+			PredkoscPrzyb = 2.9f;
 			var limi3 = 3;
 			// From this level on, the extra-ship flag is cleared and iloscEkstraU is set again on
 			// every run, whether or not waves are released.
-			vv.ufoExtraWysrane = false;
-			vv.iloscEkstraU = 1;
-			if(vv.bossLevel != Organizer.Lewel)
+			ufoExtraWysrane = false;
+			iloscEkstraU = 1;
+			if(bossLevel != Organizer.Lewel)
 			{
-				vv.bossLevel = Organizer.Lewel;
+				bossLevel = Organizer.Lewel;
 				int losu1_ = 0;
 				// Starting at 2 with a limit of 3 allows at most one extra ship here.
 				int losu3_ = 2;
-				for(i = 0; i <= vv.UfoSpawnery.Length - 1; i++)
+				for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 				{
 					var losr000 = Random.Range(1,7);
 					// Only a roll of 6 releases an extra ship and only 1 to 4 releases a boss
@@ -156,10 +155,10 @@ public partial class Organizer : MonoBehaviour{
 						var wai1_= Random.Range(5f,15.2f);
 						losu3_ += 1;
 						yield return new WaitForSeconds(wai1_);
-						GameObject ufo_ = Instantiate(vv.ufoExtra4, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-						ufo_.transform.parent = vv.Panel2.transform;
+						GameObject ufo_ = Instantiate(ufoExtra4, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+						ufo_.transform.parent = Panel2.transform;
 						ufo_.transform.localScale = new Vector3 (145, 145, 1);
-						ufo_.transform.position = vv.UfoSpawnery[i].position;
+						ufo_.transform.position = UfoSpawnery[i].position;
 					}
 					if(losr000 < 5 && losu1_ < limi3)
 					{
@@ -168,10 +167,10 @@ public partial class Organizer : MonoBehaviour{
 						yield return new WaitForSeconds(wai3_);
 						if(Organizer.iloscUfoBoss < 5)
 						{
-							GameObject ufo3_ = Instantiate(vv.ufoBoss_, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-							ufo3_.transform.parent = vv.Panel2.transform;
+							GameObject ufo3_ = Instantiate(ufoBoss_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+							ufo3_.transform.parent = Panel2.transform;
 							ufo3_.transform.localScale = new Vector3 (145, 145, 1);
-							ufo3_.transform.position = vv.UfoSpawnery[i].position;
+							ufo3_.transform.position = UfoSpawnery[i].position;
 						}
 					}
 				}
@@ -180,21 +179,21 @@ public partial class Organizer : MonoBehaviour{
 
 		if(Organizer.Lewel == 4)
 		{
-			vv.PredkoscPrzyb = 2.8f;
+			PredkoscPrzyb = 2.8f;
 			var limi4 = 1;
 			var roz_f = 2;	
-			vv.ufoExtraWysrane = false;
-			vv.iloscEkstraU = 1;
-			if(vv.bossLevel != Organizer.Lewel)
+			ufoExtraWysrane = false;
+			iloscEkstraU = 1;
+			if(bossLevel != Organizer.Lewel)
 			{
-				vv.bossLevel = Organizer.Lewel;
+				bossLevel = Organizer.Lewel;
 				int losu1f = 0;
 				int losu3f = 0;
 				// The boss count drives this loop, so sweeps repeat until limi4 boss ships have
 				// been counted. How many extra ships appear stays up to chance.
 				while(losu1f < limi4)
 				{
-					for(i = 0; i <= vv.UfoSpawnery.Length - 1; i++)
+					for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 					{
 						var losrf = Random.Range(1,7);
 						if(losrf > 5 && losu3f < limi4)
@@ -202,10 +201,10 @@ public partial class Organizer : MonoBehaviour{
 							var wai1f= Random.Range(4f,25.2f);
 							losu3f += 1;
 							yield return new WaitForSeconds(wai1f);
-							GameObject ufof = Instantiate(vv.ufoExtra4, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-							ufof.transform.parent = vv.Panel2.transform;
+							GameObject ufof = Instantiate(ufoExtra4, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+							ufof.transform.parent = Panel2.transform;
 							ufof.transform.localScale = new Vector3 (145, 145, 1);
-							ufof.transform.position = vv.UfoSpawnery[i].position;
+							ufof.transform.position = UfoSpawnery[i].position;
 						}
 						if(losrf < 5 && losu1f < limi4)
 						{
@@ -214,10 +213,10 @@ public partial class Organizer : MonoBehaviour{
 							yield return new WaitForSeconds(wai3f);
 							if(Organizer.iloscUfoBoss < 5)
 							{
-								GameObject ufo3f = Instantiate(vv.ufoBoss_, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-								ufo3f.transform.parent = vv.Panel2.transform;
+								GameObject ufo3f = Instantiate(ufoBoss_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+								ufo3f.transform.parent = Panel2.transform;
 								ufo3f.transform.localScale = new Vector3 (145, 145, 1);
-								ufo3f.transform.position = vv.UfoSpawnery[i].position;
+								ufo3f.transform.position = UfoSpawnery[i].position;
 							}
 						}
 					}
@@ -225,7 +224,7 @@ public partial class Organizer : MonoBehaviour{
 				var jk = 0;
 				while(jk < roz_f)
 				{
-					for(i = 0; i <= vv.UfoSpawnery.Length - 1; i++)
+					for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 					{
 							var losruf = Random.Range(1,7);
 							if(losruf <5 && jk < roz_f)
@@ -235,10 +234,10 @@ public partial class Organizer : MonoBehaviour{
 								yield return new WaitForSeconds(waituf);
 								if(Organizer.iloscUfoBoss < 5)
 								{
-									GameObject ufouuf = Instantiate(vv.ufoBoss2_, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-									ufouuf.transform.parent = vv.Panel2.transform;
+									GameObject ufouuf = Instantiate(ufoBoss2_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+									ufouuf.transform.parent = Panel2.transform;
 									ufouuf.transform.localScale = new Vector3 (145, 145, 1);
-									ufouuf.transform.position = vv.UfoSpawnery[i].position;
+									ufouuf.transform.position = UfoSpawnery[i].position;
 								}
 							}
 					}
@@ -248,21 +247,21 @@ public partial class Organizer : MonoBehaviour{
 
 		if(Organizer.Lewel == 5)
 		{
-			vv.PredkoscPrzyb = 2.5f;
+			PredkoscPrzyb = 2.5f;
 			var limi5 = 1;
 			var roz_y = 2;	
-			vv.ufoExtraWysrane = false;
-			vv.iloscEkstraU = 1;
-			if(vv.bossLevel != Organizer.Lewel)
+			ufoExtraWysrane = false;
+			iloscEkstraU = 1;
+			if(bossLevel != Organizer.Lewel)
 			{
-				vv.bossLevel = Organizer.Lewel;
+				bossLevel = Organizer.Lewel;
 				int losu1y = 0;
 				// Starting at 1 with a limit of 1 means this level releases no extra ship, only
 				// boss ships.
 				int losu3y = 1;
 				while(losu1y < limi5)
 				{
-					for(i = 0; i <= vv.UfoSpawnery.Length - 1; i++)
+					for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 					{
 						var losry = Random.Range(1,7);
 						if(losry > 5 && losu3y < limi5)
@@ -270,10 +269,10 @@ public partial class Organizer : MonoBehaviour{
 							var wai1y= Random.Range(0.4f,15.2f);
 							losu3y += 1;
 							yield return new WaitForSeconds(wai1y);
-							GameObject ufoy = Instantiate(vv.ufoExtra4, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-							ufoy.transform.parent = vv.Panel2.transform;
+							GameObject ufoy = Instantiate(ufoExtra4, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+							ufoy.transform.parent = Panel2.transform;
 							ufoy.transform.localScale = new Vector3 (145, 145, 1);
-							ufoy.transform.position = vv.UfoSpawnery[i].position;
+							ufoy.transform.position = UfoSpawnery[i].position;
 						}
 						if(losry < 5 && losu1y < limi5)
 						{
@@ -282,10 +281,10 @@ public partial class Organizer : MonoBehaviour{
 							yield return new WaitForSeconds(wai3y);
 							if(Organizer.iloscUfoBoss < 5)
 							{
-								GameObject ufo3y = Instantiate(vv.ufoBoss_, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-								ufo3y.transform.parent = vv.Panel2.transform;
+								GameObject ufo3y = Instantiate(ufoBoss_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+								ufo3y.transform.parent = Panel2.transform;
 								ufo3y.transform.localScale = new Vector3 (145, 145, 1);
-								ufo3y.transform.position = vv.UfoSpawnery[i].position;
+								ufo3y.transform.position = UfoSpawnery[i].position;
 							}
 						}
 					}
@@ -293,7 +292,7 @@ public partial class Organizer : MonoBehaviour{
 				var j = 0;
 				while(j < roz_y)
 				{
-					for(i = 0; i <= vv.UfoSpawnery.Length - 1; i++)
+					for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 					{
 							var losruy = Random.Range(1,7);
 							if(losruy <5 && j < roz_y)
@@ -303,10 +302,10 @@ public partial class Organizer : MonoBehaviour{
 								yield return new WaitForSeconds(waituy);
 								if(Organizer.iloscUfoBoss < 5)
 								{
-									GameObject ufouuy = Instantiate(vv.ufoBoss2_, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-									ufouuy.transform.parent = vv.Panel2.transform;
+									GameObject ufouuy = Instantiate(ufoBoss2_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+									ufouuy.transform.parent = Panel2.transform;
 									ufouuy.transform.localScale = new Vector3 (145, 145, 1);
-									ufouuy.transform.position = vv.UfoSpawnery[i].position;
+									ufouuy.transform.position = UfoSpawnery[i].position;
 								}
 							}
 					}
@@ -316,17 +315,17 @@ public partial class Organizer : MonoBehaviour{
 
 		if(Organizer.Lewel == 6)
 		{
-			vv.PredkoscPrzyb = 2.2f;
+			PredkoscPrzyb = 2.2f;
 			var limi6 = 2;
 			var roz_6 = 2;	
-			vv.ufoExtraWysrane = false;
-			vv.iloscEkstraU = 1;
-			if(vv.bossLevel != Organizer.Lewel)
+			ufoExtraWysrane = false;
+			iloscEkstraU = 1;
+			if(bossLevel != Organizer.Lewel)
 			{
-				vv.bossLevel = Organizer.Lewel;
+				bossLevel = Organizer.Lewel;
 				int losu216 = 0;
 				int losu316 = 0;
-				for(i = 0; i <= vv.UfoSpawnery.Length - 1; i++)
+				for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 				{
 					var losr6 = Random.Range(1,7);
 					if(losr6 > 5 && losu316 < limi6)
@@ -336,10 +335,10 @@ public partial class Organizer : MonoBehaviour{
 						var wai16= Random.Range(10f,25.2f);
 						losu316 += 1;
 						yield return new WaitForSeconds(wai16);
-						GameObject ufo6 = Instantiate(vv.ufoExtra4, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-						ufo6.transform.parent = vv.Panel2.transform;
+						GameObject ufo6 = Instantiate(ufoExtra4, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+						ufo6.transform.parent = Panel2.transform;
 						ufo6.transform.localScale = new Vector3 (145, 145, 1);
-						ufo6.transform.position = vv.UfoSpawnery[i].position;
+						ufo6.transform.position = UfoSpawnery[i].position;
 					}
 					if(losr6 < 5 && losu216 < limi6)
 					{
@@ -348,17 +347,17 @@ public partial class Organizer : MonoBehaviour{
 						yield return new WaitForSeconds(wai36);
 						if(Organizer.iloscUfoBoss < 5)
 						{
-							GameObject u6 = Instantiate(vv.ufoBoss_, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-							u6.transform.parent = vv.Panel2.transform;
+							GameObject u6 = Instantiate(ufoBoss_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+							u6.transform.parent = Panel2.transform;
 							u6.transform.localScale = new Vector3 (145, 145, 1);
-							u6.transform.position = vv.UfoSpawnery[i].position;
+							u6.transform.position = UfoSpawnery[i].position;
 						}
 					}
 				}
 				var j6 = 0;
 				while(j6 < roz_6)
 				{
-					for(i = 0; i <= vv.UfoSpawnery.Length - 1; i++)
+					for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 					{
 							var mor6 = Random.Range(1,7);
 							if(mor6 <5 && j6 < roz_6)
@@ -368,10 +367,10 @@ public partial class Organizer : MonoBehaviour{
 								yield return new WaitForSeconds(wau6);
 								if(Organizer.iloscUfoBoss < 5)
 								{
-									GameObject g6 = Instantiate(vv.ufoBoss2_, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-									g6.transform.parent = vv.Panel2.transform;
+									GameObject g6 = Instantiate(ufoBoss2_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+									g6.transform.parent = Panel2.transform;
 									g6.transform.localScale = new Vector3 (145, 145, 1);
-									g6.transform.position = vv.UfoSpawnery[i].position;
+									g6.transform.position = UfoSpawnery[i].position;
 								}
 							}
 					}
@@ -381,20 +380,20 @@ public partial class Organizer : MonoBehaviour{
 
 		if(Organizer.Lewel == 7)
 		{
-			vv.PredkoscPrzyb = 2;
+			PredkoscPrzyb = 2;
 			var limi7 = 2;
 			var roz_7 = 2;	
-			vv.ufoExtraWysrane = false;
-			vv.iloscEkstraU = 1;
-			if(vv.bossLevel != Organizer.Lewel)
+			ufoExtraWysrane = false;
+			iloscEkstraU = 1;
+			if(bossLevel != Organizer.Lewel)
 			{
-				vv.bossLevel = Organizer.Lewel;
+				bossLevel = Organizer.Lewel;
 				int losu217 = 0;
 				// Starting at 1 with a limit of 2 allows at most one extra ship.
 				int losu317 = 1;
 				while(losu217 < limi7)
 				{
-					for(i = 0; i <= vv.UfoSpawnery.Length - 1; i++)
+					for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 					{
 						var losr7 = Random.Range(1,7);
 						if(losr7 > 5 && losu317 < limi7)
@@ -402,10 +401,10 @@ public partial class Organizer : MonoBehaviour{
 							var wai17= Random.Range(10f,25.2f);
 							losu317 += 1;
 							yield return new WaitForSeconds(wai17);
-							GameObject ufo7 = Instantiate(vv.ufoExtra4, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-							ufo7.transform.parent = vv.Panel2.transform;
+							GameObject ufo7 = Instantiate(ufoExtra4, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+							ufo7.transform.parent = Panel2.transform;
 							ufo7.transform.localScale = new Vector3 (145, 145, 1);
-							ufo7.transform.position = vv.UfoSpawnery[i].position;
+							ufo7.transform.position = UfoSpawnery[i].position;
 						}
 						if(losr7 < 5 && losu217 < limi7)
 						{
@@ -414,10 +413,10 @@ public partial class Organizer : MonoBehaviour{
 							yield return new WaitForSeconds(wai37);
 							if(Organizer.iloscUfoBoss < 5)
 							{
-								GameObject u7 = Instantiate(vv.ufoBoss_, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-								u7.transform.parent = vv.Panel2.transform;
+								GameObject u7 = Instantiate(ufoBoss_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+								u7.transform.parent = Panel2.transform;
 								u7.transform.localScale = new Vector3 (145, 145, 1);
-								u7.transform.position = vv.UfoSpawnery[i].position;
+								u7.transform.position = UfoSpawnery[i].position;
 							}
 						}
 					}
@@ -425,7 +424,7 @@ public partial class Organizer : MonoBehaviour{
 				var j7 = 0;
 				while(j7 < roz_7)
 				{
-					for(i = 0; i <= vv.UfoSpawnery.Length - 1; i++)
+					for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 					{
 							var mor7 = Random.Range(1,7);
 							if(mor7 <5 && j7 < roz_7)
@@ -435,10 +434,10 @@ public partial class Organizer : MonoBehaviour{
 								yield return new WaitForSeconds(wau7);
 								if(Organizer.iloscUfoBoss < 5)
 								{
-									GameObject g7 = Instantiate(vv.ufoBoss2_, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-									g7.transform.parent = vv.Panel2.transform;
+									GameObject g7 = Instantiate(ufoBoss2_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+									g7.transform.parent = Panel2.transform;
 									g7.transform.localScale = new Vector3 (145, 145, 1);
-									g7.transform.position = vv.UfoSpawnery[i].position;
+									g7.transform.position = UfoSpawnery[i].position;
 								}
 							}
 					}
@@ -448,20 +447,20 @@ public partial class Organizer : MonoBehaviour{
 
 		if(Organizer.Lewel == 8)
 		{
-			vv.PredkoscPrzyb = 1.8f;
+			PredkoscPrzyb = 1.8f;
 			var limi8 = 3;
 			var roz_8 = 3;	
-			vv.ufoExtraWysrane = false;
-			vv.iloscEkstraU = 1;
-			if(vv.bossLevel != Organizer.Lewel)
+			ufoExtraWysrane = false;
+			iloscEkstraU = 1;
+			if(bossLevel != Organizer.Lewel)
 			{
-				vv.bossLevel = Organizer.Lewel;
+				bossLevel = Organizer.Lewel;
 				int losu218 = 0;
 				// Starting at 1 with a limit of 3 allows at most two extra ships.
 				int losu318 = 1;
 				while(losu218 < limi8)
 				{
-					for(i = 0; i <= vv.UfoSpawnery.Length - 1; i++)
+					for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 					{
 						var losr8 = Random.Range(1,7);
 						if(losr8 > 5 && losu318 < limi8)
@@ -469,10 +468,10 @@ public partial class Organizer : MonoBehaviour{
 							var wai18= Random.Range(10f,25.2f);
 							losu318 += 1;
 							yield return new WaitForSeconds(wai18);
-							GameObject ufo8 = Instantiate(vv.ufoExtra4, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-							ufo8.transform.parent = vv.Panel2.transform;
+							GameObject ufo8 = Instantiate(ufoExtra4, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+							ufo8.transform.parent = Panel2.transform;
 							ufo8.transform.localScale = new Vector3 (145, 145, 1);
-							ufo8.transform.position = vv.UfoSpawnery[i].position;
+							ufo8.transform.position = UfoSpawnery[i].position;
 						}
 						if(losr8 < 5 && losu218 < limi8)
 						{
@@ -481,10 +480,10 @@ public partial class Organizer : MonoBehaviour{
 							yield return new WaitForSeconds(wai38);
 							if(Organizer.iloscUfoBoss < 5)
 							{
-								GameObject u8 = Instantiate(vv.ufoBoss_, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-								u8.transform.parent = vv.Panel2.transform;
+								GameObject u8 = Instantiate(ufoBoss_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+								u8.transform.parent = Panel2.transform;
 								u8.transform.localScale = new Vector3 (145, 145, 1);
-								u8.transform.position = vv.UfoSpawnery[i].position;
+								u8.transform.position = UfoSpawnery[i].position;
 							}
 						}
 					}
@@ -492,7 +491,7 @@ public partial class Organizer : MonoBehaviour{
 				var j8 = 0;
 				while(j8 < roz_8)
 				{
-					for(i = 0; i <= vv.UfoSpawnery.Length - 1; i++)
+					for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 					{
 							var mor8 = Random.Range(1,7);
 							if(mor8 <5 && j8 < roz_8)
@@ -502,10 +501,10 @@ public partial class Organizer : MonoBehaviour{
 								yield return new WaitForSeconds(wau8);
 								if(Organizer.iloscUfoBoss < 5)
 								{
-									GameObject g8 = Instantiate(vv.ufoBoss2_, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-									g8.transform.parent = vv.Panel2.transform;
+									GameObject g8 = Instantiate(ufoBoss2_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+									g8.transform.parent = Panel2.transform;
 									g8.transform.localScale = new Vector3 (145, 145, 1);
-									g8.transform.position = vv.UfoSpawnery[i].position;
+									g8.transform.position = UfoSpawnery[i].position;
 								}
 							}
 					}
@@ -515,19 +514,19 @@ public partial class Organizer : MonoBehaviour{
 
 		if(Organizer.Lewel == 9)
 		{
-			vv.PredkoscPrzyb = 1.6f;
+			PredkoscPrzyb = 1.6f;
 			var limi9 = 3;
 			var roz_9 = 3;	
-			vv.ufoExtraWysrane = false;
-			vv.iloscEkstraU = 1;
-			if(vv.bossLevel != Organizer.Lewel)
+			ufoExtraWysrane = false;
+			iloscEkstraU = 1;
+			if(bossLevel != Organizer.Lewel)
 			{
-				vv.bossLevel = Organizer.Lewel;
+				bossLevel = Organizer.Lewel;
 				int losu219 = 0;
 				int losu319 = 2;
 				while(losu219 < limi9)
 				{
-					for(i = 0; i <= vv.UfoSpawnery.Length - 1; i++)
+					for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 					{
 						var losr9 = Random.Range(1,7);
 						if(losr9 > 5 && losu319 < limi9)
@@ -535,10 +534,10 @@ public partial class Organizer : MonoBehaviour{
 							var wai19= Random.Range(10f,25.2f);
 							losu319 += 1;
 							yield return new WaitForSeconds(wai19);
-							GameObject ufo9 = Instantiate(vv.ufoExtra4, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-							ufo9.transform.parent = vv.Panel2.transform;
+							GameObject ufo9 = Instantiate(ufoExtra4, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+							ufo9.transform.parent = Panel2.transform;
 							ufo9.transform.localScale = new Vector3 (145, 145, 1);
-							ufo9.transform.position = vv.UfoSpawnery[i].position;
+							ufo9.transform.position = UfoSpawnery[i].position;
 						}
 						if(losr9 < 5 && losu219 < limi9)
 						{
@@ -547,10 +546,10 @@ public partial class Organizer : MonoBehaviour{
 							yield return new WaitForSeconds(wai39);
 							if(Organizer.iloscUfoBoss < 5)
 							{
-								GameObject u9 = Instantiate(vv.ufoBoss_, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-								u9.transform.parent = vv.Panel2.transform;
+								GameObject u9 = Instantiate(ufoBoss_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+								u9.transform.parent = Panel2.transform;
 								u9.transform.localScale = new Vector3 (145, 145, 1);
-								u9.transform.position = vv.UfoSpawnery[i].position;
+								u9.transform.position = UfoSpawnery[i].position;
 							}
 						}
 					}
@@ -558,7 +557,7 @@ public partial class Organizer : MonoBehaviour{
 				var j9 = 0;
 				while(j9 < roz_9)
 				{
-					for(i = 0; i <= vv.UfoSpawnery.Length - 1; i++)
+					for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 					{
 							var mor9 = Random.Range(1,7);
 							if(mor9 <5 && j9 < roz_9)
@@ -568,10 +567,10 @@ public partial class Organizer : MonoBehaviour{
 								yield return new WaitForSeconds(wau9);
 								if(Organizer.iloscUfoBoss < 5)
 								{
-									GameObject g9 = Instantiate(vv.ufoBoss2_, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-									g9.transform.parent = vv.Panel2.transform;
+									GameObject g9 = Instantiate(ufoBoss2_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+									g9.transform.parent = Panel2.transform;
 									g9.transform.localScale = new Vector3 (145, 145, 1);
-									g9.transform.position = vv.UfoSpawnery[i].position;
+									g9.transform.position = UfoSpawnery[i].position;
 								}
 							}
 					}
@@ -581,20 +580,20 @@ public partial class Organizer : MonoBehaviour{
 
 		if(Organizer.Lewel == 10)
 		{
-			vv.PredkoscPrzyb = 1.5f;
+			PredkoscPrzyb = 1.5f;
 			var limi10 = 3;
 			var roz_10 = 3;	
-			vv.ufoExtraWysrane = false;
+			ufoExtraWysrane = false;
 			// From level 10 on, iloscEkstraU is 0 instead of 1.
-			vv.iloscEkstraU = 0;
-			if(vv.bossLevel != Organizer.Lewel)
+			iloscEkstraU = 0;
+			if(bossLevel != Organizer.Lewel)
 			{
-				vv.bossLevel = Organizer.Lewel;
+				bossLevel = Organizer.Lewel;
 				int losu210 = 0;
 				int losu310 = 2;
 				while(losu210 < limi10)
 				{
-					for(i = 0; i <= vv.UfoSpawnery.Length - 1; i++)
+					for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 					{
 						var losr10 = Random.Range(1,7);
 						if(losr10 > 5 && losu310 < limi10)
@@ -602,10 +601,10 @@ public partial class Organizer : MonoBehaviour{
 							var wai10= Random.Range(10f,25.2f);
 							losu310 += 1;
 							yield return new WaitForSeconds(wai10);
-							GameObject ufo10 = Instantiate(vv.ufoExtra4, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-							ufo10.transform.parent = vv.Panel2.transform;
+							GameObject ufo10 = Instantiate(ufoExtra4, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+							ufo10.transform.parent = Panel2.transform;
 							ufo10.transform.localScale = new Vector3 (145, 145, 1);
-							ufo10.transform.position = vv.UfoSpawnery[i].position;
+							ufo10.transform.position = UfoSpawnery[i].position;
 						}
 						if(losr10 < 5 && losu210 < limi10)
 						{
@@ -614,10 +613,10 @@ public partial class Organizer : MonoBehaviour{
 							yield return new WaitForSeconds(wai20);
 							if(Organizer.iloscUfoBoss < 5)
 							{
-								GameObject ufo20 = Instantiate(vv.ufoBoss_, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-								ufo20.transform.parent = vv.Panel2.transform;
+								GameObject ufo20 = Instantiate(ufoBoss_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+								ufo20.transform.parent = Panel2.transform;
 								ufo20.transform.localScale = new Vector3 (145, 145, 1);
-								ufo20.transform.position = vv.UfoSpawnery[i].position;
+								ufo20.transform.position = UfoSpawnery[i].position;
 							}
 						}
 					}
@@ -625,7 +624,7 @@ public partial class Organizer : MonoBehaviour{
 				var j10 = 0;
 				while(j10 < roz_10)
 				{
-					for(i = 0; i <= vv.UfoSpawnery.Length - 1; i++)
+					for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 					{
 							var mor10 = Random.Range(1,7);
 							if(mor10 <5 && j10 < roz_10)
@@ -635,10 +634,10 @@ public partial class Organizer : MonoBehaviour{
 								yield return new WaitForSeconds(wau10);
 								if(Organizer.iloscUfoBoss < 5)
 								{
-									GameObject g10 = Instantiate(vv.ufoBoss2_, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-									g10.transform.parent = vv.Panel2.transform;
+									GameObject g10 = Instantiate(ufoBoss2_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+									g10.transform.parent = Panel2.transform;
 									g10.transform.localScale = new Vector3 (145, 145, 1);
-									g10.transform.position = vv.UfoSpawnery[i].position;
+									g10.transform.position = UfoSpawnery[i].position;
 								}
 							}
 					}
@@ -649,22 +648,22 @@ public partial class Organizer : MonoBehaviour{
 		{
 			// This value is overwritten straight after by the level-11-and-above block, which also
 			// runs at level 11.
-			vv.PredkoscPrzyb = 1.2f;
+			PredkoscPrzyb = 1.2f;
 			var limi11 = 3;
 			var roz_11 = 3;	
-			vv.ufoExtraWysrane = false;
-			vv.iloscEkstraU = 0;
-			if(vv.bossLevel != Organizer.Lewel)
+			ufoExtraWysrane = false;
+			iloscEkstraU = 0;
+			if(bossLevel != Organizer.Lewel)
 			{
 				// Because this block records level 11 first, the spawn guard in the
 				// level-11-and-above block fails at level 11. Only that block's approach-value
 				// line then takes effect.
-				vv.bossLevel = Organizer.Lewel;
+				bossLevel = Organizer.Lewel;
 				int losu211 = 0;
 				int losu311 = 0;
 				while(losu211 < limi11)
 				{
-					for(i = 0; i <= vv.UfoSpawnery.Length - 1; i++)
+					for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 					{
 						var losr11 = Random.Range(1,7);
 						if(losr11 > 5 && losu311 < limi11)
@@ -672,10 +671,10 @@ public partial class Organizer : MonoBehaviour{
 							var wai11= Random.Range(10f,25.2f);
 							losu311 += 1;
 							yield return new WaitForSeconds(wai11);
-							GameObject ufo11 = Instantiate(vv.ufoExtra4, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-							ufo11.transform.parent = vv.Panel2.transform;
+							GameObject ufo11 = Instantiate(ufoExtra4, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+							ufo11.transform.parent = Panel2.transform;
 							ufo11.transform.localScale = new Vector3 (145, 145, 1);
-							ufo11.transform.position = vv.UfoSpawnery[i].position;
+							ufo11.transform.position = UfoSpawnery[i].position;
 						}
 						if(losr11 < 5 && losu211 < limi11)
 						{
@@ -684,10 +683,10 @@ public partial class Organizer : MonoBehaviour{
 							yield return new WaitForSeconds(wai21);
 							if(Organizer.iloscUfoBoss < 5)
 							{
-								GameObject ufo21 = Instantiate(vv.ufoBoss_, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-								ufo21.transform.parent = vv.Panel2.transform;
+								GameObject ufo21 = Instantiate(ufoBoss_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+								ufo21.transform.parent = Panel2.transform;
 								ufo21.transform.localScale = new Vector3 (145, 145, 1);
-								ufo21.transform.position = vv.UfoSpawnery[i].position;
+								ufo21.transform.position = UfoSpawnery[i].position;
 							}
 						}
 					}
@@ -695,7 +694,7 @@ public partial class Organizer : MonoBehaviour{
 				var j11 = 0;
 				while(j11 < roz_11)
 				{
-					for(i = 0; i <= vv.UfoSpawnery.Length - 1; i++)
+					for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 					{
 							var mor11 = Random.Range(1,7);
 							if(mor11 <5 && j11 < roz_11)
@@ -705,10 +704,10 @@ public partial class Organizer : MonoBehaviour{
 								yield return new WaitForSeconds(wau11);
 								if(Organizer.iloscUfoBoss < 5)
 								{
-									GameObject g11 = Instantiate(vv.ufoBoss2_, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-									g11.transform.parent = vv.Panel2.transform;
+									GameObject g11 = Instantiate(ufoBoss2_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+									g11.transform.parent = Panel2.transform;
 									g11.transform.localScale = new Vector3 (145, 145, 1);
-									g11.transform.position = vv.UfoSpawnery[i].position;
+									g11.transform.position = UfoSpawnery[i].position;
 								}
 							}
 					}
@@ -719,8 +718,8 @@ public partial class Organizer : MonoBehaviour{
 		{
 			// Recomputed from the level only below 40. From level 40 on, PredkoscPrzyb keeps
 			// whatever value it already had.
-			if(Organizer.Lewel < 40)vv.PredkoscPrzyb = 	1-Organizer.Lewel/100;
-			if(vv.bossLevel != Organizer.Lewel)
+			if(Organizer.Lewel < 40)PredkoscPrzyb = 	1-Organizer.Lewel/100;
+			if(bossLevel != Organizer.Lewel)
 			{
 				// Rolls 1 to 4. The same roll sets both the boss-ship limit and the ufoBoss2_ wave
 				// size.
@@ -729,11 +728,11 @@ public partial class Organizer : MonoBehaviour{
 				Organizer.MaxRotSpeed = Organizer.Lewel;
 				var limoi = jakieof;
 				var roz_oi = jakieof;
-				vv.ufoExtraWysrane = false;	
+				ufoExtraWysrane = false;	
 				// Rolls 0 to 3 for iloscEkstraU.
 				var dwa = Random.Range(0,4);
-				vv.iloscEkstraU = dwa;
-				vv.bossLevel = Organizer.Lewel;
+				iloscEkstraU = dwa;
+				bossLevel = Organizer.Lewel;
 				int losu21 = 0;
 				// Starting at 2 means at most limoi minus 2 extra ships, and none when the roll
 				// was 1 or 2. For example, a roll of 4 allows two.
@@ -741,7 +740,7 @@ public partial class Organizer : MonoBehaviour{
 				var j11 = 0;
 				while(losu21 < limoi)
 				{
-					for(i = 0; i <= vv.UfoSpawnery.Length - 1; i++)
+					for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 					{
 						var losr111 = Random.Range(1,7);
 						if(losr111 > 5 && losu31 < limoi)
@@ -749,10 +748,10 @@ public partial class Organizer : MonoBehaviour{
 							var wai111= Random.Range(10f,25.2f);
 							losu31 += 1;
 							yield return new WaitForSeconds(wai111);
-							GameObject ufo111 = Instantiate(vv.ufoExtra4, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-							ufo111.transform.parent = vv.Panel2.transform;
+							GameObject ufo111 = Instantiate(ufoExtra4, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+							ufo111.transform.parent = Panel2.transform;
 							ufo111.transform.localScale = new Vector3 (145, 145, 1);
-							ufo111.transform.position = vv.UfoSpawnery[i].position;
+							ufo111.transform.position = UfoSpawnery[i].position;
 						}
 						if(losr111 < 5 && losu21 < limoi)
 						{
@@ -761,10 +760,10 @@ public partial class Organizer : MonoBehaviour{
 							yield return new WaitForSeconds(wai211);
 							if(Organizer.iloscUfoBoss < 5)
 							{
-								GameObject ufo211 = Instantiate(vv.ufoBoss_, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-								ufo211.transform.parent = vv.Panel2.transform;
+								GameObject ufo211 = Instantiate(ufoBoss_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+								ufo211.transform.parent = Panel2.transform;
 								ufo211.transform.localScale = new Vector3 (145, 145, 1);
-								ufo211.transform.position = vv.UfoSpawnery[i].position;
+								ufo211.transform.position = UfoSpawnery[i].position;
 							}
 						}
 					}
@@ -773,7 +772,7 @@ public partial class Organizer : MonoBehaviour{
 					// sweeps skip it.
 					while(j11 < roz_oi)
 					{
-						for(i = 0; i <= vv.UfoSpawnery.Length - 1; i++)
+						for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 						{
 								var mor111 = Random.Range(1,7);
 								if(mor111 <5 && j11 < roz_oi)
@@ -783,10 +782,10 @@ public partial class Organizer : MonoBehaviour{
 									yield return new WaitForSeconds(wau111);
 									if(Organizer.iloscUfoBoss < 5)
 									{
-										GameObject g111 = Instantiate(vv.ufoBoss2_, vv.UfoSpawnery[i].position, vv.UfoDuze.transform.rotation) as GameObject;
-										g111.transform.parent = vv.Panel2.transform;
+										GameObject g111 = Instantiate(ufoBoss2_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
+										g111.transform.parent = Panel2.transform;
 										g111.transform.localScale = new Vector3 (145, 145, 1);
-										g111.transform.position = vv.UfoSpawnery[i].position;
+										g111.transform.position = UfoSpawnery[i].position;
 									}
 								}
 						}
@@ -800,6 +799,6 @@ public partial class Organizer : MonoBehaviour{
 		if(Organizer.MaxSpeed >0.5f && Organizer.MaxSpeed <0.7f)Organizer.MaxSpeed = 0.5f+Organizer.Lewel/300;
 		// A one-second pause after the last spawn, before control passes back.
 		yield return new WaitForSeconds(1);
-		vv.ObslugaCzasuPrzekaz();
+		ObslugaCzasuPrzekaz();
 	}
 }
