@@ -13,9 +13,6 @@ public partial class Organizer : MonoBehaviour
     public virtual IEnumerator KropkiTrafienia()
     {
 
-        // asf is never reassigned, so each "== asf" test below is the same as testing activeSelf
-        // directly.
-        bool asf = true;
         // The body runs only when the hit count has moved past the shown count, is 1 to 40, and is
         // not zero. BezPudla2 advances by one per call, so if BezPudla jumps by 3, it takes three
         // calls to catch up, and each call lights one marker.
@@ -603,7 +600,7 @@ public partial class Organizer : MonoBehaviour
                 // The markers are turned off one by one, top first, 0.03 s apart. This branch
                 // plays no sound.
                 for (int g = 19; g >= 0; g--)
-                    if (Kropka[g].activeSelf == asf)
+                    if (Kropka[g].activeSelf)
                     {
                         yield return new WaitForSeconds(0.03f);
                         Kropka[g].SetActive(false);
@@ -613,17 +610,17 @@ public partial class Organizer : MonoBehaviour
         }
         // Once Wystrzal is back at 0, Kropka5e2 is hidden immediately if any milestone marker is
         // still shown.
-        if (Wystrzal == 0 && Kropka5e.activeSelf == asf)
+        if (Wystrzal == 0 && Kropka5e.activeSelf)
             Kropka5e2.SetActive(false);
-        if (Wystrzal == 0 && Kropka10e.activeSelf == asf)
+        if (Wystrzal == 0 && Kropka10e.activeSelf)
             Kropka5e2.SetActive(false);
-        if (Wystrzal == 0 && Kropka15e.activeSelf == asf)
+        if (Wystrzal == 0 && Kropka15e.activeSelf)
             Kropka5e2.SetActive(false);
-        if (Wystrzal == 0 && Kropka0e.activeSelf == asf)
+        if (Wystrzal == 0 && Kropka0e.activeSelf)
             Kropka5e2.SetActive(false);
         // If Kropka5e2 is still active with no milestone marker shown, it lingers for 1 s before
         // it is hidden.
-        if (Wystrzal == 0 && Kropka5e2.activeSelf == asf)
+        if (Wystrzal == 0 && Kropka5e2.activeSelf)
         {
             // During this wait Wystrzal may change again, and it is not checked when the wait
             // ends.
@@ -645,7 +642,7 @@ public partial class Organizer : MonoBehaviour
             Kropka10e.SetActive(false);
             Kropka5e.SetActive(false);
             for (int g = 19; g >= 0; g--)
-                if (Kropka[g].activeSelf == asf)
+                if (Kropka[g].activeSelf)
                 {
                     // The 0.03 s stagger per active marker makes a full clear take about 0.6 s.
                     yield return new WaitForSeconds(0.03f);

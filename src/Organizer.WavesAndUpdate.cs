@@ -90,7 +90,6 @@ public partial class Organizer : MonoBehaviour {
 	}
 	
 	public void Update (){
-			bool b = true;
 
 			StartCoroutine (BonusPancerz());
 						
@@ -112,7 +111,7 @@ public partial class Organizer : MonoBehaviour {
 			/////////////////////////////////////////
 			StartCoroutine ( kolorrowanie());
 			// GAME OVER 
-  			if (BezPudlaReset == b) {
+  			if (BezPudlaReset) {
 				BezPudlaReset = false;
 				pudla += 1;
 			}
