@@ -352,9 +352,4 @@ public partial class Organizer : MonoBehaviour
 		}	
 	}
 	
-	
-	public virtual void  Main ()
-	{
-	}
-	
 }
