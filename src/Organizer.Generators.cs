@@ -57,7 +57,7 @@ public partial class Organizer : MonoBehaviour
 	                this.organizer.spawnowanieUfo = true;
 	                Organizer.Lewel += 1;
 	                this.organizer.StartCoroutine_Auto(this.organizer.LevelShow(Organizer.Lewel));
-	                for (this.spawnerIndex = 0; this.spawnerIndex <= ((Array)this.organizer.UfoSpawnery).Length - 1; this.spawnerIndex++)
+	                for (this.spawnerIndex = 0; this.spawnerIndex <= this.organizer.UfoSpawnery.Length - 1; this.spawnerIndex++)
 	                {
 	                    // Range(1, 7) with int arguments excludes the upper bound, so roll is
 	                    // 1..6: 1-4 (four in six) place a large saucer, 6 (one in six) calls

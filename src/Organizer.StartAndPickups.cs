@@ -6,15 +6,14 @@ public partial class Organizer : UnityEngine.MonoBehaviour {
         Master.jestLewelRekord = false;
         Master.jestComboRekord = false;
         quit = false;
-        UnityEngine.GameObject maska = MaskaKolo;
         Boo.Lang.Hash parametry = new Boo.Lang.Hash();
-        ((System.Collections.Hashtable)(parametry)).Add("x", 4.8f);
-        ((System.Collections.Hashtable)(parametry)).Add("y", 4.8f);
-        ((System.Collections.Hashtable)(parametry)).Add("z", 4.8f);
-        ((System.Collections.Hashtable)(parametry)).Add("time", 1);
-        ((System.Collections.Hashtable)(parametry)).Add("easetype", "easeInOutQuad");
-        ((System.Collections.Hashtable)(parametry)).Add("delay", 0.56f);
-        iTween.ScaleTo(maska, ((System.Collections.Hashtable)(parametry)));
+        parametry.Add("x", 4.8f);
+        parametry.Add("y", 4.8f);
+        parametry.Add("z", 4.8f);
+        parametry.Add("time", 1);
+        parametry.Add("easetype", "easeInOutQuad");
+        parametry.Add("delay", 0.56f);
+        iTween.ScaleTo(MaskaKolo, parametry);
         Sterowanie = 0;
         Life = 6;
         StartCoroutine_Auto(ObslugaObnizaniaCzas());
@@ -57,10 +56,10 @@ public partial class Organizer : UnityEngine.MonoBehaviour {
     }
     
     public virtual void SpawnBonus1(UnityEngine.Vector3 x) {
-        bonus_1[((int)(liczudloDiamenty1))].SetActive(true);
-        bonus_1[((int)(liczudloDiamenty1))].transform.position = x;
+        bonus_1[(int)liczudloDiamenty1].SetActive(true);
+        bonus_1[(int)liczudloDiamenty1].transform.position = x;
         // Wraps the pool index after slot 29, so bonus_1 must hold at least 30 objects.
-        if ((liczudloDiamenty1 != 29)) {
+        if (liczudloDiamenty1 != 29) {
             liczudloDiamenty1 = (liczudloDiamenty1 + 1);
         }
         else {
@@ -68,46 +67,46 @@ public partial class Organizer : UnityEngine.MonoBehaviour {
         }
         // Deactivates the next pool slot right after advancing, so at most 29 of the 30 pickups
         // are visible and the oldest one is recycled first.
-        bonus_1[((int)(liczudloDiamenty1))].SetActive(false);
+        bonus_1[(int)liczudloDiamenty1].SetActive(false);
     }
     
     public virtual void SpawnBonus2(UnityEngine.Vector3 x) {
-        bonus_2[((int)(liczudloDiamenty2))].SetActive(true);
-        bonus_2[((int)(liczudloDiamenty2))].transform.position = x;
-        if ((liczudloDiamenty2 != 29)) {
+        bonus_2[(int)liczudloDiamenty2].SetActive(true);
+        bonus_2[(int)liczudloDiamenty2].transform.position = x;
+        if (liczudloDiamenty2 != 29) {
             liczudloDiamenty2 = (liczudloDiamenty2 + 1);
         }
         else {
             liczudloDiamenty2 = 0;
         }
-        bonus_2[((int)(liczudloDiamenty2))].SetActive(false);
+        bonus_2[(int)liczudloDiamenty2].SetActive(false);
     }
     
     public virtual void SpawnBonus3(UnityEngine.Vector3 x) {
-        bonus_3[((int)(liczudloDiamenty3))].SetActive(true);
-        bonus_3[((int)(liczudloDiamenty3))].transform.position = x;
-        if ((liczudloDiamenty3 != 29)) {
+        bonus_3[(int)liczudloDiamenty3].SetActive(true);
+        bonus_3[(int)liczudloDiamenty3].transform.position = x;
+        if (liczudloDiamenty3 != 29) {
             liczudloDiamenty3 = (liczudloDiamenty3 + 1);
         }
         else {
             liczudloDiamenty3 = 0;
         }
-        bonus_3[((int)(liczudloDiamenty3))].SetActive(false);
+        bonus_3[(int)liczudloDiamenty3].SetActive(false);
     }
     
     public virtual void SpawnBonus3Bonus(UnityEngine.Vector3 x) {
         // Shares liczudloDiamenty3 and the bonus_3 pool with SpawnBonus3, so calls to either
         // advance the same ring.
-        bonus_3[((int)(liczudloDiamenty3))].SetActive(true);
-        bonus_3[((int)(liczudloDiamenty3))].transform.position = x;
-        bonus_3[((int)(liczudloDiamenty3))].rigidbody.AddExplosionForce(200, UnityEngine.Vector3.zero, 20);
-        if ((liczudloDiamenty3 != 29)) {
+        bonus_3[(int)liczudloDiamenty3].SetActive(true);
+        bonus_3[(int)liczudloDiamenty3].transform.position = x;
+        bonus_3[(int)liczudloDiamenty3].rigidbody.AddExplosionForce(200, UnityEngine.Vector3.zero, 20);
+        if (liczudloDiamenty3 != 29) {
             liczudloDiamenty3 = (liczudloDiamenty3 + 1);
         }
         else {
             liczudloDiamenty3 = 0;
         }
-        bonus_3[((int)(liczudloDiamenty3))].SetActive(false);
+        bonus_3[(int)liczudloDiamenty3].SetActive(false);
     }
     
     public virtual System.Collections.IEnumerator SpamowanieNocy() {
@@ -115,24 +114,24 @@ public partial class Organizer : UnityEngine.MonoBehaviour {
         if (!(ufoExtraWysrane)) {
             ufoExtraWysrane = true;
             float wysraneBoss3 = 0;
-            while ((wysraneBoss3 < iloscEkstraU)) {
+            while (wysraneBoss3 < iloscEkstraU) {
                 int d = 0;
                 // Each full sweep over the spawners tries every spawn point once, so the outer
                 // loop repeats until iloscEkstraU spawns are counted.
-                for (; (d <= (((UnityEngine.Transform[])(UfoSpawnery)).Length - 1)); d++) {
+                for (; d <= UfoSpawnery.Length - 1; d++) {
                     // Int Range excludes 7, so the value is 1 to 6 and a spawner is picked with
                     // chance 4 in 6.
                     float RandomLiczb2 = UnityEngine.Random.Range(1, 7);
-                    if ((RandomLiczb2 < 5)) {
-                        if ((wysraneBoss3 < iloscEkstraU)) {
+                    if (RandomLiczb2 < 5) {
+                        if (wysraneBoss3 < iloscEkstraU) {
                             float randomCzas = UnityEngine.Random.Range(0.4f, 5.2f);
                             wysraneBoss3 = (wysraneBoss3 + 1);
                             yield return new UnityEngine.WaitForSeconds(randomCzas);
                             // A spawn is counted before the wait even when the iloscUfoExtra cap
                             // of 5 skips the instantiation, so the wave can end with fewer than
                             // iloscEkstraU enemies.
-                            if ((iloscUfoExtra < 5)) {
-                                UnityEngine.GameObject noweufo22 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(ufoExtra, UfoSpawnery[d].position, UfoDuze.transform.rotation)));
+                            if (iloscUfoExtra < 5) {
+                                UnityEngine.GameObject noweufo22 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ufoExtra, UfoSpawnery[d].position, UfoDuze.transform.rotation);
                                 noweufo22.transform.parent = Panel2.transform;
                                 noweufo22.transform.localScale = new UnityEngine.Vector3(145, 145, 1);
                                 noweufo22.transform.position = UfoSpawnery[d].position;
