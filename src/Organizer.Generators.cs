@@ -9,11 +9,11 @@ public partial class Organizer : MonoBehaviour
 	/// Generator that runs a single wave of saucer spawning for the organizer.
 	/// </summary>
 	[Serializable]
-	internal sealed class ds : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class SpawnowanieUfoGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
 	    internal Organizer organizer;
 
-	    public ds(Organizer self)
+	    public SpawnowanieUfoGenerator(Organizer self)
 	    {
 	        this.organizer = self;
 	    }
@@ -101,72 +101,72 @@ public partial class Organizer : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed partial class dy : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed partial class KropkiTrafieniaGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
-	    internal Organizer wf;
+	    internal Organizer organizer;
 
-	    public dy(Organizer self)
+	    public KropkiTrafieniaGenerator(Organizer self)
 	    {
-	        this.wf = self;
+	        this.organizer = self;
 	    }
 
 	    public override IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 	    {
-	        return new dz(this.wf);
+	        return new Enumerator(this.organizer);
 	    }
 
 	    [Serializable]
-	    internal sealed partial class dz : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, IEnumerator
+	    internal sealed partial class Enumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, IEnumerator
 	    {
-	        internal float wg;
+	        internal float dotNumber;
 
-	        internal float wh;
+	        internal float money;
 
-	        internal int wi;
+	        internal int dotLoop1;
 
-	        internal GameObject wj;
+	        internal GameObject dotBoom;
 
-	        internal int wk;
+	        internal int dotLoop2;
 
-	        internal int wl;
+	        internal int dotLoop3;
 
-	        internal int wm;
+	        internal int unlockZ1;
 
-	        internal Vector3 wn;
+	        internal Vector3 unlockAngles1;
 
-	        internal int wo;
+	        internal int unlockZ2;
 
-	        internal Vector3 wp;
+	        internal Vector3 unlockAngles2;
 
-	        internal int wq;
+	        internal int unlockZ3;
 
-	        internal Vector3 wr;
+	        internal Vector3 unlockAngles3;
 
-	        internal int ws;
+	        internal int unlockZ4;
 
-	        internal Vector3 wt;
+	        internal Vector3 unlockAngles4;
 
-	        internal int wu;
+	        internal int unlockZ5;
 
-	        internal Vector3 wv;
+	        internal Vector3 unlockAngles5;
 
-	        internal int ww;
+	        internal int unlockZ6;
 
-	        internal Vector3 wx;
+	        internal Vector3 unlockAngles6;
 
-	        internal int wy;
+	        internal int unlockZ7;
 
-	        internal Vector3 wz;
+	        internal Vector3 unlockAngles7;
 
-	        internal int xa;
+	        internal int unlockZ8;
 
-	        internal Vector3 xb;
+	        internal Vector3 unlockAngles8;
 
-	        internal Organizer xc;
+	        internal Organizer organizer;
 
-	        public dz(Organizer self)
+	        public Enumerator(Organizer self)
 	        {
-	            this.xc = self;
+	            this.organizer = self;
 	        }
 	    }
 	}

@@ -4,9 +4,9 @@ using UnityEngine;
 
 public partial class Organizer
 {
-    internal sealed partial class dy
+    internal sealed partial class KropkiTrafieniaGenerator
     {
-        internal sealed partial class dz
+        internal sealed partial class Enumerator
         {
             /// <summary>
             /// Holds the Steps() run that is in progress, so that a suspended wait resumes from
@@ -32,32 +32,32 @@ public partial class Organizer
             {
                 // Work happens only when the external hit count differs from the displayed count
                 // and lies within 1..40. A count of 0 is left to the streak-broken branch below.
-                if (Organizer.BezPudla != xc.BezPudla2 && Organizer.BezPudla <= 40 && Organizer.BezPudla != 0)
+                if (Organizer.BezPudla != organizer.BezPudla2 && Organizer.BezPudla <= 40 && Organizer.BezPudla != 0)
                 {
                     // The displayed count moves up by exactly one per run, even when BezPudla has
                     // jumped by more, so each hit lights its own dot and each milestone fires
                     // once.
-                    xc.BezPudla2 = xc.BezPudla2 + 1;
-                    if (xc.BezPudla2 <= 20)
+                    organizer.BezPudla2 = organizer.BezPudla2 + 1;
+                    if (organizer.BezPudla2 <= 20)
                     {
                         // Hits 1..20 map to dots 0..19, for example hit 7 lights index 6. Kropka
                         // must hold at least 20 entries.
-                        int dot = (int)(xc.BezPudla2 - 1);
-                        xc.Kropka[dot].GetComponent<UISprite>().color = new Color(0.3f, 0.3f, 0.3f, 1f);
-                        xc.Kropka[dot].SetActive(true);
+                        int dot = (int)(organizer.BezPudla2 - 1);
+                        organizer.Kropka[dot].GetComponent<UISprite>().color = new Color(0.3f, 0.3f, 0.3f, 1f);
+                        organizer.Kropka[dot].SetActive(true);
                     }
-                    if (xc.BezPudla2 > 20)
+                    if (organizer.BezPudla2 > 20)
                     {
                         // Hits 21..40 reuse the same 20 dots, for example hit 23 lights index 2.
-                        int dot = (int)(xc.BezPudla2 - 1 - 20);
-                        xc.Kropka[dot].GetComponent<UISprite>().color = new Color(0.3f, 0.3f, 0.3f, 1f);
-                        xc.Kropka[dot].SetActive(true);
+                        int dot = (int)(organizer.BezPudla2 - 1 - 20);
+                        organizer.Kropka[dot].GetComponent<UISprite>().color = new Color(0.3f, 0.3f, 0.3f, 1f);
+                        organizer.Kropka[dot].SetActive(true);
                     }
-                    xc.AudioSource3.audio.clip = xc.BezOudlaSound;
-                    xc.AudioSource3.audio.pitch = 0.7f;
-                    xc.AudioSource3.audio.Play();
+                    organizer.AudioSource3.audio.clip = organizer.BezOudlaSound;
+                    organizer.AudioSource3.audio.pitch = 0.7f;
+                    organizer.AudioSource3.audio.Play();
 
-                    if (xc.BezPudla2 == 5)
+                    if (organizer.BezPudla2 == 5)
                     {
                         // The unlock test counts Kasa plus Ammo together. The flag is set and
                         // saved before any animation, so the unlock persists even if the animation
@@ -66,65 +66,65 @@ public partial class Organizer
                         {
                             Master.bron1Unlock = true;
                             Save.SaveBool("bron1Unlock", Master.bron1Unlock);
-                            if (!xc.lewelShow)
+                            if (!organizer.lewelShow)
                                 foreach (WaitForSeconds wait in ShowUnlock(0)) yield return wait;
                         }
                         // The milestone marker is shown whether or not a weapon was unlocked.
-                        foreach (WaitForSeconds wait in ShowStreakMark(xc.Kropka5e, 1, 0.9f)) yield return wait;
+                        foreach (WaitForSeconds wait in ShowStreakMark(organizer.Kropka5e, 1, 0.9f)) yield return wait;
                     }
 
-                    if (xc.BezPudla2 == 10)
+                    if (organizer.BezPudla2 == 10)
                     {
                         if (!Master.bron2Unlock && Master.Kasa + Organizer.Ammo >= 500)
                         {
                             Master.bron2Unlock = true;
                             Save.SaveBool("bron2Unlock", Master.bron2Unlock);
-                            if (!xc.lewelShow)
+                            if (!organizer.lewelShow)
                                 foreach (WaitForSeconds wait in ShowUnlock(1)) yield return wait;
                         }
-                        foreach (WaitForSeconds wait in ShowStreakMark(xc.Kropka10e, 2, 1.2f)) yield return wait;
+                        foreach (WaitForSeconds wait in ShowStreakMark(organizer.Kropka10e, 2, 1.2f)) yield return wait;
                     }
 
-                    if (xc.BezPudla2 == 15)
+                    if (organizer.BezPudla2 == 15)
                     {
                         if (!Master.bron3Unlock && Master.Kasa + Organizer.Ammo >= 1000)
                         {
                             Master.bron3Unlock = true;
                             Save.SaveBool("bron3Unlock", Master.bron3Unlock);
-                            if (!xc.lewelShow)
+                            if (!organizer.lewelShow)
                                 foreach (WaitForSeconds wait in ShowUnlock(2)) yield return wait;
                         }
-                        foreach (WaitForSeconds wait in ShowStreakMark(xc.Kropka15e, 3, 1.4f)) yield return wait;
+                        foreach (WaitForSeconds wait in ShowStreakMark(organizer.Kropka15e, 3, 1.4f)) yield return wait;
                     }
 
-                    if (xc.BezPudla2 == 20)
+                    if (organizer.BezPudla2 == 20)
                     {
                         if (!Master.bron4Unlock && Master.Kasa + Organizer.Ammo >= 3000)
                         {
                             Master.bron4Unlock = true;
                             Save.SaveBool("bron4Unlock", Master.bron4Unlock);
-                            if (!xc.lewelShow)
+                            if (!organizer.lewelShow)
                                 foreach (WaitForSeconds wait in ShowUnlock(3)) yield return wait;
                         }
                         // At hit 20, all 20 dots burst before the marker appears.
                         foreach (WaitForSeconds wait in BurstDots()) yield return wait;
-                        xc.KamHolder.SendMessage("OutTo");
-                        foreach (WaitForSeconds wait in ShowStreakMark(xc.Kropka0e, 4, 1.4f)) yield return wait;
+                        organizer.KamHolder.SendMessage("OutTo");
+                        foreach (WaitForSeconds wait in ShowStreakMark(organizer.Kropka0e, 4, 1.4f)) yield return wait;
                     }
 
-                    if (xc.BezPudla2 == 25)
+                    if (organizer.BezPudla2 == 25)
                     {
                         if (!Master.bron5Unlock && Master.Kasa + Organizer.Ammo >= 5000)
                         {
                             Master.bron5Unlock = true;
                             Save.SaveBool("bron5Unlock", Master.bron5Unlock);
-                            if (!xc.lewelShow)
+                            if (!organizer.lewelShow)
                                 foreach (WaitForSeconds wait in ShowUnlock(4)) yield return wait;
                         }
-                        foreach (WaitForSeconds wait in ShowStreakMark(xc.Kropka5e, 5, 0.9f)) yield return wait;
+                        foreach (WaitForSeconds wait in ShowStreakMark(organizer.Kropka5e, 5, 0.9f)) yield return wait;
                     }
 
-                    if (xc.BezPudla2 == 30)
+                    if (organizer.BezPudla2 == 30)
                     {
                         if (!Master.bron6Unlock && Master.Kasa + Organizer.Ammo >= 10000)
                         {
@@ -132,14 +132,14 @@ public partial class Organizer
                             Save.SaveBool("bron6Unlock", Master.bron6Unlock);
                             foreach (WaitForSeconds wait in ShowUnlock(5)) yield return wait;
                         }
-                        foreach (WaitForSeconds wait in ShowStreakMark(xc.Kropka10e, 6, 1.2f)) yield return wait;
+                        foreach (WaitForSeconds wait in ShowStreakMark(organizer.Kropka10e, 6, 1.2f)) yield return wait;
                         // At hit 30, the order is reversed: the marker appears first, then the
                         // burst.
                         foreach (WaitForSeconds wait in BurstDots()) yield return wait;
-                        xc.KamHolder.SendMessage("OutTo");
+                        organizer.KamHolder.SendMessage("OutTo");
                     }
 
-                    if (xc.BezPudla2 == 35)
+                    if (organizer.BezPudla2 == 35)
                     {
                         if (!Master.bron7Unlock && Master.Kasa + Organizer.Ammo >= 20000)
                         {
@@ -147,10 +147,10 @@ public partial class Organizer
                             Save.SaveBool("bron7Unlock", Master.bron7Unlock);
                             foreach (WaitForSeconds wait in ShowUnlock(6)) yield return wait;
                         }
-                        foreach (WaitForSeconds wait in ShowStreakMark(xc.Kropka15e, 7, 1.4f)) yield return wait;
+                        foreach (WaitForSeconds wait in ShowStreakMark(organizer.Kropka15e, 7, 1.4f)) yield return wait;
                     }
 
-                    if (xc.BezPudla2 == 40)
+                    if (organizer.BezPudla2 == 40)
                     {
                         if (!Master.bron8Unlock && Master.Kasa + Organizer.Ammo >= 30000)
                         {
@@ -159,25 +159,25 @@ public partial class Organizer
                             foreach (WaitForSeconds wait in ShowUnlock(7)) yield return wait;
                         }
                         foreach (WaitForSeconds wait in BurstDots()) yield return wait;
-                        xc.KamHolder.SendMessage("OutTo");
-                        foreach (WaitForSeconds wait in ShowStreakMark(xc.Kropka0e, 8, 1.4f)) yield return wait;
+                        organizer.KamHolder.SendMessage("OutTo");
+                        foreach (WaitForSeconds wait in ShowStreakMark(organizer.Kropka0e, 8, 1.4f)) yield return wait;
 
                         // The streak is capped at 40. Both counters go back to 0, so the next hit
                         // starts again at dot 0 and hit 5 triggers the first milestone again.
-                        xc.BezPudla2 = 0;
+                        organizer.BezPudla2 = 0;
                         Organizer.BezPudla = 0;
-                        xc.Kropka0e.SetActive(false);
-                        xc.Kropka15e.SetActive(false);
-                        xc.Kropka10e.SetActive(false);
-                        xc.Kropka5e.SetActive(false);
+                        organizer.Kropka0e.SetActive(false);
+                        organizer.Kropka15e.SetActive(false);
+                        organizer.Kropka10e.SetActive(false);
+                        organizer.Kropka5e.SetActive(false);
                         // Dots are cleared from last to first, waiting 0.03 s per active dot. A
                         // full row of 20 takes about 0.6 s.
                         for (int i = 19; i >= 0; i--)
                         {
-                            if (xc.Kropka[i].activeSelf)
+                            if (organizer.Kropka[i].activeSelf)
                             {
                                 yield return new WaitForSeconds(0.03f);
-                                xc.Kropka[i].SetActive(false);
+                                organizer.Kropka[i].SetActive(false);
                             }
                         }
                     }
@@ -185,36 +185,36 @@ public partial class Organizer
 
                 // When Wystrzal is 0 and any milestone marker is still visible, Kropka5e2 is
                 // hidden at once. Only otherwise does the 1 s delayed hide below apply.
-                if (Organizer.Wystrzal == 0 && xc.Kropka5e.activeSelf) xc.Kropka5e2.SetActive(false);
-                if (Organizer.Wystrzal == 0 && xc.Kropka10e.activeSelf) xc.Kropka5e2.SetActive(false);
-                if (Organizer.Wystrzal == 0 && xc.Kropka15e.activeSelf) xc.Kropka5e2.SetActive(false);
-                if (Organizer.Wystrzal == 0 && xc.Kropka0e.activeSelf) xc.Kropka5e2.SetActive(false);
-                if (Organizer.Wystrzal == 0 && xc.Kropka5e2.activeSelf)
+                if (Organizer.Wystrzal == 0 && organizer.Kropka5e.activeSelf) organizer.Kropka5e2.SetActive(false);
+                if (Organizer.Wystrzal == 0 && organizer.Kropka10e.activeSelf) organizer.Kropka5e2.SetActive(false);
+                if (Organizer.Wystrzal == 0 && organizer.Kropka15e.activeSelf) organizer.Kropka5e2.SetActive(false);
+                if (Organizer.Wystrzal == 0 && organizer.Kropka0e.activeSelf) organizer.Kropka5e2.SetActive(false);
+                if (Organizer.Wystrzal == 0 && organizer.Kropka5e2.activeSelf)
                 {
                     yield return new WaitForSeconds(1f);
-                    xc.Kropka5e2.SetActive(false);
+                    organizer.Kropka5e2.SetActive(false);
                 }
 
                 // A streak break shows as BezPudla reset to 0 elsewhere while the displayed count
                 // is still non-zero. This clears the markers and the lit dots.
-                if (Organizer.BezPudla == 0 && xc.BezPudla2 != 0)
+                if (Organizer.BezPudla == 0 && organizer.BezPudla2 != 0)
                 {
-                    xc.BezPudla2 = 0;
-                    xc.Kropka0e.SetActive(false);
-                    xc.Kropka15e.SetActive(false);
-                    xc.Kropka10e.SetActive(false);
-                    xc.Kropka5e.SetActive(false);
+                    organizer.BezPudla2 = 0;
+                    organizer.Kropka0e.SetActive(false);
+                    organizer.Kropka15e.SetActive(false);
+                    organizer.Kropka10e.SetActive(false);
+                    organizer.Kropka5e.SetActive(false);
                     for (int i = 19; i >= 0; i--)
                     {
-                        if (xc.Kropka[i].activeSelf)
+                        if (organizer.Kropka[i].activeSelf)
                         {
                             yield return new WaitForSeconds(0.03f);
-                            xc.AudioSource3.audio.clip = xc.BezOudlaSound;
+                            organizer.AudioSource3.audio.clip = organizer.BezOudlaSound;
                             // The pitch falls as the dots clear. Index 19 plays at 2.1 and index 0
                             // at 0.2.
-                            xc.AudioSource3.audio.pitch = 0.2f + 0.1f * i;
-                            xc.AudioSource3.audio.Play();
-                            xc.Kropka[i].SetActive(false);
+                            organizer.AudioSource3.audio.pitch = 0.2f + 0.1f * i;
+                            organizer.AudioSource3.audio.Play();
+                            organizer.Kropka[i].SetActive(false);
                         }
                     }
                 }
@@ -227,44 +227,44 @@ public partial class Organizer
             /// </summary>
             private IEnumerable<WaitForSeconds> ShowUnlock(int weapon)
             {
-                xc.lebel2Obj.SetActive(false);
-                xc.Unlock.SetActive(true);
-                xc.UnlockGora.SetActive(true);
-                xc.KlotkoKont.transform.localScale = new Vector3(1f, 1f, 1f);
-                Vector3 angles = xc.UnlockGora.transform.localEulerAngles;
+                organizer.lebel2Obj.SetActive(false);
+                organizer.Unlock.SetActive(true);
+                organizer.UnlockGora.SetActive(true);
+                organizer.KlotkoKont.transform.localScale = new Vector3(1f, 1f, 1f);
+                Vector3 angles = organizer.UnlockGora.transform.localEulerAngles;
                 // The rotation is reset to 0 before the tween, so each unlock swings from the same
                 // start to 85.
                 angles.z = 0;
-                xc.UnlockGora.transform.localEulerAngles = angles;
-                iTween.RotateTo(xc.UnlockGora, new Hashtable { { "z", 85 }, { "time", 0.7f }, { "islocal", true }, { "easetype", "easeOutElastic" } });
-                xc.KamHolder.SendMessage("OutTo");
-                xc.AudioSource2.audio.clip = xc.OdblokowanieAudio;
-                xc.AudioSource2.audio.pitch = 1f;
-                xc.AudioSource2.audio.Play();
+                organizer.UnlockGora.transform.localEulerAngles = angles;
+                iTween.RotateTo(organizer.UnlockGora, new Hashtable { { "z", 85 }, { "time", 0.7f }, { "islocal", true }, { "easetype", "easeOutElastic" } });
+                organizer.KamHolder.SendMessage("OutTo");
+                organizer.AudioSource2.audio.clip = organizer.OdblokowanieAudio;
+                organizer.AudioSource2.audio.pitch = 1f;
+                organizer.AudioSource2.audio.Play();
                 yield return new WaitForSeconds(0.5f);
 
-                iTween.ScaleTo(xc.KlotkoKont, new Hashtable { { "x", 0 }, { "y", 0 }, { "z", 0 }, { "time", 0.7f }, { "islocal", true }, { "easetype", "easeOutElastic" } });
+                iTween.ScaleTo(organizer.KlotkoKont, new Hashtable { { "x", 0 }, { "y", 0 }, { "z", 0 }, { "time", 0.7f }, { "islocal", true }, { "easetype", "easeOutElastic" } });
                 // The icon starts at zero scale so that the elastic tween grows it from nothing.
-                xc.IkonkaAmmo[weapon].transform.localScale = new Vector3(0f, 0f, 0f);
-                xc.IkonkaAmmo[weapon].SetActive(true);
-                iTween.ScaleTo(xc.IkonkaAmmo[weapon], new Hashtable { { "x", 36 }, { "y", 39 }, { "z", 1 }, { "time", 1 }, { "islocal", true }, { "easetype", "easeOutElastic" } });
-                xc.AudioSource2.audio.clip = xc.OdbloAudio2;
-                xc.AudioSource2.audio.pitch = 1f;
-                xc.AudioSource2.audio.Play();
+                organizer.IkonkaAmmo[weapon].transform.localScale = new Vector3(0f, 0f, 0f);
+                organizer.IkonkaAmmo[weapon].SetActive(true);
+                iTween.ScaleTo(organizer.IkonkaAmmo[weapon], new Hashtable { { "x", 36 }, { "y", 39 }, { "z", 1 }, { "time", 1 }, { "islocal", true }, { "easetype", "easeOutElastic" } });
+                organizer.AudioSource2.audio.clip = organizer.OdbloAudio2;
+                organizer.AudioSource2.audio.pitch = 1f;
+                organizer.AudioSource2.audio.Play();
                 yield return new WaitForSeconds(0.5f);
 
-                xc.UnlockGora.SetActive(false);
-                xc.Unlock.SetActive(false);
+                organizer.UnlockGora.SetActive(false);
+                organizer.Unlock.SetActive(false);
                 yield return new WaitForSeconds(0.5f);
 
                 // The icon is shrunk before it is deactivated. The 0.3 s wait is shorter than the
                 // 0.4 s tween.
-                iTween.ScaleTo(xc.IkonkaAmmo[weapon], new Hashtable { { "x", 0 }, { "y", 0 }, { "z", 0 }, { "time", 0.4f }, { "islocal", true }, { "easetype", "easeOutElastic" } });
+                iTween.ScaleTo(organizer.IkonkaAmmo[weapon], new Hashtable { { "x", 0 }, { "y", 0 }, { "z", 0 }, { "time", 0.4f }, { "islocal", true }, { "easetype", "easeOutElastic" } });
                 yield return new WaitForSeconds(0.3f);
 
-                xc.IkonkaAmmo[weapon].SetActive(false);
+                organizer.IkonkaAmmo[weapon].SetActive(false);
                 // lebel2Obj is restored here only, so an interrupted sequence leaves it hidden.
-                xc.lebel2Obj.SetActive(true);
+                organizer.lebel2Obj.SetActive(true);
             }
 
             /// <summary>
@@ -281,11 +281,11 @@ public partial class Organizer
                 // from nothing to 8.
                 mark.transform.localScale = Vector3.zero;
                 iTween.ScaleTo(mark, new Hashtable { { "x", 8 }, { "y", 8 }, { "z", 1 }, { "time", 0.5f }, { "easetype", "easeOutBounce" } });
-                xc.AudioSource3.audio.clip = xc.specjalnyStrzal;
-                xc.AudioSource3.audio.pitch = pitch;
-                xc.AudioSource3.audio.Play();
+                organizer.AudioSource3.audio.clip = organizer.specjalnyStrzal;
+                organizer.AudioSource3.audio.pitch = pitch;
+                organizer.AudioSource3.audio.Play();
                 yield return new WaitForSeconds(0.02f);
-                xc.Kropka5e2.SetActive(true);
+                organizer.Kropka5e2.SetActive(true);
             }
 
             /// <summary>
@@ -296,20 +296,20 @@ public partial class Organizer
             {
                 for (int i = 19; i >= 0; i--)
                 {
-                    Transform dot = xc.Kropka[i].transform;
-                    GameObject boom = (GameObject)UnityEngine.Object.Instantiate(xc.BoomKropka, new Vector3(dot.position.x, dot.position.y, dot.position.z - 1), dot.rotation);
+                    Transform dot = organizer.Kropka[i].transform;
+                    GameObject boom = (GameObject)UnityEngine.Object.Instantiate(organizer.BoomKropka, new Vector3(dot.position.x, dot.position.y, dot.position.z - 1), dot.rotation);
                     // The effect is parented under Panel3Ziemia, and its world position is then
                     // set to the dot's position.
-                    boom.transform.parent = xc.Panel3Ziemia;
+                    boom.transform.parent = organizer.Panel3Ziemia;
                     boom.transform.position = dot.position;
                     boom.transform.localScale = new Vector3(10f, 10f, 1f);
-                    xc.AudioSource3.audio.clip = xc.BezOudlaSound;
-                    xc.AudioSource3.audio.pitch = 0.7f + i / 10f;
-                    xc.AudioSource3.audio.Play();
+                    organizer.AudioSource3.audio.clip = organizer.BezOudlaSound;
+                    organizer.AudioSource3.audio.pitch = 0.7f + i / 10f;
+                    organizer.AudioSource3.audio.Play();
                     yield return new WaitForSeconds(0.02f);
                     // The bonus is spawned after the wait, so it follows its dot's effect by 0.02
                     // s.
-                    xc.SpawnBonus3Bonus(xc.Kropka[i].transform.position);
+                    organizer.SpawnBonus3Bonus(organizer.Kropka[i].transform.position);
                 }
             }
         }
