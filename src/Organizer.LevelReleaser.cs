@@ -730,8 +730,7 @@ public partial class Organizer : MonoBehaviour{
 				var roz_oi = jakieof;
 				ufoExtraWysrane = false;	
 				// Rolls 0 to 3 for iloscEkstraU.
-				var dwa = Random.Range(0,4);
-				iloscEkstraU = dwa;
+				iloscEkstraU = Random.Range(0,4);
 				bossLevel = Organizer.Lewel;
 				int losu21 = 0;
 				// Starting at 2 means at most limoi minus 2 extra ships, and none when the roll

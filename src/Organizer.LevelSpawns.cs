@@ -777,8 +777,7 @@ public IEnumerator ObslugaObnizaniaCzas()
                 iloscUb2=rr2;
 				ufoExtraWysrane = false;
                 // Int overload, giving 0..3.
-                float rr = UnityEngine.Random.Range(0, 4);
-				iloscEkstraU = rr;
+				iloscEkstraU = UnityEngine.Random.Range(0, 4);
 				bossLevel = Lewel;
 				float wysraneBoss = 0;
 				// With the cap at rr2, extras spawn only when rr2 is 3 (one) or 4 (two). With rr2
@@ -849,11 +848,11 @@ public IEnumerator ObslugaObnizaniaCzas()
 		// Raises MaxSpeed only while it is below 0.5. Level 5 gives 0.25 and level 17 gives 0.49.
 		// From level 18 the result passes 0.5 (0.51), so the next line also fires in the same call
 		// and sets 0.5 + 18/300 = 0.56.
-		if (MaxSpeed < 0.5f) MaxSpeed = 0.15f+((Lewel)/50.0f);
+		if (MaxSpeed < 0.5f) MaxSpeed = 0.15f+(Lewel/50.0f);
 		// Applies only strictly between 0.5 and 0.7. Around level 60 the value reaches 0.7, after
 		// which neither line changes MaxSpeed again. A value of exactly 0.5 is left untouched by
 		// both lines.
-		if (MaxSpeed > 0.5f && MaxSpeed < 0.7f) MaxSpeed = 0.5f+((Lewel)/300.0f);
+		if (MaxSpeed > 0.5f && MaxSpeed < 0.7f) MaxSpeed = 0.5f+(Lewel/300.0f);
 
 		// Every spawn wait above runs before this point. The MaxSpeed update and the handoff to
 		// ObslugaCzasuPrzekaz therefore come only after the whole spawn set, which can take tens
