@@ -134,11 +134,11 @@ public partial class Organizer : MonoBehaviour {
 	
 	public IEnumerator LiczbaPartkilkli () {
 		// LICZNIK ZYCIA
-		if (LiczbaPartikli > 0 && ! a2) {
-			a2 = true;
+		if (LiczbaPartikli > 0 && ! odliczaniePartikli) {
+			odliczaniePartikli = true;
 			LiczbaPartikli -= 1;
 			yield return new WaitForSeconds (1);
-			a2 = false;
+			odliczaniePartikli = false;
 		}
 		// koniec licznika zycia
 		

@@ -279,14 +279,14 @@ public partial class Organizer : MonoBehaviour
 	
 	public virtual IEnumerator SprawdzajLife ()
 	{
-		// The flag a makes the save and menu return happen only once after lives reach zero.
-		if (Life<=0 && a==false) {
+		// koniecZapisany makes the save and menu return happen only once after lives reach zero.
+		if (Life<=0 && koniecZapisany==false) {
 			//zapisujemy wystrzaly
 				if (quit==false){
 					wynik=Ammo;
 					
 					Master.PlayTime+=PlayTime;
-					a=true;
+					koniecZapisany=true;
 					Save.SaveFloat("TotDestEnemy", Master.TotDestEnemy);
 					Save.SaveFloat("TheHDwithOneShoot", Master.TheHDwithOneShoot);
 					Save.SaveFloat("TheHDLewel", Master.TheHDLewel);
@@ -321,7 +321,7 @@ public partial class Organizer : MonoBehaviour
 				if (quit==true){
 					wynik=Ammo;
 					Master.PlayTime+=PlayTime;
-					a=true;
+					koniecZapisany=true;
 					Save.SaveFloat("TotDestEnemy", Master.TotDestEnemy);
 					Save.SaveFloat("TheHDwithOneShoot", Master.TheHDwithOneShoot);
 					Save.SaveFloat("TheHDLewel", Master.TheHDLewel);

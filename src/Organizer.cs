@@ -96,8 +96,8 @@ public partial class Organizer : MonoBehaviour {
     [System.NonSerialized]
     public static float wynik;
     public float naliczanie;
-    private bool a;
-    private bool a2;
+    private bool koniecZapisany;
+    private bool odliczaniePartikli;
     [System.NonSerialized]
     public static int Wystrzal;
     [System.NonSerialized]
