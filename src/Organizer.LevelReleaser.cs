@@ -359,12 +359,12 @@ public partial class Organizer : MonoBehaviour{
 				{
 					for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 					{
-							var mor6 = Random.Range(1,7);
-							if(mor6 <5 && j6 < roz_6)
+							var losru6 = Random.Range(1,7);
+							if(losru6 <5 && j6 < roz_6)
 							{
-								var wau6 = Random.Range(0.4f,15.2f);
+								var waitu6 = Random.Range(0.4f,15.2f);
 								j6+=1;
-								yield return new WaitForSeconds(wau6);
+								yield return new WaitForSeconds(waitu6);
 								if(Organizer.iloscUfoBoss < 5)
 								{
 									GameObject g6 = Instantiate(ufoBoss2_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
@@ -426,12 +426,12 @@ public partial class Organizer : MonoBehaviour{
 				{
 					for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 					{
-							var mor7 = Random.Range(1,7);
-							if(mor7 <5 && j7 < roz_7)
+							var losru7 = Random.Range(1,7);
+							if(losru7 <5 && j7 < roz_7)
 							{
-								var wau7 = Random.Range(0.4f,15.2f);
+								var waitu7 = Random.Range(0.4f,15.2f);
 								j7+=1;
-								yield return new WaitForSeconds(wau7);
+								yield return new WaitForSeconds(waitu7);
 								if(Organizer.iloscUfoBoss < 5)
 								{
 									GameObject g7 = Instantiate(ufoBoss2_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
@@ -493,12 +493,12 @@ public partial class Organizer : MonoBehaviour{
 				{
 					for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 					{
-							var mor8 = Random.Range(1,7);
-							if(mor8 <5 && j8 < roz_8)
+							var losru8 = Random.Range(1,7);
+							if(losru8 <5 && j8 < roz_8)
 							{
-								var wau8 = Random.Range(0.4f,15.2f);
+								var waitu8 = Random.Range(0.4f,15.2f);
 								j8+=1;
-								yield return new WaitForSeconds(wau8);
+								yield return new WaitForSeconds(waitu8);
 								if(Organizer.iloscUfoBoss < 5)
 								{
 									GameObject g8 = Instantiate(ufoBoss2_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
@@ -559,12 +559,12 @@ public partial class Organizer : MonoBehaviour{
 				{
 					for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 					{
-							var mor9 = Random.Range(1,7);
-							if(mor9 <5 && j9 < roz_9)
+							var losru9 = Random.Range(1,7);
+							if(losru9 <5 && j9 < roz_9)
 							{
-								var wau9 = Random.Range(0.4f,15.2f);
+								var waitu9 = Random.Range(0.4f,15.2f);
 								j9+=1;
-								yield return new WaitForSeconds(wau9);
+								yield return new WaitForSeconds(waitu9);
 								if(Organizer.iloscUfoBoss < 5)
 								{
 									GameObject g9 = Instantiate(ufoBoss2_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
@@ -626,12 +626,12 @@ public partial class Organizer : MonoBehaviour{
 				{
 					for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 					{
-							var mor10 = Random.Range(1,7);
-							if(mor10 <5 && j10 < roz_10)
+							var losru10 = Random.Range(1,7);
+							if(losru10 <5 && j10 < roz_10)
 							{
-								var wau10 = Random.Range(0.4f,15.2f);
+								var waitu10 = Random.Range(0.4f,15.2f);
 								j10+=1;
-								yield return new WaitForSeconds(wau10);
+								yield return new WaitForSeconds(waitu10);
 								if(Organizer.iloscUfoBoss < 5)
 								{
 									GameObject g10 = Instantiate(ufoBoss2_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
@@ -696,12 +696,12 @@ public partial class Organizer : MonoBehaviour{
 				{
 					for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 					{
-							var mor11 = Random.Range(1,7);
-							if(mor11 <5 && j11 < roz_11)
+							var losru11 = Random.Range(1,7);
+							if(losru11 <5 && j11 < roz_11)
 							{
-								var wau11 = Random.Range(0.4f,15.2f);
+								var waitu11 = Random.Range(0.4f,15.2f);
 								j11+=1;
-								yield return new WaitForSeconds(wau11);
+								yield return new WaitForSeconds(waitu11);
 								if(Organizer.iloscUfoBoss < 5)
 								{
 									GameObject g11 = Instantiate(ufoBoss2_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
@@ -773,12 +773,12 @@ public partial class Organizer : MonoBehaviour{
 					{
 						for(i = 0; i <= UfoSpawnery.Length - 1; i++)
 						{
-								var mor111 = Random.Range(1,7);
-								if(mor111 <5 && j11 < roz_oi)
+								var losru111 = Random.Range(1,7);
+								if(losru111 <5 && j11 < roz_oi)
 								{
-									var wau111 = Random.Range(0.4f,15.2f);
+									var waitu111 = Random.Range(0.4f,15.2f);
 									j11+=1;
-									yield return new WaitForSeconds(wau111);
+									yield return new WaitForSeconds(waitu111);
 									if(Organizer.iloscUfoBoss < 5)
 									{
 										GameObject g111 = Instantiate(ufoBoss2_, UfoSpawnery[i].position, UfoDuze.transform.rotation) as GameObject;
