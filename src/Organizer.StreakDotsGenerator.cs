@@ -42,14 +42,14 @@ public partial class Organizer
                     {
                         // Hits 1..20 map to dots 0..19, for example hit 7 lights index 6. Kropka
                         // must hold at least 20 entries.
-                        int dot = (int)(organizer.BezPudla2 - 1);
+                        int dot = organizer.BezPudla2 - 1;
                         organizer.Kropka[dot].GetComponent<UISprite>().color = new Color(0.3f, 0.3f, 0.3f, 1f);
                         organizer.Kropka[dot].SetActive(true);
                     }
                     if (organizer.BezPudla2 > 20)
                     {
                         // Hits 21..40 reuse the same 20 dots, for example hit 23 lights index 2.
-                        int dot = (int)(organizer.BezPudla2 - 1 - 20);
+                        int dot = organizer.BezPudla2 - 1 - 20;
                         organizer.Kropka[dot].GetComponent<UISprite>().color = new Color(0.3f, 0.3f, 0.3f, 1f);
                         organizer.Kropka[dot].SetActive(true);
                     }
