@@ -770,21 +770,21 @@ public IEnumerator ObslugaObnizaniaCzas()
 			{
 			    // Both bounds are int literals, so this uses the int overload and yields 1..4. It
 			    // sets both the boss and the boss2 counts.
-			    float rr2 = UnityEngine.Random.Range(1, 5);
+			    float los = UnityEngine.Random.Range(1, 5);
                 // Only set once per level, inside the spawn guard.
                 MaxRotSpeed = Lewel;
-                float iloscUB = rr2;
-                iloscUb2=rr2;
+                float iloscUB = los;
+                iloscUb2=los;
 				ufoExtraWysrane = false;
                 // Int overload, giving 0..3.
 				iloscEkstraU = UnityEngine.Random.Range(0, 4);
 				bossLevel = Lewel;
 				float wysraneBoss = 0;
-				// With the cap at rr2, extras spawn only when rr2 is 3 (one) or 4 (two). With rr2
+				// With the cap at los, extras spawn only when los is 3 (one) or 4 (two). With los
 				// of 1 or 2 none do.
 				float wysraneBoss3 = 2;			//generuje dodatkow ufos
 				float wysraneBoss2 = 0;
-				// Keeps passing until rr2 boss slots are used. It needs at least one spawner to
+				// Keeps passing until los boss slots are used. It needs at least one spawner to
 				// reach a yield.
 				while (wysraneBoss < iloscUB)
 				{
@@ -818,7 +818,7 @@ public IEnumerator ObslugaObnizaniaCzas()
 						}
 					}
 					// This boss2 phase sits inside the outer boss loop, but wysraneBoss2 is counted
-					// across the passes, so rr2 boss2 slots are used on the first pass and later
+					// across the passes, so los boss2 slots are used on the first pass and later
 					// passes skip it.
 					while (wysraneBoss2 < iloscUb2)
 					{
