@@ -90,7 +90,6 @@ public partial class Organizer : MonoBehaviour {
 	}
 	
 	public void Update (){
-			bool b = true;
 
 			StartCoroutine (BonusPancerz());
 						
@@ -112,7 +111,7 @@ public partial class Organizer : MonoBehaviour {
 			/////////////////////////////////////////
 			StartCoroutine ( kolorrowanie());
 			// GAME OVER 
-  			if (BezPudlaReset == b) {
+  			if (BezPudlaReset) {
 				BezPudlaReset = false;
 				pudla += 1;
 			}
@@ -135,11 +134,11 @@ public partial class Organizer : MonoBehaviour {
 	
 	public IEnumerator LiczbaPartkilkli () {
 		// LICZNIK ZYCIA
-		if (LiczbaPartikli > 0 && ! a2) {
-			a2 = true;
+		if (LiczbaPartikli > 0 && ! odliczaniePartikli) {
+			odliczaniePartikli = true;
 			LiczbaPartikli -= 1;
 			yield return new WaitForSeconds (1);
-			a2 = false;
+			odliczaniePartikli = false;
 		}
 		// koniec licznika zycia
 		
