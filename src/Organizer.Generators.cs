@@ -118,49 +118,49 @@ public partial class Organizer : MonoBehaviour
 	    [Serializable]
 	    internal sealed partial class Enumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, IEnumerator
 	    {
-	        internal float dotNumber;
+	        internal float wg;
 
-	        internal float money;
+	        internal float wh;
 
-	        internal int dotLoop1;
+	        internal int wi;
 
-	        internal GameObject dotBoom;
+	        internal GameObject wj;
 
-	        internal int dotLoop2;
+	        internal int wk;
 
-	        internal int dotLoop3;
+	        internal int wl;
 
-	        internal int unlockZ1;
+	        internal int wm;
 
-	        internal Vector3 unlockAngles1;
+	        internal Vector3 wn;
 
-	        internal int unlockZ2;
+	        internal int wo;
 
-	        internal Vector3 unlockAngles2;
+	        internal Vector3 wp;
 
-	        internal int unlockZ3;
+	        internal int wq;
 
-	        internal Vector3 unlockAngles3;
+	        internal Vector3 wr;
 
-	        internal int unlockZ4;
+	        internal int ws;
 
-	        internal Vector3 unlockAngles4;
+	        internal Vector3 wt;
 
-	        internal int unlockZ5;
+	        internal int wu;
 
-	        internal Vector3 unlockAngles5;
+	        internal Vector3 wv;
 
-	        internal int unlockZ6;
+	        internal int ww;
 
-	        internal Vector3 unlockAngles6;
+	        internal Vector3 wx;
 
-	        internal int unlockZ7;
+	        internal int wy;
 
-	        internal Vector3 unlockAngles7;
+	        internal Vector3 wz;
 
-	        internal int unlockZ8;
+	        internal int xa;
 
-	        internal Vector3 unlockAngles8;
+	        internal Vector3 xb;
 
 	        internal Organizer organizer;
 
