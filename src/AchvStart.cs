@@ -58,21 +58,18 @@ public class AchvStart : MonoBehaviour
 		Vector3 gora = Top1.transform.localPosition;
 		gora.y = 200;
 		Top1.transform.localPosition = gora;
-		GameObject alz = kontDol;
 		Hash ama = new Hash();
 		ama.Add("y", 0);
 		ama.Add("time", 1);
 		ama.Add("islocal", true);
 		ama.Add("easetype", "easeOutElastic");
-		iTween.MoveTo(alz, (Hashtable)(ama));
-		GameObject amb = Top1;
+		iTween.MoveTo(kontDol, ama);
 		Hash amc = new Hash();
 		amc.Add("y", 0);
 		amc.Add("time", 1);
 		amc.Add("islocal", true);
 		amc.Add("easetype", "easeOutElastic");
-		iTween.MoveTo(amb, (Hashtable)(amc));
-		GameObject amd = kontSrodek;
+		iTween.MoveTo(Top1, amc);
 		Hash ame = new Hash();
 		ame.Add("y", 0);
 		ame.Add("time", 1.4f);
@@ -80,8 +77,7 @@ public class AchvStart : MonoBehaviour
 		ame.Add("easetype", "easeOutElastic");
 		// The middle block's slide lasts 1.4 s, longer than the 1 s of the bars, so it settles
 		// last.
-		iTween.MoveTo(amd, (Hashtable)(ame));
-		GameObject amf = kontSrodek;
+		iTween.MoveTo(kontSrodek, ame);
 		Hash amg = new Hash();
 		amg.Add("x", 1);
 		amg.Add("y", 1);
@@ -90,8 +86,7 @@ public class AchvStart : MonoBehaviour
 		amg.Add("islocal", true);
 		amg.Add("easetype", "easeInOutQuad");
 		amg.Add("delay", 0);
-		iTween.ScaleTo(amf, (Hashtable)(amg));
-		GameObject amh = tloPanel;
+		iTween.ScaleTo(kontSrodek, amg);
 		Hash ami = new Hash();
 		ami.Add("x", 1);
 		ami.Add("y", 1);
@@ -100,15 +95,14 @@ public class AchvStart : MonoBehaviour
 		ami.Add("islocal", true);
 		ami.Add("easetype", "easeInOutQuad");
 		ami.Add("delay", 0);
-		iTween.ScaleTo(amh, (Hashtable)(ami));
-		GameObject amj = tloPanel;
+		iTween.ScaleTo(tloPanel, ami);
 		Hash amk = new Hash();
 		// The background ends at local y -344, not 0, unlike the other pieces.
 		amk.Add("y", -344);
 		amk.Add("time", 1.5f);
 		amk.Add("islocal", true);
 		amk.Add("easetype", "easeOutElastic");
-		iTween.MoveTo(amj, (Hashtable)(amk));
+		iTween.MoveTo(tloPanel, amk);
 		// The other menus are hidden only after 1 s, once the entering panel has covered them, so
 		// no empty frame shows.
 		yield return new WaitForSeconds(1);
@@ -122,7 +116,6 @@ public class AchvStart : MonoBehaviour
 		AdMobAndroid.hideBanner(false);
 		audio.clip = audioWyjscie;
 		audio.Play();
-		GameObject a = tloPanel;
 		Hash b = new Hash();
 		b.Add("x", 0);
 		b.Add("y", 0);
@@ -131,8 +124,7 @@ public class AchvStart : MonoBehaviour
 		b.Add("islocal", true);
 		b.Add("easetype", "easeInOutQuad");
 		b.Add("delay", 0);
-		iTween.ScaleTo(a, (Hashtable)(b));
-		GameObject c = kontSrodek;
+		iTween.ScaleTo(tloPanel, b);
 		Hash g = new Hash();
 		g.Add("x", 0);
 		g.Add("y", 0);
@@ -141,8 +133,7 @@ public class AchvStart : MonoBehaviour
 		g.Add("islocal", true);
 		g.Add("easetype", "easeInOutQuad");
 		g.Add("delay", 0);
-		iTween.ScaleTo(c, (Hashtable)(g));
-		GameObject i = kontSrodek;
+		iTween.ScaleTo(kontSrodek, g);
 		Hash x = new Hash();
 		// Each piece returns to its off-screen start position (-450 for the middle, -200 and +200
 		// for the bars) while the background and middle scale to zero.
@@ -150,21 +141,19 @@ public class AchvStart : MonoBehaviour
 		x.Add("time", 0.5f);
 		x.Add("islocal", true);
 		x.Add("easetype", "easeInOutQuad");
-		iTween.MoveTo(i, (Hashtable)(x));
-		GameObject y = kontDol;
+		iTween.MoveTo(kontSrodek, x);
 		Hash z = new Hash();
 		z.Add("y", -200);
 		z.Add("time", 0.3f);
 		z.Add("islocal", true);
 		z.Add("easetype", "easeInOutQuad");
-		iTween.MoveTo(y, (Hashtable)(z));
-		GameObject aa = Top1;
+		iTween.MoveTo(kontDol, z);
 		Hash @as = new Hash();
 		@as.Add("y", 200);
 		@as.Add("time", 1);
 		@as.Add("islocal", true);
 		@as.Add("easetype", "easeOutElastic");
-		iTween.MoveTo(aa, (Hashtable)(@as));
+		iTween.MoveTo(Top1, @as);
 		// The 1 s wait matches the longest exit tween. Deactivating sooner would cut the animation
 		// short.
 		yield return new WaitForSeconds(1);
