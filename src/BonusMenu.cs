@@ -53,53 +53,53 @@ public class BonusMenu : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		int num;
-		// Random.Range with ints excludes the upper bound, so num is 1, 2 or 3; every value
+		int wariant;
+		// Random.Range with ints excludes the upper bound, so wariant is 1, 2 or 3; every value
 		// enables the same object.
-		num = Random.Range(1, 4);
+		wariant = Random.Range(1, 4);
 		// The object name picks which of the three colour objects is shown; a null reference is
 		// simply skipped.
 		if (name == "Bonus-menu")
 		{
-			if (num == 1 && diamnetyKolory != null)
+			if (wariant == 1 && diamnetyKolory != null)
 			{
 				diamnetyKolory.SetActive(true);
 			}
-			if (num == 2 && diamnetyKolory != null)
+			if (wariant == 2 && diamnetyKolory != null)
 			{
 				diamnetyKolory.SetActive(true);
 			}
-			if (num == 3 && diamnetyKolory != null)
+			if (wariant == 3 && diamnetyKolory != null)
 			{
 				diamnetyKolory.SetActive(true);
 			}
 		}
 		if (name == "Bonus-menu_2")
 		{
-			if (num == 1 && diamnetyKolory2 != null)
+			if (wariant == 1 && diamnetyKolory2 != null)
 			{
 				diamnetyKolory2.SetActive(true);
 			}
-			if (num == 2 && diamnetyKolory2 != null)
+			if (wariant == 2 && diamnetyKolory2 != null)
 			{
 				diamnetyKolory2.SetActive(true);
 			}
-			if (num == 3 && diamnetyKolory2 != null)
+			if (wariant == 3 && diamnetyKolory2 != null)
 			{
 				diamnetyKolory2.SetActive(true);
 			}
 		}
 		if (name == "Bonus-menu_3")
 		{
-			if (num == 1 && diamnetyKolory3 != null)
+			if (wariant == 1 && diamnetyKolory3 != null)
 			{
 				diamnetyKolory3.SetActive(true);
 			}
-			if (num == 2 && diamnetyKolory3 != null)
+			if (wariant == 2 && diamnetyKolory3 != null)
 			{
 				diamnetyKolory3.SetActive(true);
 			}
-			if (num == 3 && diamnetyKolory3 != null)
+			if (wariant == 3 && diamnetyKolory3 != null)
 			{
 				diamnetyKolory3.SetActive(true);
 			}
