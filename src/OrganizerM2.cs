@@ -85,38 +85,38 @@ public class OrganizerM2 : UnityEngine.MonoBehaviour {
     public virtual void SpawnBonus1(UnityEngine.Vector3 x) {
         // Same ring-of-20 pool as in SpawnBonus3Bonus. This needs at least 20 objects tagged
         // "BPrawy".
-        bonus_1[((int)(liczudloDiamenty1))].SetActive(true);
-        bonus_1[((int)(liczudloDiamenty1))].transform.position = x;
+        bonus_1[(int)liczudloDiamenty1].SetActive(true);
+        bonus_1[(int)liczudloDiamenty1].transform.position = x;
         if ((liczudloDiamenty1 != 19)) {
             liczudloDiamenty1 += 1;
         } else {
             liczudloDiamenty1 = 0;
         }
-        bonus_1[((int)(liczudloDiamenty1))].SetActive(false);
+        bonus_1[(int)liczudloDiamenty1].SetActive(false);
     }
     
     public virtual void SpawnBonus2(UnityEngine.Vector3 x) {
         // Same ring-of-20 pool. This needs at least 20 objects tagged "BPrawy2".
-        bonus_2[((int)(liczudloDiamenty2))].SetActive(true);
-        bonus_2[((int)(liczudloDiamenty2))].transform.position = x;
+        bonus_2[(int)liczudloDiamenty2].SetActive(true);
+        bonus_2[(int)liczudloDiamenty2].transform.position = x;
         if ((liczudloDiamenty2 != 19)) {
             liczudloDiamenty2 += 1;
         } else {
             liczudloDiamenty2 = 0;
         }
-        bonus_2[((int)(liczudloDiamenty2))].SetActive(false);
+        bonus_2[(int)liczudloDiamenty2].SetActive(false);
     }
     
     public virtual void SpawnBonus3(UnityEngine.Vector3 x) {
         // Same ring-of-20 pool. This needs at least 20 objects tagged "BPrawy3".
-        bonus_3[((int)(liczudloDiamenty3))].SetActive(true);
-        bonus_3[((int)(liczudloDiamenty3))].transform.position = x;
+        bonus_3[(int)liczudloDiamenty3].SetActive(true);
+        bonus_3[(int)liczudloDiamenty3].transform.position = x;
         if ((liczudloDiamenty3 != 19)) {
             liczudloDiamenty3 += 1;
         } else {
             liczudloDiamenty3 = 0;
         }
-        bonus_3[((int)(liczudloDiamenty3))].SetActive(false);
+        bonus_3[(int)liczudloDiamenty3].SetActive(false);
     }
     
     public virtual void SpawnBonus3Bonus(UnityEngine.Vector3 x) {
@@ -124,20 +124,20 @@ public class OrganizerM2 : UnityEngine.MonoBehaviour {
         // in the scene. After the current slot is shown, the next one is switched off so it is
         // free for the following spawn. At slot 19 the index wraps to 0 and slot 0 is switched
         // off.
-        bonus_3[((int)(liczudloDiamenty3))].SetActive(true);
-        bonus_3[((int)(liczudloDiamenty3))].transform.position = x;
+        bonus_3[(int)liczudloDiamenty3].SetActive(true);
+        bonus_3[(int)liczudloDiamenty3].transform.position = x;
         UnityEngine.Vector3 vectorZero;
         vectorZero = UnityEngine.Vector3.zero;
         // The force is applied before the index advances, so it always hits the gem that was just
         // placed. It pushes from the world origin with radius 20 and needs a rigidbody on each
         // gem.
-        bonus_3[((int)(liczudloDiamenty3))].rigidbody.AddExplosionForce(((float)(200)), vectorZero, ((float)(20)));
+        bonus_3[(int)liczudloDiamenty3].rigidbody.AddExplosionForce(200, vectorZero, 20);
         if ((liczudloDiamenty3 != 19)) {
             liczudloDiamenty3 += 1;
         } else {
             liczudloDiamenty3 = 0;
         }
-        bonus_3[((int)(liczudloDiamenty3))].SetActive(false);
+        bonus_3[(int)liczudloDiamenty3].SetActive(false);
     }
     
     /// <summary>
@@ -161,8 +161,8 @@ public class OrganizerM2 : UnityEngine.MonoBehaviour {
                 float liczba = 0;
                 // Dots are zero-based, so the 5th consecutive hit lights Kropki[4].
                 liczba = (BezPudla2 - 1);
-                (((UISprite)Kropki[((int)(liczba))].GetComponent(typeof(UISprite)))).color = new UnityEngine.Color(0.3f, 0.3f, 0.3f, ((float)(1)));
-                Kropki[((int)(liczba))].SetActive(true);
+                (((UISprite)Kropki[(int)liczba].GetComponent(typeof(UISprite)))).color = new UnityEngine.Color(0.3f, 0.3f, 0.3f, 1);
+                Kropki[(int)liczba].SetActive(true);
             }
             // The 5th hit grants the first special shot (Wystrzal 1). The 9th hit upgrades it to
             // Wystrzal 2.
@@ -207,7 +207,7 @@ public class OrganizerM2 : UnityEngine.MonoBehaviour {
                     UnityEngine.GameObject korp = ((UnityEngine.GameObject)UnityEngine.Object.Instantiate(KropkaBoom, new UnityEngine.Vector3(Kropki[i].transform.position.x, Kropki[i].transform.position.y, (Kropki[i].transform.position.z - 1)), Kropki[i].transform.rotation));
                     korp.transform.parent = Okrag20;
                     korp.transform.position = Kropki[i].transform.position;
-                    korp.transform.localScale = new UnityEngine.Vector3(((float)(10)), ((float)(10)), ((float)(1)));
+                    korp.transform.localScale = new UnityEngine.Vector3(10, 10, 1);
                     AudioSource2.audio.clip = BezOudlaSound;
                     // Dividing by 10f keeps this in floating point. For i = 8 the pitch is 1.5,
                     // and for i = 0 it is 0.7, so the pitch falls along the row.
@@ -291,9 +291,9 @@ public class OrganizerM2 : UnityEngine.MonoBehaviour {
         }
         // ZliczaneStrzaly2 follows ZliczaneStrzaly by one per frame, so each hit on the current
         // shot plays its own sound and gem in turn.
-        if ((ZliczaneStrzaly[((int)(IDStrzalu))] != ZliczaneStrzaly2[((int)(IDStrzalu))])) {
-            ZliczaneStrzaly2[((int)(IDStrzalu))] = (ZliczaneStrzaly2[((int)(IDStrzalu))] + 1);
-            ZliczanieTrafien = ZliczaneStrzaly2[((int)(IDStrzalu))];
+        if ((ZliczaneStrzaly[IDStrzalu] != ZliczaneStrzaly2[IDStrzalu])) {
+            ZliczaneStrzaly2[IDStrzalu] = (ZliczaneStrzaly2[IDStrzalu] + 1);
+            ZliczanieTrafien = ZliczaneStrzaly2[IDStrzalu];
             // The pitch rises with each hit in the streak. Hits 3 to 5 spawn small gems, hits 6 to
             // 10 spawn medium gems, and hits from 15 on spawn large gems.
             if ((ZliczanieTrafien == 1)) {
@@ -308,7 +308,7 @@ public class OrganizerM2 : UnityEngine.MonoBehaviour {
             }
             if ((ZliczanieTrafien == 3)) {
                 SpawnBonus1(BoomPozycja);
-                AudioSource2.audio.pitch = ((float)(1));
+                AudioSource2.audio.pitch = 1;
                 AudioSource2.audio.clip = AudioBonus;
                 AudioSource2.audio.Play();
             }
@@ -325,7 +325,7 @@ public class OrganizerM2 : UnityEngine.MonoBehaviour {
                 AudioSource2.audio.Play();
             }
             if ((ZliczanieTrafien == 6)) {
-                AudioSource1.audio.pitch = ((float)(1));
+                AudioSource1.audio.pitch = 1;
                 AudioSource1.audio.clip = AudioBonus2;
                 AudioSource1.audio.Play();
                 SpawnBonus2(BoomPozycja);
