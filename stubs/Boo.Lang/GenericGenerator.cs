@@ -1,5 +1,5 @@
 // Stand-in for Boo.Lang.GenericGenerator<T> and GenericGeneratorEnumerator<T> (the Boo runtime's
-// generator bases, used by UnityScript-compiled coroutines).
+// generator bases, used by the Organizer's generator classes).
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for Boo.Lang.Hash (the Boo runtime's hash table, used by UnityScript-compiled scripts).
+// Stand-in for Boo.Lang.Hash (the Boo runtime's hash table, used by the scripts for iTween arguments).
 using System.Collections;
 
 namespace Boo.Lang
